@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace Calculation
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Both calls must come before any window is created.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Application.Run(new FrmMain());
+        }
+    }
+}
