@@ -151,9 +151,8 @@ namespace BelreDor.BLL.GUI
                 // stays all zero and is compared as such.
                 _serialPort.Close();
 
-                // The test joins its conditions with &&, so it returns false only when all three
-                // bytes differ from 55 DD 80. A reply matching any one of them counts as found.
-                if (byReadBuffer[0] != 0x55 && byReadBuffer[1] != 0xdd && byReadBuffer[2] != 0x80)
+                // Any byte that differs from 55 DD 80 means no device answered.
+                if (byReadBuffer[0] != 0x55 || byReadBuffer[1] != 0xdd || byReadBuffer[2] != 0x80)
                 {
                     return false;
                 }
@@ -246,10 +245,8 @@ namespace BelreDor.BLL.GUI
                     // SendAutoLight subtracts 1 again.
                     int nLight = byBuffer[i + 5] + 1;
 
-                    // An unused slot is written as all 0xFF bytes, giving 0xFFFF. That fails the
-                    // <= 1439 test, so it is skipped even though the first comparison is against
-                    // 0xFFF.
-                    if (nStartTime != 0xfff && (nStartTime <= nMinute)
+                    // An unused slot is written as all 0xFF bytes, giving 0xFFFF, and is skipped.
+                    if (nStartTime != 0xffff && (nStartTime <= nMinute)
                         && nstartLux != 0xffff && nstartLux <= nMinute)
                     {
                         TimingData td = new TimingData();
@@ -281,9 +278,8 @@ namespace BelreDor.BLL.GUI
                     int nEndlux = byBuffer[i + 2] + byBuffer[i + 3] * 256;
                     int nLight = byBuffer[i + 5] + 1;
 
-                    // Only the end lux is checked against 0xFFFF. An empty slot whose start reads
-                    // 0xFFFF still fails on the end lux and is dropped.
-                    if (nStartlux != 0xfff && nEndlux != 0xffff)
+                    // An empty slot reads 0xFFFF and is dropped.
+                    if (nStartlux != 0xffff && nEndlux != 0xffff)
                     {
                         SensorData sd = new SensorData();
                         sd.StartLux = nStartlux;
@@ -882,7 +878,7 @@ namespace BelreDor.BLL.GUI
                         int nstartLux = byBuffer[i + 2] + byBuffer[i + 3] * 256;
                         int nLight = byBuffer[i + 5] + 1;
 
-                        if (nStartTime != 0xfff && (nStartTime <= nMinute)
+                        if (nStartTime != 0xffff && (nStartTime <= nMinute)
                             && nstartLux != 0xffff && nstartLux <= nMinute)
                         {
                             TimingData td = new TimingData();
@@ -910,7 +906,7 @@ namespace BelreDor.BLL.GUI
                         int nEndlux = byBuffer[i + 2] + byBuffer[i + 3] * 256;
                         int nLight = byBuffer[i + 5] + 1;
 
-                        if (nStartlux != 0xfff && nEndlux != 0xffff)
+                        if (nStartlux != 0xffff && nEndlux != 0xffff)
                         {
                             SensorData sd = new SensorData();
                             sd.StartLux = nStartlux;
@@ -1021,9 +1017,8 @@ namespace BelreDor.BLL.GUI
                     return false;
                 }
 
-                // As in SearchMain, the && chain rejects the ack only when all three bytes differ
-                // from 55 DD 80.
-                if (byReadBuffer[0] != 0x55 && byReadBuffer[1] != 0xdd && byReadBuffer[2] != 0x80)
+                // As in SearchMain, the ack must be exactly 55 DD 80.
+                if (byReadBuffer[0] != 0x55 || byReadBuffer[1] != 0xdd || byReadBuffer[2] != 0x80)
                 {
                     return false;
                 }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using SP.GaldefenControl;
-using SP.CardControlAbstract;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Binary;
 using SP.SerialPort;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using SP.GaldefenControl;
-using SP.CardControlAbstract;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Binary;

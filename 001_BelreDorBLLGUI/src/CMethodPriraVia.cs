@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using SP.GaldefenControl;
-using SP.CardControlAbstract;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Binary;
 using SP.SerialPort;

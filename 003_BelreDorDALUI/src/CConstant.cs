@@ -28,8 +28,35 @@ namespace BelreDor.DAL.UI
             MAIN_C5CMDEA,
             MAIN_C5MMDEA,
             MAIN_C5CMDEA3,
-            MAIN_C5MMDEA3
+            MAIN_C5MMDEA3,
+            /// <summary>
+            /// 其他控制器系列，本程序不新建这些工程
+            /// </summary>
+            PRO_M,
+            COLOR_M,
+            VCS,
+            // Other names the callers use for the same six values (彩色工程=0/2打开FrmContainerC).
+            C5C = MAIN_C5C, MainTypeColor = MAIN_C5C, P = MAIN_C5C, C9 = MAIN_C5C, A = MAIN_C5C,
+            C5M = MAIN_C5M, EnumDea_C5M = MAIN_C5M, MainTypeOuterDebug = MAIN_C5M, M = MAIN_C5M, C9M = MAIN_C5M, B = MAIN_C5M,
+            C5CMDEA = MAIN_C5CMDEA, C5CMdea = MAIN_C5CMDEA, Mdea = MAIN_C5CMDEA, MainTypeMultiLuma = MAIN_C5CMDEA, I = MAIN_C5CMDEA,
+            C5MMDEA = MAIN_C5MMDEA, MImp = MAIN_C5MMDEA, EnumDea_T10_MDEA = MAIN_C5MMDEA, MainTypeColorScan = MAIN_C5MMDEA, II = MAIN_C5MMDEA,
+            C5CMDEA3 = MAIN_C5CMDEA3, C5CMDEA2 = MAIN_C5CMDEA3, Mdea3 = MAIN_C5CMDEA3, MainTypeUm0927 = MAIN_C5CMDEA3, V = MAIN_C5CMDEA3,
+            C5MMDEA3 = MAIN_C5MMDEA3, Mdea3M = MAIN_C5MMDEA3, MainTypeSoundBroadcast = MAIN_C5MMDEA3, V_Recede = MAIN_C5MMDEA3
         }
+        /// <summary>
+        /// SPorNet的取值
+        /// </summary>
+        public enum EnumConnect
+        {
+            enumNetConnect = 0,
+            enumCOMConnect = 1
+        }
+        /// <summary>
+        /// 端口/操作开关
+        /// </summary>
+        public const int STATE_ON = 1;
+        public const int STATE_OFF = 0;
+        public static bool Joyway { get; set; }
         public static MainType m_mainType { get; set; }
         /// <summary>
         /// 分组卡最大个数

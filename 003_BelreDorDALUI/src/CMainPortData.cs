@@ -73,6 +73,8 @@ namespace BelreDor.DAL.UI
 
             m_disIndexOrder = mainPort.m_disIndexOrder;
             m_disPortOrder = mainPort.m_disPortOrder;
+            m_nSoftVersion = mainPort.m_nSoftVersion;
+            IndexOrder = mainPort.IndexOrder;
 
             // The new array is always 256 long. Entries are copied only up to the length of the
             // source array.

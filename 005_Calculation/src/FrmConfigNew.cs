@@ -1,7 +1,6 @@
 using System;
 using Calculation.Properties;
 using Calculation.SerialPort;
-using Calculation.CRC;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO.Ports;

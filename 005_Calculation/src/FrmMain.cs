@@ -28,9 +28,12 @@ namespace Calculation
             if (lan == "CHS")
                 tsmiChina.Checked = true;
             else tsmiEnglish.Checked = true;
-            // Only the scanning view is created here; _ucInitialize and _ucPassword stay null
-            // unless assigned elsewhere, so tsbPassword_Click depends on that.
+            // The distributor page and its initializer share one Testdata, which
+            // tsbPassword_Click fills through _ucInitialize before showing _ucPassword.
             _ucPriraVia = new UC_PriraVia();
+            Testdata disData = new Testdata();
+            _ucInitialize = new UC_Initialize(disData);
+            _ucPassword = new UC_Password(disData);
             _resources = new ComponentResourceManager(typeof(ShowBoxLanguage));
         }
 
@@ -73,7 +76,7 @@ namespace Calculation
 
         private void tsbDefault_Click(object sender, EventArgs e)
         {
-
+            DefaultSelect();
         }
 
         private void tsbPassword_Click(object sender, EventArgs e)

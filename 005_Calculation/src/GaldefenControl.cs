@@ -236,9 +236,9 @@ namespace Calculation
 
 
       /// <summary>
-      /// Reads an integer from text by deleting every letter a-z or A-Z, matched without regard to
-      /// case, and parsing what remains. Digits spread across the text are joined, so "a1b2" gives
-      /// 12.
+      /// Reads an integer from text by deleting every character that is not a digit and parsing
+      /// what remains. Digits spread across the text are joined, so "a1b2" gives 12; a port name
+      /// as Mono lists it on Unix, "/dev/ttyS5", gives 5 like "COM5".
       /// </summary>
       public static  int GetNumber(string str)
       {
@@ -250,13 +250,11 @@ namespace Calculation
           if (str != null && str != string.Empty)
           {
 
-              // 替换字符串中的字母为空字符串“”  
-              str = System.Text.RegularExpressions.Regex.Replace(str, "[a-z]", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+              // 替换字符串中的非数字字符为空字符串“”  
+              str = System.Text.RegularExpressions.Regex.Replace(str, "[^0-9]", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
-              // Only ASCII letters are removed, so any other character left behind (spaces, signs
-              // after digits, punctuation, full-width letters) makes Convert.ToInt32 throw
-              // FormatException; a value outside the int range throws OverflowException. Input
-              // such as "COM12" gives 12.
+              // Text without digits makes Convert.ToInt32 throw FormatException; a value outside
+              // the int range throws OverflowException. Input such as "COM12" gives 12.
               num = Convert.ToInt32(str);
           }
 

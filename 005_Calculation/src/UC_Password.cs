@@ -47,7 +47,7 @@ namespace Calculation
         {
             // This throws if the stored value is outside 0..2, because the combo box holds only
             // three items.
-            cbxDIS.SelectedIndex = (int)_data.Dist_Port;
+            cbxDIS.SelectedIndex = (int)_data.Dist_Mode;
             tbxY_H.Text = _data.Start_Y.ToString();
             tbxX1_H.Text = _data.Start_X_Port0.ToString();
             tbxX2_H.Text = _data.Start_X_Port1.ToString();

@@ -281,6 +281,9 @@ namespace Calculation
             ConnectSerialPort serialPparameter = new ConnectSerialPort();
 
             int nSendCardType = -1;
+            // Every unit sent must succeed; with none sent _IsSendOK stays false.
+            _IsSendOK = false;
+            bool bAllOK = true;
             // Mode 0 sends every unit of every port. Any other mode sends only the units on
             // m_nPort whose Micro_PHY lies in the chosen address range.
             if (m_nMode == 0)
@@ -298,9 +301,10 @@ namespace Calculation
                         }
                         if (nSendCardType == 1) _IsSendOK = serialPparameter.PriraViaNew(_listScanData[i][j], SaveOrNot);
                         else _IsSendOK = serialPparameter.PriraVia(_listScanData[i][j], SaveOrNot);
+                        bAllOK &= _IsSendOK;
 
                         // A 300 ms pause between units paces the serial writes. In mode 0 a failed
-                        // send does not stop the loop, so e.Result reflects only the last unit.
+                        // send does not stop the loop; bAllOK keeps the failure for e.Result.
                         Thread.Sleep(300);
                     }
                 }
@@ -320,6 +324,7 @@ namespace Calculation
                             }
                             if (nSendCardType == 1) _IsSendOK = serialPparameter.PriraViaNew(_listScanData[m_nPort][j], SaveOrNot);
                             else _IsSendOK = serialPparameter.PriraVia(_listScanData[m_nPort][j], SaveOrNot);
+                            bAllOK &= _IsSendOK;
 
                             if (!_IsSendOK)
                             {
@@ -332,7 +337,7 @@ namespace Calculation
                     }
                 }
             }
-            e.Result = _IsSendOK;
+            e.Result = _IsSendOK = _IsSendOK && bAllOK;
         }
 
         /// <summary>
@@ -597,8 +602,7 @@ namespace Calculation
             }
             else
             {
-                // After a failed load all four port lists are reset to empty.
-                for (int i = 0; i < 4; i++) _listScanData[i] = new List<Testdata>();
+                // A cancelled or failed load keeps the map as it was.
                 System.Windows.Forms.MessageBox.Show(_resources.GetString("String9"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -641,12 +645,13 @@ namespace Calculation
                 }
 
                 string fileFullName = loadFileDialog1.FileName;
-                _listScanData = (List<List<Testdata>>)_operateToXML.LoadFromXml(fileFullName, typeof(List<List<Testdata>>));
+                List<List<Testdata>> loaded = (List<List<Testdata>>)_operateToXML.LoadFromXml(fileFullName, typeof(List<List<Testdata>>));
 
-                // GetReadData has already replaced _listScanData, even when it then returns false
-                // here.
-                if (0 == _listScanData.Count)
+                // _listScanData is replaced only by a file that holds ports; a file that is not a
+                // map gives null here and the Count throws into the catch below.
+                if (0 == loaded.Count)
                     return false;
+                _listScanData = loaded;
 
                 load = true;
             }

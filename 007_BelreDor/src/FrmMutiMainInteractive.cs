@@ -14,6 +14,7 @@ using System.ComponentModel;
 
 using CSharpWin;
 using SP.InternetPort;
+using SP.Protocol;
 using BelreDor.DAL.UI;
 using BelreDor.BLL.GUI;
 using BelreDor.UControl.Dialog;

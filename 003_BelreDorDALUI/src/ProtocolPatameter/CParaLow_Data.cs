@@ -641,9 +641,7 @@ namespace BelreDor.DAL.UI.ProtocolPatameter
         {
             if (isControler)
             {
-                // Clears the whole byte, not just bit 0, so any bits set by SetBackMode are lost
-                // too. Call this before SetBackMode.
-                m_parameterMode &= 0;
+                m_parameterMode &= 0xFE;
             }
             else
             {
@@ -720,8 +718,7 @@ namespace BelreDor.DAL.UI.ProtocolPatameter
         {
             if (isOff)
             {
-                // Clears the whole byte, including the mode bits set by SetCorrectionMode.
-                m_correction &= 0;
+                m_correction &= 0xFE;
             }
             else
             {

@@ -20,12 +20,14 @@ namespace Calculation.SerialPort
         public bool Send()
         {
             bool returnValue = false;
+            // The port kept at the end: the one that answered, else the one set before the search.
+            string foundPort = CSPAbstract.SpSetting.PortName;
 
             string[] ss = System.IO.Ports.SerialPort.GetPortNames();
             foreach (string portName in ss)
             {
-                // Changes the port name in the shared static port and also persists it, so the
-                // last port tried stays as the saved setting.
+                // Changes the port name in the shared static port and also persists it; the kept
+                // port is set again after the loop.
                 if (CSPAbstract.SetProperty(portName))
                 {
                     if (m_sp.IsOpen)
@@ -41,13 +43,14 @@ namespace Calculation.SerialPort
                     {
                         // The loop continues after a success, so later ports still get probed and
                         // the result is true if any port answered.
-                        if (m_sp.SendPort(data:_sendData)) returnValue = true;
+                        if (m_sp.SendPort(data:_sendData)) { returnValue = true; foundPort = portName; }
                     }
 
                     m_sp.ClosePort();
                 }
 
             }
+            CSPAbstract.SetProperty(foundPort);
             return returnValue;
         }
     }

@@ -2,7 +2,7 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 
-namespace JALVAVEL.InternetPort
+namespace SP.InternetPort
 {
     public class CMainClient
     {

@@ -5,7 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 
-namespace JALVAVEL.InternetPort
+namespace SP.InternetPort
 {
     /// <summary>
     /// Synchronous UDP endpoint bound to local port 10000 on all interfaces; the same port number
@@ -58,12 +58,12 @@ namespace JALVAVEL.InternetPort
         }
     }
     /// <summary>
-    /// Background UDP listener on port 8080 that raises MessageArrived for each datagram, with null
-    /// on a receive error.
+    /// Background UDP listener on port 8080 that raises MessageArrived for each datagram with the
+    /// sender's IP, with null on a receive error.
     /// </summary>
     public class CMainSystemUdpAsyn
     {
-        public delegate void MessageHandler(byte[] data);
+        public delegate void MessageHandler(byte[] data, string strIP);
         private MessageHandler Message;
         public Socket m_cReceiveUdpClient;
         private int m_nPort;
@@ -178,16 +178,16 @@ namespace JALVAVEL.InternetPort
                         // The same 2048-byte buffer is handed out every time and reused by the
                         // next receive; handlers must copy what they keep. Bytes past the datagram
                         // length are left over from earlier datagrams.
-                        this.Message(receiveBytes);
+                        this.Message(receiveBytes, ((IPEndPoint)sep).Address.ToString());
 
                     }
                     catch (SocketException e_Socket)
                     {
-                        Message(null);
+                        Message(null, null);
                     }
                     catch (System.Exception e)
                     {
-                        Message(null);
+                        Message(null, null);
                     }
                 }
             }
@@ -200,7 +200,7 @@ namespace JALVAVEL.InternetPort
                     sois[i] = 0x55;
                 for (int i = 5; i < 10; i++)
                     sois[i] = 0xaa;
-                Message(sois);
+                Message(sois, null);
             }
         }
         /// <summary>

@@ -4,9 +4,9 @@ using System.Linq;
 using System.Text;
 using System.Net;
 using System.Net.Sockets;
-using JALVAVEL.Utilities;
+using SP.Utilities;
 
-namespace JALVAVEL.InternetPort
+namespace SP.InternetPort
 {
     public class CSearchIP
     {

@@ -5,7 +5,7 @@ using System.Net.Sockets;
 using System.Net;
 using System.Diagnostics;
 
-namespace JALVAVEL.InternetPort
+namespace SP.InternetPort
 {
     /// <summary>
     /// TCP client to a controller; every request is prefixed with the 6-byte wrapper 41 4E 44 01 51

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace JALVAVEL.InternetPort
+namespace SP.InternetPort
 {
     /// <summary>
     /// Persists the device list and port in the TcpSetting application settings.

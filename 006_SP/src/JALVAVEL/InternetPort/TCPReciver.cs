@@ -5,13 +5,12 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Diagnostics;
-using JALVAVEL.Utilities;
+using SP.Utilities;
 
-namespace JALVAVEL.InternetPort
+namespace SP.InternetPort
 {
     /// <summary>
-    /// TCP client for the devices saved by discovery; always connects on port 5761 whatever port is
-    /// configured.
+    /// TCP client for the devices saved by discovery; connects on the configured port.
     /// </summary>
     public class TCPReciver
     {
@@ -55,8 +54,7 @@ namespace JALVAVEL.InternetPort
             bool isConnect = false;
             try
             {
-                // The port argument is not used; 5761 is always used.
-                iep = new IPEndPoint(IPAddress.Parse(ip), 5761);
+                iep = new IPEndPoint(IPAddress.Parse(ip), port);
                 TCPsocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 TCPsocket.Connect(iep);
                 // Both timeouts are 0 (no timeout) unless set before connecting.

@@ -27,7 +27,13 @@ namespace SP.GaldefenControl
             RET_COMMAND,
             RET_CHECK_CODE,
             RET_SCAN_INDEX,
-            RET_DELIMITER
+            RET_DELIMITER,
+            // Other names callers use for the success code.
+            SUCCESS = RET_SUCCESS,
+            State_OK = RET_SUCCESS,
+            STATUS_DRV_OK = RET_SUCCESS,
+            Ok = RET_SUCCESS,
+            OK = RET_SUCCESS
         };
         public enum CommadType
         {
@@ -36,7 +42,19 @@ namespace SP.GaldefenControl
             /// board.
             /// </summary>
             CMD_Global = 0,
-            CMD_Appoint
+            CMD_Appoint,
+            // Other names callers use: writes to every board...
+            Boardcast = CMD_Global,
+            WRITE_ALL = CMD_Global,
+            COMMAD_TYPE_WRITE = CMD_Global,
+            CommadNone = CMD_Global,
+            Normal_Command = CMD_Global,
+            SwitchPort = CMD_Global,
+            // ...and writes to the one board named by the index.
+            Single = CMD_Appoint,
+            SwitchModel = CMD_Appoint,
+            Absolute = CMD_Appoint,
+            Super_Command = CMD_Appoint
         }
         public enum EraseType
         {
@@ -52,6 +70,9 @@ namespace SP.GaldefenControl
         public static extern int LoadHwndEX(nint hwnd);
         [DllImport("GaldefenControl.dll")]
         public static extern int OnlineDateFileEX(String strFileName, nint hwnd);
+        //网口在线升级，strIP 主控IP地址
+        [DllImport("GaldefenControl.dll")]
+        public static extern int OnlineDateFileNet(String strIP, String strFileName, nint hwnd);
         [DllImport("GaldefenControl.dll")]
         public static extern int SetSerialPorts(int[] pSerial, int nPortNum);
         //1.6 读取扫描板内存数据 再此为扫描板 A4解码芯片  ，如为A5芯片请用此函数 
@@ -79,6 +100,9 @@ namespace SP.GaldefenControl
         //byMicroType =MICRO_89 | MICRO_ST ; nScanIndex=扫描板在扫描链路上的组数
         [DllImport("GaldefenControl.dll")]
         public static extern int WirteScanMemorryWithDisEX(int nMainPort, CommadType nWriteMode, int nEraseMode, int nDisMode, int nDisIndex, int nDisPort, byte byMicroType, int nIndex, uint nAddr, int bFlase, byte[] pData, int nLenth, nint hWnd);
+        //1.8 新版写扫描板数据带分屏器，参数同上
+        [DllImport("GaldefenControl.dll")]
+        public static extern int WirteScanMemorryWithDisEXNew(int nMainPort, CommadType nWriteMode, int nEraseMode, int nDisMode, int nDisIndex, int nDisPort, byte byMicroType, int nIndex, uint nAddr, int bFlase, byte[] pData, int nLenth, nint hWnd);
 
         //1.9 读扫描板数据带分屏器
         ////nWriteMode=CMD_Global | CMD_Appoint  nErase=ERASE_4K | ERASE_64K  nDisMode分屏模式参考上面数值 nDisIndex=分屏器组号  nDisPort =分屏器串口
@@ -95,6 +119,9 @@ namespace SP.GaldefenControl
         //不用写不用调用，内部自动调用
         [DllImport("GaldefenControl.dll")]
         public static extern int ConnectMainEX(int nPortNum);
+        //网口连接主控，strIP 主控IP地址
+        [DllImport("GaldefenControl.dll")]
+        public static extern int ConnectMainNet(string strIP);
         [DllImport("GaldefenControl.dll")]
         public static extern int CloseMainEX();
         [DllImport("GaldefenControl.dll")]

@@ -55,11 +55,22 @@ namespace SP.Protocol
             }
         }
 
+        /// <summary>
+        /// 将信息记录到日志中（INFO级别）
+        /// </summary>
+        public static void WriteLog(Type t, string msg)
+        {
+            WriteLog(t, msg, LogType.INFO);
+        }
+
         public enum LogType
         {
             INFO = 0,
             WARN = 1,
             ERROR = 2,
+            // Other names callers use for the INFO level.
+            Info = INFO,
+            UILog = INFO,
         }
     }
 }

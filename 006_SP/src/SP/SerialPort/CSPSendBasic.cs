@@ -277,9 +277,8 @@ namespace SP.SerialPort
              {
                  return false;
              }
-             // Rejected only when all three bytes differ from 55 DD 80, so a partly wrong header
-             // is still accepted.
-             if ((RxBuff[0] != 0x55) && (RxBuff[1] != 0xDD) && (RxBuff[2] != 0x80))
+             // Rejected when any of the three bytes differs from 55 DD 80.
+             if ((RxBuff[0] != 0x55) || (RxBuff[1] != 0xDD) || (RxBuff[2] != 0x80))
              {
                  return false;
              }

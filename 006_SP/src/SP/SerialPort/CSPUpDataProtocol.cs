@@ -1194,7 +1194,7 @@ namespace SP.SerialPort
 
     /// <summary>
     /// Network version check. It reads 256 bytes from address 0x10000000 and copies bytes 128 and
-    /// 129 into H and L for display. It returns true on a match, and false on a mismatch or any
+    /// 129 into H and L for display. It returns true on a match, and false on a failed read, a mismatch or any
     /// exception.
     /// </summary>
     private bool CheckScnVersion_net(byte VersionH, byte VersionL, ref byte H, ref byte L)
@@ -1213,10 +1213,8 @@ namespace SP.SerialPort
             }
 
         }
-        if (i==3)
+        if (i==1)
             return false;
-         // H and L are filled from the buffer even when the read failed, in which case they may
-         // hold zeros from the new buffer.
          H = result[128];L=result[129];
         if (VersionH == result[128] && VersionL == result[129])
             return true;

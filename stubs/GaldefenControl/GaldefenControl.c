@@ -1,0 +1,254 @@
+/*
+ * Stand-in for the vendor transport library GaldefenControl.dll (sending card, distributors
+ * and scan cards behind it), built as libGaldefenControl.so beside each exe so that Mono
+ * resolves [DllImport("GaldefenControl.dll")] to it (006 SP.GaldefenControl, 005 Calculation).
+ *
+ * - Card memory is kept in this process: scan cards, distributors and the sending card
+ *   ("main") each have one address space. A write reads back; unwritten memory reads as zeros.
+ * - A serial port n is served when the path "COMn" exists in the working directory (the link
+ *   the device stand-in stubs/device/devicestub.py creates); an address is served when TCP
+ *   5761 accepts a connection there. SetSerialPorts / ConnectMainEX / ConnectMainNet select
+ *   the link; memory calls fail while no served port or address is selected.
+ * - Return codes are the ones the callers test: 1 for the int calls, RET_SUCCESS (0) for the
+ *   BaseCommu page calls (RET_Hand, 1, when nothing is selected).
+ * - GALDEFEN_LOG=file appends one line per memory write or connect, for a person to check.
+ * Build: gcc -shared -fPIC -O2 -o libGaldefenControl.so GaldefenControl.c
+ */
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+#include <unistd.h>
+#include <arpa/inet.h>
+#include <netinet/in.h>
+#include <sys/socket.h>
+#include <sys/time.h>
+
+#define PAGE 256
+enum { SCAN, DIS, MAIN };
+enum { RET_SUCCESS = 0, RET_Hand = 1 };
+
+struct page { unsigned long long key; unsigned char b[PAGE]; };
+static struct page *pages;
+static int npages;
+static int linked;	/* a served serial port or network address is selected */
+
+static void note(const char *fn, unsigned addr, int len)
+{
+	const char *path = getenv("GALDEFEN_LOG");
+	FILE *f;
+
+	if (!path || !(f = fopen(path, "a")))
+		return;
+	fprintf(f, "%s %08X %d\n", fn, addr, len);
+	fclose(f);
+}
+
+static unsigned char *page_at(int space, unsigned addr, int create)
+{
+	unsigned long long key = ((unsigned long long)space << 32) | (addr / PAGE);
+	struct page *p;
+	int i;
+
+	for (i = 0; i < npages; i++)
+		if (pages[i].key == key)
+			return pages[i].b;
+	if (!create || !(p = realloc(pages, (npages + 1) * sizeof *pages)))
+		return NULL;
+	pages = p;
+	pages[npages].key = key;
+	memset(pages[npages].b, 0, PAGE);
+	return pages[npages++].b;
+}
+
+static void mem_io(int space, unsigned addr, unsigned char *buf, int len, int write)
+{
+	while (len > 0) {
+		int off = addr % PAGE, n = PAGE - off < len ? PAGE - off : len;
+		unsigned char *p = page_at(space, addr, write);
+
+		if (write)
+			memcpy(p + off, buf, n);
+		else if (p)
+			memcpy(buf, p + off, n);
+		else
+			memset(buf, 0, n);
+		addr += n, buf += n, len -= n;
+	}
+}
+
+static int mem_write(const char *fn, int space, unsigned addr, unsigned char *buf, int len)
+{
+	if (!linked || !buf || len < 0)
+		return 0;
+	mem_io(space, addr, buf, len, 1);
+	note(fn, addr, len);
+	return 1;
+}
+
+static int mem_read(int space, unsigned addr, unsigned char *buf, int len)
+{
+	if (!linked || !buf || len < 0)
+		return 0;
+	mem_io(space, addr, buf, len, 0);
+	return 1;
+}
+
+static int port_served(int port)
+{
+	char name[32];
+
+	snprintf(name, sizeof name, "COM%d", port);
+	return access(name, F_OK) == 0;
+}
+
+static int net_served(const char *ip)
+{
+	struct sockaddr_in sa = { .sin_family = AF_INET, .sin_port = htons(5761) };
+	struct timeval tv = { 2, 0 };
+	int s, ok;
+
+	if (!ip || inet_pton(AF_INET, ip, &sa.sin_addr) != 1)
+		return 0;
+	if ((s = socket(AF_INET, SOCK_STREAM, 0)) < 0)
+		return 0;
+	setsockopt(s, SOL_SOCKET, SO_SNDTIMEO, &tv, sizeof tv);
+	ok = connect(s, (struct sockaddr *)&sa, sizeof sa) == 0;
+	close(s);
+	return ok;
+}
+
+static int file_readable(const char *path)
+{
+	return path && access(path, R_OK) == 0;
+}
+
+/* window handle, cancel and capture dialog: nothing to show here */
+int LoadHwndEX(void *hwnd) { return 1; }
+int CancelCommand(void) { return 1; }
+int HideCaptureDialog(void) { return 1; }
+int ShowCaptureDialog(int x, int y, int width, int height) { return 1; }
+int SwitchPortEX(int a, int b, int c, int d) { return linked; }
+int SwitchDistributorPortEX(int mode, int index, int a, int b, int c, int d, int e, int f, int g, int h) { return linked; }
+
+int SetSerialPorts(int *ports, int count)
+{
+	int i;
+
+	linked = 0;
+	for (i = 0; ports && i < count; i++)
+		linked |= port_served(ports[i]);
+	note("SetSerialPorts", count > 0 && ports ? ports[0] : 0, count);
+	return linked;
+}
+
+int ConnectMainEX(int port)
+{
+	linked = port_served(port);
+	note("ConnectMainEX", port, linked);
+	return linked;
+}
+
+int ConnectMainNet(const char *ip)
+{
+	linked = net_served(ip);
+	note("ConnectMainNet", 0, linked);
+	return linked;
+}
+
+int CloseMainEX(void) { return 1; }
+
+/* firmware download to the scan cards: accepted when the link is up and the file is there */
+int OnlineDateFileEX(const char *file, void *hwnd)
+{
+	return linked && file_readable(file);
+}
+
+int OnlineDateFileNet(const char *ip, const char *file, void *hwnd)
+{
+	return ConnectMainNet(ip) && file_readable(file);
+}
+
+/* scan card memory, directly or through a distributor */
+int WriteScanMemorryEx(int port, int mode, int erase, int index, unsigned char ext, unsigned char ext1, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
+{
+	return mem_write("WriteScanMemorryEx", SCAN, addr, data, len);
+}
+
+int ReadScanMemorryEx(int port, int index, unsigned char ext, unsigned char ext1, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
+{
+	return mem_read(SCAN, addr, data, len);
+}
+
+int WirteScanMemorryWithDisEX(int port, int mode, int erase, int dismode, int disindex, int disport, unsigned char micro, int index, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
+{
+	return mem_write("WirteScanMemorryWithDisEX", SCAN, addr, data, len);
+}
+
+int WirteScanMemorryWithDisEXNew(int port, int mode, int erase, int dismode, int disindex, int disport, unsigned char micro, int index, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
+{
+	return mem_write("WirteScanMemorryWithDisEXNew", SCAN, addr, data, len);
+}
+
+int ReadScanMemorryWithDisEX(int port, int disport, int disindex, unsigned char micro, int index, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
+{
+	return mem_read(SCAN, addr, data, len);
+}
+
+/* distributor memory */
+int WirteDistributorMemorryEx(int port, int mode, int erase, int index, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
+{
+	return mem_write("WirteDistributorMemorryEx", DIS, addr, data, len);
+}
+
+int ReadDistributorMemorryEx(int port, int index, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
+{
+	return mem_read(DIS, addr, data, len);
+}
+
+/* page calls: one 256-byte page, BaseCommu result */
+static int page_result(int ok) { return ok ? RET_SUCCESS : RET_Hand; }
+
+int WriteMainRegEX(unsigned char *addr, unsigned char *data)
+{
+	int i;
+
+	if (!linked || !addr || !data)
+		return RET_Hand;
+	for (i = 0; i < PAGE / 2; i++)
+		mem_io(MAIN, addr[i], &data[i], 1, 1);
+	note("WriteMainRegEX", addr[0], PAGE / 2);
+	return RET_SUCCESS;
+}
+
+int WritMainPageEX(unsigned addr, unsigned char *data) { return page_result(mem_write("WritMainPageEX", MAIN, addr, data, PAGE)); }
+int ReadMainPageEX(unsigned addr, unsigned char *data) { return page_result(mem_read(MAIN, addr, data, PAGE)); }
+
+int ReadScanPageMemEX(int port, int index, unsigned char ext, unsigned char ext1, unsigned addr, int flash, unsigned char *data)
+{
+	return page_result(mem_read(SCAN, addr, data, PAGE));
+}
+
+int WriteScanPageMemEX(int mode, int index, unsigned char ext, unsigned char ext1, unsigned addr, int flash, unsigned char *data)
+{
+	return page_result(mem_write("WriteScanPageMemEX", SCAN, addr, data, PAGE));
+}
+
+int ReadScanPageMemWithDisEX(int port, int disindex, unsigned char micro, int index, unsigned addr, int flash, unsigned char *data)
+{
+	return page_result(mem_read(SCAN, addr, data, PAGE));
+}
+
+int WriteScanPageMemWithDisEX(int mode, int disindex, unsigned char micro, int index, unsigned addr, int flash, unsigned char *data)
+{
+	return page_result(mem_write("WriteScanPageMemWithDisEX", SCAN, addr, data, PAGE));
+}
+
+int ReadDistributorPageMemEX(int port, int index, unsigned addr, int flash, unsigned char *data)
+{
+	return page_result(mem_read(DIS, addr, data, PAGE));
+}
+
+int WriteDistributorPageMemEX(int mode, int index, unsigned addr, int flash, unsigned char *data)
+{
+	return page_result(mem_write("WriteDistributorPageMemEX", DIS, addr, data, PAGE));
+}
