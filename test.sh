@@ -10,7 +10,7 @@ export MONO_IOMAP=all
 log=$(mktemp)
 out=tests/BelreDor.Tests/bin/Debug/net48
 # the pty shim (stubs/device/ptyshim.c) lets Mono's SerialPort open the device stand-in's pty
-xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$PWD/$out/libptyshim.so" mono "$runner" "$out/BelreDor.Tests.dll" -noappdomain -parallel none "$@" 2>&1 | tee "$log"
+timeout 1500 xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$PWD/$out/libptyshim.so" mono "$runner" "$out/BelreDor.Tests.dll" -noappdomain -parallel none "$@" 2>&1 | tee "$log"
 status=${PIPESTATUS[0]}
 total=$(grep -oE 'Total: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+')
 failed=$(grep -oE 'Failed: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+')

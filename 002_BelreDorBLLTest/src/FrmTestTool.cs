@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using BelreDor.UControl.BaseForm;
 
-using C_Test;
 using System.Windows.Forms.VisualStyles;
 
 namespace BelreDor.BLL.Test

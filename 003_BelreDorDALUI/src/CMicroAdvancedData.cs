@@ -394,6 +394,32 @@ namespace BelreDor.DAL.UI
             return list;
         }
 
+        /// <summary>
+        /// 按灰度等级、低灰和打散倍数生成灰度位表与PWM表(调试窗口的"计算")：
+        /// 灰度位表第i个时隙显示的位为 nBits-1-(i+1的末尾0个数)，高位占一半时隙，依次减半；
+        /// PWM表为256级输入对应的脉冲数(16位低字节在前)，从0线性到每场脉冲数m_nGrayPulseNum
+        /// </summary>
+        public void GenTables()
+        {
+            CalConfigCoefficient();
+            int nBits = Math.Max(1, Convert.ToInt32(Math.Log(m_nGrayLevel, 2)) - m_nLowAsh);
+            for (int i = 0; i < m_byGrayTable.Length; i++)
+            {
+                int nZero = 0;
+                for (int n = i + 1; (n & 1) == 0; n >>= 1)
+                {
+                    nZero++;
+                }
+                m_byGrayTable[i] = (byte)Math.Max(0, nBits - 1 - nZero);
+            }
+            for (int i = 0; i < 256; i++)
+            {
+                int n = (int)Math.Round((double)i * Math.Min(m_nGrayPulseNum, 65535) / 255);
+                m_byPWMTable[i * 2] = (byte)n;
+                m_byPWMTable[i * 2 + 1] = (byte)(n >> 8);
+            }
+        }
+
         public byte[] GetGrayTableForSend()
         {
             return m_byGrayTable;

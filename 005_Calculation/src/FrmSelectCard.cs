@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -55,8 +56,19 @@ namespace Calculation
             mode = rbtAll.Checked ? 0 : 1;
             if (mode == 0) return;
             port = cbxPort.SelectedIndex;
-            first = (int)numFirst.Value;
-            last = (int)numLast.Value;
+            first = Number(numFirst);
+            last = Number(numLast);
+        }
+
+        /// <summary>
+        /// The typed number, kept within the box's range. Mono commits typed text to Value only on
+        /// some keys, while .NET commits it whenever Value is read.
+        /// </summary>
+        private static int Number(NumericUpDown box)
+        {
+            decimal typed;
+            if (!decimal.TryParse(box.Text, out typed)) return (int)box.Value;
+            return (int)Math.Max(box.Minimum, Math.Min(box.Maximum, typed));
         }
     }
 }

@@ -360,7 +360,9 @@ namespace Calculation
             // record nothing.
             if (_listScanData[m_nSelectPort].Count <= m_nSelect) return;
 
-            DataGridViewCellStyle style = new DataGridViewCellStyle();
+            // Starts from the grid's own style: Mono, unlike .NET, does not fill a new style's
+            // empty font and colours from the grid, and draws no text (or throws) without them.
+            DataGridViewCellStyle style = new DataGridViewCellStyle(dataGridView1.DefaultCellStyle);
             style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             style.WrapMode = DataGridViewTriState.True;
             dataGridView1.DefaultCellStyle = style;

@@ -1,5 +1,4 @@
 using System;
-using BelreDor.BLL.GUI.Mark;
 
 namespace BelreDor
 {

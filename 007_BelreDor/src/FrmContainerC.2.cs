@@ -8,7 +8,6 @@ using System.Resources;
 using System.Xml.Serialization;
 
 using XPTable.Models;
-using XPTable.Events;
 using XPTable.Editors;
 using XPTable;
 
@@ -20,7 +19,6 @@ using BelreDor.DAL.UI;
 using BelreDor.Interface;
 
 using BelreDor.Tools;
-using SP.Tool;
 using Newtonsoft.Json;
 
 namespace BelreDor

@@ -16,7 +16,6 @@ using BelreDor.Tools;
 using System.Diagnostics;
 using BelreDor.Interface;
 using BelreDor.Language;
-using ShowBox.LightSensor.BLL;
 
 namespace BelreDor
 {
@@ -145,7 +144,7 @@ namespace BelreDor
         private bool CheckSensor(string strPortName)
         {
             bool _bRes = false;
-            new CAutoSearch();
+            new ShowBox.LightSensor.SerialPort.CAutoSearch();
             GetData get = new GetData();
             byte[] data = get.AutoTest();
             byte[] dataget = new ShowBox.LightSensor.SerialPort.CSP().Send(data, strPortName);
@@ -380,7 +379,7 @@ namespace BelreDor
             }
         }
         //mdea
-        private void tsmiC5CMdea_Click(object sender, EventArgs e)
+        private void tsmiC5CDranelia_Click(object sender, EventArgs e)
         {
             if (CConstant.m_mainType == CConstant.MainType.Mdea)
             {
@@ -397,7 +396,7 @@ namespace BelreDor
             }
         }
         //mdea3
-        private void tsmiC5CMdea3_Click(object sender, EventArgs e)
+        private void tsmiC5CDranelia3_Click(object sender, EventArgs e)
         {
             if (CConstant.m_mainType == CConstant.MainType.Mdea3)
             {
@@ -431,7 +430,7 @@ namespace BelreDor
             }
         }
         //mdea
-        private void tsmiC5MMdea_Click(object sender, EventArgs e)
+        private void tsmiC5MDranelia_Click(object sender, EventArgs e)
         {
             if (CConstant.m_mainType == CConstant.MainType.MImp)
             {
@@ -448,7 +447,7 @@ namespace BelreDor
             }
         }
         //mdea3
-        private void tsmiC5MMdea3_Click(object sender, EventArgs e)
+        private void tsmiC5MDranelia3_Click(object sender, EventArgs e)
         {
             if (CConstant.m_mainType == CConstant.MainType.Mdea3M)
             {
@@ -911,15 +910,6 @@ namespace BelreDor
         {
             BelreDor.VCS.FrmVcsAdvancedSettingNew frmVcsAdvancedSetting = new BelreDor.VCS.FrmVcsAdvancedSettingNew();
             frmVcsAdvancedSetting.ShowDialog(this);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
     }

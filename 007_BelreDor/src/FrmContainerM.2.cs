@@ -1,5 +1,4 @@
 using BelreDor.BLL.GUI;
-using BelreDor.Const;
 using BelreDor.DAL.UI;
 using BelreDor.DAL.UI.ProtocolPatameter;
 using BelreDor.Interface;
@@ -895,6 +894,32 @@ namespace BelreDor
             JudgeErrorNew();
             ConnectedImage();
             JudgeT10ModeNew();
+        }
+
+        /// <summary>
+        /// Gives window index of the current port s.Width x s.Height cabinets (the counts the
+        /// width and height boxes show) and redraws it at the current zoom; the port's cabinet
+        /// count follows the change.
+        /// </summary>
+        public void SetSize(int index, Size s)
+        {
+            CWIN_Parameter parameter = mainPortData[mainPort].GetParameter()[index];
+            inNum[mainPort] += s.Width * s.Height - parameter.Num_X * parameter.Num_Y;
+            parameter.Num_X = s.Width;
+            parameter.Num_Y = s.Height;
+            WinGroup[mainPort][index].PercentageWindow(m_nPlWindow_Scale);
+            JudgeErrorNew();
+            ConnectedImage();
+            JudgeT10ModeNew();
+        }
+
+        /// <summary>
+        /// Deletes window index of the current port the way the delete menu item does.
+        /// </summary>
+        public void DeleteWin(int index)
+        {
+            inSelectWin = index;
+            tsmiDeleteWin_Click(this, EventArgs.Empty);
         }
 
         /// <summary>

@@ -11,7 +11,6 @@ using BelreDor.BLL.GUI;
 using BelreDor.DAL.UI.ProtocolPatameter;
 using BelreDor.Interface;
 using System.IO;
-using BelreDor.Windows;
 using log4net;
 
 namespace BelreDor
@@ -267,7 +266,7 @@ namespace BelreDor
         /// <param name="_order">The _order.</param>
         /// <param name="result">if set to <c>true</c> [result].</param>
         /// <returns></returns>
-        private System.Drawing.Image GetOrderImage(int _order, bool result)
+        internal static System.Drawing.Image GetOrderImage(int _order, bool result)
         {
             // Orders 0 to 7 use the S images and 8 to 15 use the Z images. result picks the _1
             // variant. An order outside 0 to 15 gets S1_1.
@@ -489,7 +488,7 @@ namespace BelreDor
             }
         }
 
-        private string GetDisplayString(int _order)
+        internal static string GetDisplayString(int _order, System.ComponentModel.ComponentResourceManager _resources)
         {
             string temStr = "";
             // Orders 0 to 15 map to String3 through String18. Any other order returns an empty
@@ -944,7 +943,7 @@ namespace BelreDor
             PictureBox temSender = (PictureBox)sender;
             int temTag = int.Parse(temSender.Tag.ToString());
             temSender.Image = GetOrderImage(temTag, true);
-            lblNotifi.Text = GetDisplayString(temTag);
+            lblNotifi.Text = GetDisplayString(temTag, _resources);
             Point xy;
             Point temLocation = temSender.Location;
             xy = new Point(temLocation.X - 10, temSender.Location.Y + temSender.Height);

@@ -8,36 +8,26 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using ShowBox.LightSensor.UI;
 
-using Paway.Win32;
-using Paway.Helper;
-using Paway.Drawing;
 
 using SP;
 using SP.GaldefenControl;
-using SP.ManualCorrection;
 using SP.InternetPort;
 using SP.SerialPort;
 using SP.Utilities;
-using SP.CorrectionServer;
 
 using BelreDor.Properties;
 using BelreDor.Interface;
 using BelreDor.Tools;
-using BelreDor.Update;
 using BelreDor.Language;
 using BelreDor.DAL.UI;
-using BelreDor.DAL.UI.F_EDIDData;
 using BelreDor.DAL.UI.CorrectionData;
 using BelreDor.DAL.UI.ProtocolPatameter;
-using BelreDor.DAL.OperateINI;
 using BelreDor.Correction;
 using BelreDor.BLL.GUI;
 using BelreDor.BLL.Test;
-using BelreDor.BLL.EDID;
-using BelreDor.BLL.SendProtocol;
+using StringOperate = BelreDor.BLL.GUI.FileRead.StringOperate;
+using FrmConfigNew = Calculation.FrmConfigNew;
 
-using AutoUpDate;
-using BelreDor.Common;
 #endregion
 
 namespace BelreDor

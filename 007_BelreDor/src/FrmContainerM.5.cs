@@ -11,19 +11,11 @@ using System.Threading;
 using System.Windows.Forms;
 using BelreDor.BLL.GUI;
 using BelreDor.BLL.Test;
-using BelreDor.BLL.TopButton;
-using BelreDor.Controls.TopButton;
 using BelreDor.DAL.UI;
 using BelreDor.Interface;
-using LedSender;
-using LedSender.Controller;
-using LedSender.JWPublicStruct;
-using LedSender.Translator.ColorProtocol_V6;
 using ShowBox.LightSensor;
-using ShowBox.LightSensor.Utils;
 using Paway.Windows.Forms;
 using Newtonsoft.Json;
-using BrateRa.Galdefen.DetailsOfCabinet.Pubic;
 
 namespace BelreDor
 {

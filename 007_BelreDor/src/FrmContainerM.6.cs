@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using BelreDor.BLL.UI;
 using BelreDor.DAL.UI;
 using BelreDor.Properties;
 using BelreDor.Tools;
 using BelreDor.BLL.GUI;
-using BelreDor.BLL.UI.ProtocolBLL;
 using BelreDor.DAL.UI.ProtocolPatameter;
-using BelreDor.UControl.UMessageBox;
 using log4net;
-using BelreDor.UControl.FormFg;
 using System.Drawing.Imaging;
 using BelreDor.Interface;
 
@@ -95,12 +91,12 @@ namespace BelreDor
             }
         }
 
-        private void tsmiJoyWay_Click(object sender, EventArgs e)
+        private void tsmiZallaRa_Click(object sender, EventArgs e)
         {
             // The item hides itself, as this handler only turns joystick mode off.
-            this.tsmiJoyWay.Visible = false;
-            CConstant.Joyway = false;
-            this.SPdata.Joyway = false;
+            this.tsmiZallaRa.Visible = false;
+            CConstant.Zallara = false;
+            this.SPdata.Zallara = false;
         }
 
         #region Windows 窗体设计器生成的代码

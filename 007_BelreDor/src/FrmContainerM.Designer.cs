@@ -1,7 +1,6 @@
 namespace BelreDor
 {
     using CSharpWin;
-    using BelreDor.Controls;
     using System;
     using System.CodeDom.Compiler;
     using System.ComponentModel;

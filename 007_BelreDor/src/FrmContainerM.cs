@@ -27,7 +27,6 @@ using ShowBox.LightSensor.UI;
 using BelreDor.DAL.UI.ProtocolPatameter;
 using Paway.Windows.Forms;
 using CSharpWin;
-using BelreDor.DAL.UI.UpdateNew;
 
 
 
@@ -57,7 +56,7 @@ namespace BelreDor
         private ComponentResourceManager _resources;
         private CParaLow_Data SPdata = null;
         private C_MethodUI _Send;
-        private SLanguage _language;
+        private BLL.GUI.FileRead.SLanguage _language;
         /// <summary>
         /// -1 means no window is selected.
         /// </summary>
@@ -290,7 +289,7 @@ namespace BelreDor
         /// </summary>
         public FrmContainerM()
         {
-            _language = new SLanguage();
+            _language = new BLL.GUI.FileRead.SLanguage();
             _language.ChangeCtrlLanguage();
             InitializeComponent();
             base.SetStyles();

@@ -6,10 +6,10 @@ using System.IO;
 using System.IO.Ports;
 using System.Xml.Serialization;
 
-using BelreDor.UControl.ValueClass;
 using BelreDor.UControl.BaseForm;
 using BelreDor.DAL.UI.ProtocolPatameter;
 using BelreDor.BLL.GUI;
+using Calculation;
 
 namespace BelreDor
 {
@@ -53,7 +53,7 @@ namespace BelreDor
         {
             // The serial settings are copied from the shared port settings before the controls
             // exist, so SetData can preselect the same port name.
-            sport = new FrmConfigNew.SpSetting{ PortName = BelreDor.SP.SerialPort.CSPAbstract.SpSetting.PortName, BaudRate = BelreDor.SP.SerialPort.CSPAbstract.SpSetting.BaudRate, Parity = BelreDor.SP.SerialPort.CSPAbstract.SpSetting.Parity, StopBits = BelreDor.SP.SerialPort.CSPAbstract.SpSetting.StopBits, DataBits = BelreDor.SP.SerialPort.CSPAbstract.SpSetting.DataBits };
+            sport = new FrmConfigNew.SpSetting{ PortName = SP.SerialPort.CSPAbstract.SpSetting.PortName, BaudRate = SP.SerialPort.CSPAbstract.SpSetting.BaudRate, Parity = SP.SerialPort.CSPAbstract.SpSetting.Parity, StopBits = SP.SerialPort.CSPAbstract.SpSetting.StopBits, DataBits = SP.SerialPort.CSPAbstract.SpSetting.DataBits };
             InitializeComponent();
             _Send = new C_MethodUI();
             this.Text = Application.ProductName;
@@ -98,7 +98,7 @@ namespace BelreDor
             sport.PortName = sPortName;
             // The shared serial settings take the chosen port name but keep the baud rate, parity,
             // data bits and stop bits copied at construction.
-            BelreDor.SP.SerialPort.CSPAbstract.SetProperty(sport.PortName,sport.BaudRate,sport.Parity,sport.DataBits,sport.StopBits);
+            SP.SerialPort.CSPAbstract.SetProperty(sport.PortName,sport.BaudRate,sport.Parity,sport.DataBits,sport.StopBits);
 
             byte[] res = _Send.Demand1();//获取锁内时间，最大连接端口,密码
 
@@ -131,7 +131,7 @@ namespace BelreDor
 
             string sPortName = (string)cboxPortName.SelectedItem;
             sport.PortName = sPortName;
-            BelreDor.SP.SerialPort.CSPAbstract.SetProperty(sport.PortName, sport.BaudRate, sport.Parity, sport.DataBits, sport.StopBits);
+            SP.SerialPort.CSPAbstract.SetProperty(sport.PortName, sport.BaudRate, sport.Parity, sport.DataBits, sport.StopBits);
             
             try
             {

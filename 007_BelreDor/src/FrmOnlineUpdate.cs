@@ -6,10 +6,9 @@ using Timer = System.Windows.Forms.Timer;
 using BelreDor.UControl;
 using BelreDor.BLL.GUI;
 using BelreDor.BLL.GUI.FileRead;
-using ComType = BelreDor.DAL.UI.COM.CommEnum.ComPortType;
 using System.Text;
 using BelreDor.UControl.BaseForm;
-using CInterface = BelreDor.DAL.UI.COM.CInterface;
+using SP.Protocol;
 
 namespace BelreDor
 {
@@ -56,13 +55,13 @@ namespace BelreDor
                 switch (cboxObject.SelectedIndex)
                 {
                     case 0:
-                        nResult = (byte)CInterface.EDef_UpObj.INT_UPDATE_MCU;
+                        nResult = (byte)CUpData_Protocol.UpdateObject.FastControler;
                         break;
                     case 1:
-                        nResult = (byte)CInterface.EDef_UpObj.INT_UPDATE_KEY;
+                        nResult = (byte)CUpData_Protocol.UpdateObject.FastDistribution;
                         break;
                     default:
-                        nResult = (byte)CInterface.EDef_UpObj.INT_UPDATE_UIC;
+                        nResult = (byte)CUpData_Protocol.UpdateObject.FastScan;
                         break;
                 }
             }
@@ -70,7 +69,7 @@ namespace BelreDor
             // win. Normally the key sequence keeps exactly one of them visible.
             if (cboxObject1.Visible == true)
             {
-                nResult = (byte)CInterface.EDef_UpObj.INT_UPDATE_UIC;
+                nResult = (byte)CUpData_Protocol.UpdateObject.FastScan;
             }
             return nResult;
         }

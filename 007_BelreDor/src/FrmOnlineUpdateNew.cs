@@ -19,11 +19,11 @@ namespace BelreDor
         private bool _bIsSucceed;
         private C_MethodUI _Send;
 
-        ProtocolPatameter.CParaLow_Data data;
+        DAL.UI.ProtocolPatameter.CParaLow_Data data;
 
         private ComponentResourceManager _resources;
 
-        public FrmOnlineUpdateNew(ProtocolPatameter.CParaLow_Data data)
+        public FrmOnlineUpdateNew(DAL.UI.ProtocolPatameter.CParaLow_Data data)
         {
             InitializeComponent();          //初始化变量
             _resources = new ComponentResourceManager(typeof(ShowBoxLanguage));

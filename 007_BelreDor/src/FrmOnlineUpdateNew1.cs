@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BelreDor.BLL.GUI.FileRead;
 using System.Threading;
 using BelreDor.UControl.BaseForm;
-using BelreDor.DAL.UI.Multi;
 using BelreDor.DAL.UI;
 using BelreDor.BLL.GUI;
 using BelreDor.BLL.Test;

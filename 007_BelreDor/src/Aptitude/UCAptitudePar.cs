@@ -8,10 +8,7 @@ using System.Windows.Forms;
 using BelreDor.BLL.GUI;
 using BelreDor.DAL.UI;
 using SP.Protocol;
-using SP.Communication;
-using SP.Utility;
 using SP;
-using SP.Types;
 using BelreDor.BLL.Test;
 
 namespace BelreDor.Aptitude

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using BelreDor.DAL.UI;
 using BelreDor.BLL.GUI;
-using SP.SerialPort.CSPAbstract;
+using static SP.SerialPort.CSPAbstract;
 using System.ComponentModel;
 
 namespace BelreDor.BrightDarkLines

@@ -13,7 +13,7 @@ namespace BelreDor.Correction
     /// <summary>
     /// 显示寻址相关参数类。
     /// </summary>
-    public class FrmAddress : Form, ILanguage
+    public class FrmAddress : Form, BelreDor.BLL.GUI.FileRead.ILanguage
     {
         #region 构造函数
         /// <summary>

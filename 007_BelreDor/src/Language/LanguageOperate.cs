@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.IO;
 using System.Collections;
+using BelreDor.BLL.GUI.FileRead;
 namespace BelreDor.Language
 {
     /// <summary>

@@ -5,6 +5,7 @@ using System.IO;
 using System.Threading;
 using System.Reflection;
 using System.ComponentModel;
+using BelreDor.BLL.GUI.FileRead;
 
 namespace BelreDor.Language
 {

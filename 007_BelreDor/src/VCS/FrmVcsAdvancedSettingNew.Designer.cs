@@ -360,7 +360,7 @@ namespace BelreDor.VCS {
                 worklist.Add(this._resources.GetString("String172"));
                 worklist.Add(this._resources.GetString("String173"));
                 worklist.Add(this._resources.GetString("String174"));
-                BelreDor.VCS.FrmWorkProgress dlg = new BelreDor.VCS.FrmWorkProgress(worklist, bwRead, true, true);
+                BelreDor.FrmWorkProgress dlg = new BelreDor.FrmWorkProgress(worklist, bwRead, true, true);
                 dlg.ShowDialog();
             }
         }
@@ -377,7 +377,7 @@ namespace BelreDor.VCS {
                 worklist.Add(this._resources.GetString("String156"));
                 worklist.Add(this._resources.GetString("String24"));
                 worklist.Add(this._resources.GetString("String25"));
-                BelreDor.VCS.FrmWorkProgress dlg = new BelreDor.VCS.FrmWorkProgress(worklist, bwSend, true, true);
+                BelreDor.FrmWorkProgress dlg = new BelreDor.FrmWorkProgress(worklist, bwSend, true, true);
                 dlg.ShowDialog();
             }
         }
@@ -394,7 +394,7 @@ namespace BelreDor.VCS {
                 worklist.Add(this._resources.GetString("String156"));
                 worklist.Add(this._resources.GetString("String24"));
                 worklist.Add(this._resources.GetString("String25"));
-                BelreDor.VCS.FrmWorkProgress dlg = new BelreDor.VCS.FrmWorkProgress(worklist, bwSend, true, true);
+                BelreDor.FrmWorkProgress dlg = new BelreDor.FrmWorkProgress(worklist, bwSend, true, true);
                 dlg.ShowDialog();
             }
         }

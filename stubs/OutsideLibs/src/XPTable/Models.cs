@@ -40,6 +40,9 @@ namespace XPTable.Models
             get { return _cells; }
         }
 
+        /// <summary>Whatever the caller keeps with the row (the playlist keeps the file path).</summary>
+        public object Tag { get; set; }
+
         /// <summary>The row's place in its table model, or -1 when it is in none.</summary>
         public int Index
         {

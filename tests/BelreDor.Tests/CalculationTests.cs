@@ -1,0 +1,351 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Calculation;
+using Calculation.Language;
+using Calculation.SerialPort;
+using Calculation.Utilities;
+using Xunit;
+using CalcGaldefen = Calculation.GaldefenControl;
+
+namespace BelreDor.Tests
+{
+    /// <summary>
+    /// Starts the controller stand-in in Calculation mode (it answers DC) on a pty linked as COMn
+    /// in the working directory (n from the process id, so runs side by side keep apart), gives
+    /// Calculation its Config files under the startup folder and points its serial setting at the
+    /// stand-in. The serial path needs LD_PRELOAD=libptyshim.so.
+    /// </summary>
+    public class CalculationFixture : IDisposable
+    {
+        public static readonly string Port = "COM" + (100 + Process.GetCurrentProcess().Id % 900);
+        public readonly string Log = Path.Combine(Path.GetTempPath(), "calcstub-" + Guid.NewGuid().ToString("N") + ".log");
+        public readonly string Config = Path.Combine(Application.StartupPath, "Config");
+        readonly Process m_process;
+
+        public CalculationFixture()
+        {
+            string dir = Path.GetDirectoryName(typeof(CalculationFixture).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "stubs", "device", "devicestub.py")))
+                dir = Path.GetDirectoryName(dir);
+            Directory.CreateDirectory(Config);
+            File.WriteAllText(Path.Combine(Config, "Language.ini"), "[Setup]\r\nLanguage=CHS\r\n");
+            ProcessStartInfo psi = new ProcessStartInfo("python3",
+                "\"" + Path.Combine(dir, "stubs", "device", "devicestub.py") + "\" --mode calc --link " + Port + " --log \"" + Log + "\"");
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            m_process = Process.Start(psi);
+            Assert.Equal("ready", m_process.StandardOutput.ReadLine());
+            CSPAbstract.SetProperty(Port, 57600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
+        }
+
+        public string[] Frames()
+        {
+            return File.ReadAllLines(Log);
+        }
+
+        public void Dispose()
+        {
+            m_process.Kill();
+            m_process.WaitForExit();
+            File.Delete(Port);
+            File.Delete(Log);
+        }
+    }
+
+    public class CalculationTests : IClassFixture<CalculationFixture>
+    {
+        readonly CalculationFixture m_device;
+
+        public CalculationTests(CalculationFixture device)
+        {
+            m_device = device;
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Invoke(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Answers the modal dialogs opened from now on, one step per dialog in order (a step gets
+        /// the dialog and closes it, e.g. by setting its DialogResult). The wait box closes itself;
+        /// after 30 s every dialog still open is cancelled, so a stuck job fails instead of hanging.
+        /// </summary>
+        static Timer Answer(params Action<Form>[] steps)
+        {
+            Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
+            HashSet<Form> answered = new HashSet<Form>();
+            DateTime deadline = DateTime.Now.AddSeconds(30);
+            Timer timer = new Timer() { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                if (DateTime.Now > deadline)
+                {
+                    foreach (Form stuck in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        stuck.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !(f is FrmSendProcess) && !answered.Contains(f));
+                if (dialog == null)
+                    return;
+                answered.Add(dialog);
+                queue.Dequeue()(dialog);
+                if (queue.Count == 0) timer.Stop();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
+        static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes;
+
+        /// <summary>Types a file name into Mono's open/save dialog (its form holds the FileDialog) and clicks Open/Save.</summary>
+        static Action<Form> Pick(string file)
+        {
+            return f =>
+            {
+                FileDialog dialog = f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(x => x.GetValue(f)).OfType<FileDialog>().First();
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            };
+        }
+
+        /// <summary>The map page as FrmMain shows it, starting without a saved Config\Device.xml.</summary>
+        UC_PriraVia MapPage(out Form host)
+        {
+            File.Delete(Path.Combine(m_device.Config, "Device.xml"));
+            host = new Form() { Width = 1000, Height = 700 };
+            UC_PriraVia page = new UC_PriraVia();
+            host.Controls.Add(page);
+            host.Show();
+            Application.DoEvents();
+            return page;
+        }
+
+        /// <summary>Adds a 4 x 4 unit with the given address and orders the given cells, as clicks do.</summary>
+        static Testdata AddUnit(UC_PriraVia page, string address, params int[] cells)
+        {
+            Field<TextBox>(page, "txbScanAddr").Text = address;
+            Invoke(page, "btnAdd_Click");
+            Field<NumericUpDown>(page, "numX").Value = 4;
+            Field<NumericUpDown>(page, "numY").Value = 4;
+            Answer(Yes);
+            Invoke(page, "btnYes_Click");
+            DataGridView grid = Field<DataGridView>(page, "dataGridView1");
+            foreach (int c in cells)
+            {
+                grid.CurrentCell = grid[c % 4, c / 4];
+                grid.ClearSelection();
+            }
+            List<List<Testdata>> map = Field<List<List<Testdata>>>(page, "_listScanData");
+            return map[Field<int>(page, "m_nSelectPort")].Last();
+        }
+
+        [Fact]
+        public void Job1SerialSettingsOkSavesSpXml()
+        {
+            FrmMain main = new FrmMain();
+            Answer(f =>
+            {
+                Field<ComboBox>(f, "cboxBaudRate").SelectedItem = "115200";
+                Invoke(f, "btnOK_Click");
+            });
+            Invoke(main, "tsbSerialport_Click");
+
+            Assert.Equal(115200, CSPAbstract.SpSetting.BaudRate);
+            Assert.Contains("<BaudRate>115200</BaudRate>", File.ReadAllText(Path.Combine(m_device.Config, "sp.xml")));
+            CSPAbstract.SetProperty(CalculationFixture.Port, 57600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
+        }
+
+        [Fact]
+        public void Job2AutoFindKeepsThePortThatAnswered()
+        {
+            // Mono lists serial ports as /dev/ttyS*, so the stand-in's pty is linked there too.
+            string dev = "/dev/ttyS" + CalcGaldefen.GetNumber(CalculationFixture.Port);
+            Assert.False(File.Exists(dev));
+            Process.Start("ln", "-s " + new FileInfo(CalculationFixture.Port).FullName + " " + dev).WaitForExit();
+            try
+            {
+                // The search probes every port listed; a machine's own serial ports can take long
+                // or throw there, so the job is checked only where the stand-in is the one listed.
+                if (!System.IO.Ports.SerialPort.GetPortNames().SequenceEqual(new[] { dev }))
+                    return;
+                CSPAbstract.SetProperty("COM1");
+                FrmConfigNew frm = new FrmConfigNew(new FrmConfigNew.SpSetting() { PortName = "COM1", BaudRate = 57600 }, new CAutoSearch().Send);
+                frm.Show();
+                Answer(Ok);
+                Invoke(frm, "btnAutoFind_Click");
+
+                Assert.Equal(dev, CSPAbstract.SpSetting.PortName);
+                Assert.Contains("serial 55 D1 D2", m_device.Frames());
+            }
+            finally
+            {
+                File.Delete(dev);
+                CSPAbstract.SetProperty(CalculationFixture.Port);
+            }
+        }
+
+        [Fact]
+        public void Job3EnglishChosenInLanguageIniShowsEnglishAfterRestart()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            FieldInfo cached = typeof(SLanguage).GetField("_lang", BindingFlags.NonPublic | BindingFlags.Static);
+            try
+            {
+                // What tsmiEnglish_Click writes before Application.Restart; the restart reads it anew.
+                LanguageOperate.WriteDefaultLanguage(StringOperate.GetStringLastLine("-EN"), "Language");
+                cached.SetValue(null, SLanguage.LanguageType.NO);
+                FrmMain main = new FrmMain();
+
+                Assert.True(Field<ToolStripMenuItem>(main, "tsmiEnglish").Checked);
+                Assert.Equal("Scan order", Field<ToolStripButton>(main, "tsbDefault").Text);
+            }
+            finally
+            {
+                LanguageOperate.WriteDefaultLanguage("CHS", "Language");
+                cached.SetValue(null, SLanguage.LanguageType.NO);
+                System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
+            }
+        }
+
+        [Fact]
+        public void Job4ClickedCellsBecomeScanStepsAndUndoDropsTheLast()
+        {
+            Form host;
+            UC_PriraVia page = MapPage(out host);
+            Testdata unit = AddUnit(page, "3", 0, 1, 5);
+            Invoke(page, "btnUndo_Click");
+            host.Close();
+
+            Assert.Equal(new[] { new System.Drawing.Point(0, 0), new System.Drawing.Point(1, 0), new System.Drawing.Point(-1, -1) },
+                unit.DisplayAddr.Take(3));
+        }
+
+        [Fact]
+        public void Job4SizeOver4096CellsIsRefusedAndTheGridKept()
+        {
+            Form host;
+            UC_PriraVia page = MapPage(out host);
+            Testdata unit = AddUnit(page, "3", 5);
+            Field<NumericUpDown>(page, "numX").Value = 65;
+            Field<NumericUpDown>(page, "numY").Value = 64;
+            // Yes would confirm a resize, had the code asked for one instead of warning.
+            Timer answer = Answer(Yes);
+            Invoke(page, "btnYes_Click");
+            int columns = Field<DataGridView>(page, "dataGridView1").ColumnCount;
+            host.Close();
+
+            Assert.False(answer.Enabled);
+            Assert.Equal(4, columns);
+            Assert.Equal(new System.Drawing.Point(1, 1), unit.DisplayAddr[0]);
+        }
+
+        [Fact]
+        public void Job5SavedMapLoadsBackAndAFileThatIsNoMapKeepsTheMap()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "calc-map-" + Guid.NewGuid().ToString("N") + ".xml");
+            string notMap = Path.Combine(Path.GetTempPath(), "calc-note-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(notMap, "<note>not a map</note>");
+            Form host;
+            UC_PriraVia page = MapPage(out host);
+            AddUnit(page, "4", 3, 2);
+            Answer(Pick(file));
+            Invoke(page, "btnSave_Click");
+            AddUnit(page, "5");
+            Answer(Pick(notMap), Ok, Pick(file), Ok);
+            Invoke(page, "Load_Click");
+            int unitsKept = Field<List<List<Testdata>>>(page, "_listScanData")[0].Count;
+            Invoke(page, "Load_Click");
+            List<Testdata> loaded = Field<List<List<Testdata>>>(page, "_listScanData")[0];
+            host.Close();
+            File.Delete(file);
+            File.Delete(notMap);
+
+            Assert.Equal(2, unitsKept);
+            Assert.Equal(4, loaded.Single().Micro_PHY);
+            Assert.Equal(new[] { new System.Drawing.Point(3, 0), new System.Drawing.Point(2, 0) }, loaded[0].DisplayAddr.Take(2));
+        }
+
+        /// <summary>A scan card whose map area is not all zeros is taken for a VCS card.</summary>
+        static void CardMapArea(byte fill)
+        {
+            CalcGaldefen.SetSerialPorts(new[] { CalcGaldefen.GetNumber(CalculationFixture.Port) }, 1);
+            byte[] area = Enumerable.Repeat(fill, 256).ToArray();
+            CalcGaldefen.WriteScanMemorryEx(0, CalcGaldefen.CommadType.CMD_Appoint, 0, 1, (byte)MemoryArea.AreaMap, 0, 0, 0, area, area.Length, IntPtr.Zero);
+        }
+
+        [Fact]
+        public void Job6SendToAllCardsWritesTheMapIntoVcsCardMemory()
+        {
+            CardMapArea(0xFF);
+            Form host;
+            UC_PriraVia page = MapPage(out host);
+            AddUnit(page, "1", 0, 5, 10);
+            Answer(Ok, Ok);
+            Invoke(page, "btnSend_Click");
+            host.Close();
+            byte[] map = new byte[8];
+            CalcGaldefen.ReadScanMemorryEx(0, 1, (byte)MemoryArea.AreaMap, 0, 0x3000, 0, map, map.Length, IntPtr.Zero);
+
+            Assert.Equal(new byte[] { 0, 0, 1, 1, 2, 2, 0xFF, 0xFF }, map);
+        }
+
+        [Fact]
+        public void Job7SaveInCardSendsTheSaveFrameOverSerial()
+        {
+            CardMapArea(0);
+            Form host;
+            UC_PriraVia page = MapPage(out host);
+            AddUnit(page, "2", 0);
+            Answer(Ok, Ok);
+            Invoke(page, "btnSaveCommand_Click");
+            host.Close();
+
+            Assert.Contains("serial 55 CF A3 00 00 00 00 02 FF FF FF FF 01 FD", m_device.Frames());
+        }
+
+        [Fact]
+        public void Job8DefaultButtonReturnsToTheMapPage()
+        {
+            FrmMain main = new FrmMain();
+            main.Show();
+            Invoke(main, "tsbPassword_Click");
+            Invoke(main, "tsbDefault_Click");
+            Control shown = Field<Panel>(main, "panel1").Controls[0];
+            main.Close();
+
+            Assert.IsType<UC_PriraVia>(shown);
+        }
+
+        [Fact]
+        public void Job9DistributorPageShowsSavedModeAndSendsIt()
+        {
+            new OperateToXML().SaveToXml(Path.Combine(m_device.Config, "Device.xml"),
+                new Testdata() { Main_Port = 1, Dist_PHY = 2, Dist_Mode = 2, Start_Y = 7, Start_X_Port0 = 300 });
+            FrmMain main = new FrmMain();
+            main.Show();
+            Invoke(main, "tsbPassword_Click");
+            UC_Password page = (UC_Password)Field<Panel>(main, "panel1").Controls[0];
+            Application.DoEvents();
+            int mode = Field<ComboBox>(page, "cbxDIS").SelectedIndex;
+            Answer(Ok);
+            Invoke(page, "btnCalculaion_Click");
+            main.Close();
+
+            Assert.Equal(2, mode);
+            Assert.Contains("serial 55 CA A4 01 02 " + string.Concat(Enumerable.Repeat("00 00 ", 7)) + "01 2C 00 07 "
+                + string.Concat(Enumerable.Repeat("00 ", 13)) + "02 00 39", m_device.Frames());
+        }
+    }
+}
