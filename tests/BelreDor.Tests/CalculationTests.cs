@@ -57,9 +57,30 @@ namespace BelreDor.Tests
         }
     }
 
-    public class CalculationTests : IClassFixture<CalculationFixture>
+    public class CalculationTests : IClassFixture<CalculationFixture>, IDisposable
     {
         readonly CalculationFixture m_device;
+        static readonly List<Timer> s_answers = new List<Timer>();
+
+        /// <summary>An answer a test left unused must not answer the next test's dialogs.</summary>
+        public void Dispose()
+        {
+            // a send's result box can still be queued: let it show and answer it here
+            Answer(Ok, Ok, Ok);
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            s_answers.ForEach(t => t.Dispose());
+            s_answers.Clear();
+            foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
+                left.Dispose();
+            // Forms left for the finalizer would free their GDI+ objects on its thread, which can
+            // deadlock Mono's drawing on the main thread.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
 
         public CalculationTests(CalculationFixture device)
         {
@@ -85,8 +106,10 @@ namespace BelreDor.Tests
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
             HashSet<Form> answered = new HashSet<Form>();
+            Form shown = null;
             DateTime deadline = DateTime.Now.AddSeconds(30);
             Timer timer = new Timer() { Interval = 200 };
+            s_answers.Add(timer);
             timer.Tick += (s, e) =>
             {
                 if (DateTime.Now > deadline)
@@ -96,8 +119,12 @@ namespace BelreDor.Tests
                     return;
                 }
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !(f is FrmSendProcess) && !answered.Contains(f));
-                if (dialog == null)
+                // a dialog is answered one tick after it shows, once it has been drawn
+                if (dialog == null || dialog != shown)
+                {
+                    shown = dialog;
                     return;
+                }
                 answered.Add(dialog);
                 queue.Dequeue()(dialog);
                 if (queue.Count == 0) timer.Stop();

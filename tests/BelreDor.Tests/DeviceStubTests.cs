@@ -63,7 +63,7 @@ namespace BelreDor.Tests
         public void SerialParameterFrameReachesDeviceAndIsAcknowledged()
         {
             CConstant.SPorNet = 0;
-            CSPAbstract.SetProperty(DeviceStubFixture.Port);
+            CSPAbstract.SetProperty(DeviceStubFixture.Port, 57600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
 
             bool sent = new CSPSendProtocol().send(new List<byte[]> { CParaLow_Protocol.SingleTurnOff(true) });
 

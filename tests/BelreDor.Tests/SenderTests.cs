@@ -21,7 +21,7 @@ namespace BelreDor.Tests
         {
             m_device = device;
             CConstant.SPorNet = 0;
-            CSPAbstract.SetProperty(DeviceStubFixture.Port);
+            CSPAbstract.SetProperty(DeviceStubFixture.Port, 57600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
         }
 
         /// <summary>One window of 2x1 cabinets (64x128) at (200,10) on distributor 1 ports 2 and 3, two micro cards each.</summary>
