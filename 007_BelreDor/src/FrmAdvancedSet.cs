@@ -93,9 +93,9 @@ namespace BelreDor
             //调整组合框下拉列表宽度,根据类型传输流的不同宽度会发生变化
             string strFile = Application.StartupPath +"\\SetData\\config.ycfg";
 
-            // The enum member ending in FLASE is the success result here, and the info label is
-            // filled only on that branch. Any other result falls back to a default gamma.
-            if (this.m_cScanAdvancedData.LoadFile(strFile) == CMicroAdvancedData.LOADFILE.enumLOADFILE_FLASE)
+            // The info label is filled only on a successful load. Any other result falls back to a
+            // default gamma.
+            if (this.m_cScanAdvancedData.LoadFile(strFile) == CMicroAdvancedData.LOADFILE.enumLOADFILE_SUCCESS)
             {
                 string[] chiptypestr = { _resources.GetString("String213"), "MY9868", "ICN2038", "ICN2038S" };
                 this.linkLblFileName.Text = "config.ycfg";
@@ -427,7 +427,7 @@ namespace BelreDor
             // A successful load changes the file label and refreshes the controls. Any other
             // result shows an error and leaves the current settings on screen, though LoadFile may
             // already have changed some fields.
-            if (m_cScanAdvancedData.LoadFile(openFileDialog.FileName) == CMicroAdvancedData.LOADFILE.enumLOADFILE_FLASE)
+            if (m_cScanAdvancedData.LoadFile(openFileDialog.FileName) == CMicroAdvancedData.LOADFILE.enumLOADFILE_SUCCESS)
             {
                 //显示文件名和文件目录
                 this.linkLblFileName.Text = System.IO.Path.GetFileName(openFileDialog.FileName);
@@ -565,7 +565,7 @@ namespace BelreDor
                     return;
                 }
             }
-            if (this.m_cScanAdvancedData.LoadFile(m_strReadFileName) == CMicroAdvancedData.LOADFILE.enumLOADFILE_FLASE)
+            if (this.m_cScanAdvancedData.LoadFile(m_strReadFileName) == CMicroAdvancedData.LOADFILE.enumLOADFILE_SUCCESS)
             {
                 //显示文件名和文件目录
                 this.linkLblFileName.Text = System.IO.Path.GetFileName(m_strReadFileName);

@@ -314,9 +314,9 @@ namespace BelreDor
             }
 
             string strFilePath = Application.StartupPath + "\\Config\\Language.ini";
-            // Stores the start type in the StartVersion item, taken from the first screen's
-            // m_nSoftVersion. lblOpen_Click records the same value through WriteDefaultVersion.
-            KeyboardHook.Win32API.INIWriteItems(strFilePath, "StartVersion", para.ScreenPara[0].m_nSoftVersion.ToString());
+            // Stores the start type in the [Setup] StartVersion key the editors read, taken from the
+            // first screen's m_nSoftVersion, as lblOpen_Click does.
+            BelreDor.Language.LanguageOperate.WriteDefaultVersion(para.ScreenPara[0].m_nSoftVersion);
             // Only Color and MultiLuma open FrmContainerC. Every other type value opens
             // FrmContainerM, with no check that the type is one of the known ones.
             if (para.ScreenPara[0].m_nSoftVersion == (int)CConstant.MainType.MainTypeColor//原单彩一体机项目

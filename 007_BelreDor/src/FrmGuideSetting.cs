@@ -240,8 +240,8 @@ namespace BelreDor
             m_mappingPar.nDisPortNum = 8;
             m_mappingPar.LedStartPoint = new Point(Convert.ToInt32(numLedStartX.Value), Convert.ToInt32(numLedStartY.Value));
 
-            // On this path isMdea is true only for type index 2.
-            m_mappingPar.isMdea = cBoxMainType.SelectedIndex == 2 ? true : false;
+            // On this path isMdea is true only for type index 3 (C5M-Mdea, version 3 in btnOK_Click).
+            m_mappingPar.isMdea = cBoxMainType.SelectedIndex == 3 ? true : false;
 
             if (!bwCaculate.IsBusy)
             {

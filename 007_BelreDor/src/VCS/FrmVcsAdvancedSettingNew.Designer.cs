@@ -416,7 +416,7 @@ namespace BelreDor.VCS {
                         dll.InitionScan(this.m_cScanAdvancedData);
                     }
                     else {
-                        for (int i = this.m_cSelectScanData.m_nStartIndex; (i < this.m_cSelectScanData.m_nEndIndex); i = (i + 1)) {
+                        for (int i = this.m_cSelectScanData.m_nStartIndex; (i <= this.m_cSelectScanData.m_nEndIndex); i = (i + 1)) {
                             if ((dll.SaveToScan(this.m_cScanAdvancedData, 1, this.m_cSelectScanData.m_nMainPort, i) != true)) {
                                 e.Result = false;
                                 return;
@@ -437,7 +437,7 @@ namespace BelreDor.VCS {
                         }
                     }
                     else {
-                        for (int i = this.m_cSelectScanData.m_nStartIndex; (i < this.m_cSelectScanData.m_nEndIndex); i = (i + 1)) {
+                        for (int i = this.m_cSelectScanData.m_nStartIndex; (i <= this.m_cSelectScanData.m_nEndIndex); i = (i + 1)) {
                             if ((dll.SendToScan(this.m_cScanAdvancedData, 1, this.m_cSelectScanData.m_nMainPort, i) != true)) {
                                 e.Result = false;
                                 return;

@@ -1,0 +1,25 @@
+#!/usr/bin/env bash
+# Starts BelreDor (007) under Mono from its build output (bin/Debug/net48), with the controller
+# stand-in stubs/device/devicestub.py (--mode sp: serial on a pseudo-terminal linked as COM5 there,
+# and --net: loopback TCP 5761/5762, UDP 5760) and Config/sp.xml pointed at that port
+# (Config/tcp.xml holds 127.0.0.1). Build first:
+#   flock /tmp/belredor-build.lock dotnet build 007_BelreDor/BelreDor.csproj
+# then, with an X display (or under Xvfb: xvfb-run -a -s "-screen 0 1280x1024x24" 007_BelreDor/run.sh):
+#   007_BelreDor/run.sh
+# BELREDOR_PORT=COMn picks another name. Every frame the stand-in receives goes to device.log in
+# the output folder.
+set -u
+here=$(cd "$(dirname "$0")" && pwd)
+cd "$here/bin/Debug/net48" || { echo "build 007_BelreDor first" >&2; exit 1; }
+port=${BELREDOR_PORT:-COM5}
+rm -f stub.out
+python3 "$here/../stubs/device/devicestub.py" --mode sp --link "$port" --net --log device.log > stub.out 2>&1 &
+stub=$!
+for i in $(seq 50); do grep -q ready stub.out 2>/dev/null && break; sleep 0.1; done
+sed -i "s#<PortName>.*</PortName>#<PortName>$port</PortName>#" Config/sp.xml
+MONO_IOMAP=all LD_PRELOAD="$PWD/libptyshim.so" mono BelreDor.exe "$@"
+status=$?
+# The language switch restarts the program as a new process; the stand-in stays while it runs.
+while [ -n "$(ps -eo args | grep '^mono .*BelreDor.exe' | grep -v grep)" ]; do sleep 1; done
+kill "$stub"
+exit $status
