@@ -215,7 +215,7 @@ namespace BelreDor
                 }
                 mainPortData[mainPort].GetParameter()[inSelectWin].PhyAddress = temList.ToArray();
                 //分配器端口数据计算
-                calDisConnectData(mainPortData[mainPort].GetParameter()[inSelectWin]);
+                FrmContainerM.calDisConnectData(mainPortData[mainPort].GetParameter()[inSelectWin], mainPortData, mainPort);
                 WinGroup[mainPort][inSelectWin].SetUnitPoint();
                 ConnectedImage();
                 lblNotifi.Visible = false;
@@ -515,7 +515,7 @@ namespace BelreDor
 
         private void pbUSB_MouseDown(object sender, MouseEventArgs e)
         {
-            CommincationSet();
+            FrmContainerM.CommincationSet(SPdata, lblSerialTip, _resources);
         }
 
         private void pbUSB_MouseEnter(object sender, EventArgs e)
@@ -722,7 +722,7 @@ namespace BelreDor
             {
                 m_lightData = _ss.Getdata;
                 RunOrNot();
-                SaveLight();
+                FrmContainerM.SaveLight(_setPath, m_lightData);
                 _ss.Dispose();
             }
             if (!_ss.IsDisposed)
@@ -949,7 +949,7 @@ namespace BelreDor
 
         private void tsmiUSB_Click(object sender, EventArgs e)
         {
-            CommincationSet();
+            FrmContainerM.CommincationSet(SPdata, lblSerialTip, _resources);
         }
 
         private void tsmiUpdata_Click(object sender, EventArgs e)
@@ -968,19 +968,7 @@ namespace BelreDor
 
         private CAutoLight LoadData()
         {
-            CAutoLight autoLight = new CAutoLight();
-            if (File.Exists(_setPath + "\\autoLight.xml"))
-            {
-                // A file that exists but cannot be read as CAutoLight is assumed to give null
-                // here, and the check below turns that into default settings.
-                autoLight = (CAutoLight)CUtilities.LoadFromXml(_setPath + "\\autoLight.xml", typeof(CAutoLight));
-            }
-
-            if (autoLight == null)
-            {
-                autoLight = new CAutoLight();
-            }
-            return autoLight;
+            return FrmContainerM.LoadData(_setPath);
         }
 
         private void RunOrNot()
@@ -1218,79 +1206,39 @@ namespace BelreDor
             switch (port)
             {
                 case 0:
-                    if (mainPortData == null || !mainPortData[0].IsRedu)
-                    {
-                        pbPort1.Image = Properties.Resources.p12;
-                    }
-                    if (mainPortData == null || !mainPortData[1].IsRedu)
-                    {
-                        pbPort2.Image = Properties.Resources.p21;
-                    }
-                    if (mainPortData == null || !mainPortData[2].IsRedu)
-                    {
-                        pbPort3.Image = Properties.Resources.p31;
-                    }
-                    if (mainPortData == null || !mainPortData[3].IsRedu)
-                    {
-                        pbPort4.Image = Properties.Resources.p41;
-                    }
+                    SetPortImages(Properties.Resources.p12, Properties.Resources.p21, Properties.Resources.p31, Properties.Resources.p41);
                     break;
                 case 1:
-                    if (mainPortData == null || !mainPortData[0].IsRedu)
-                    {
-                        pbPort1.Image = Properties.Resources.p11;
-                    }
-                    if (mainPortData == null || !mainPortData[1].IsRedu)
-                    {
-                        pbPort2.Image = Properties.Resources.p22;
-                    }
-                    if (mainPortData == null || !mainPortData[2].IsRedu)
-                    {
-                        pbPort3.Image = Properties.Resources.p31;
-                    }
-                    if (mainPortData == null || !mainPortData[3].IsRedu)
-                    {
-                        pbPort4.Image = Properties.Resources.p41;
-                    }
+                    SetPortImages(Properties.Resources.p11, Properties.Resources.p22, Properties.Resources.p31, Properties.Resources.p41);
                     break;
                 case 2:
-                    if (mainPortData == null || !mainPortData[0].IsRedu)
-                    {
-                        pbPort1.Image = Properties.Resources.p11;
-                    }
-                    if (mainPortData == null || !mainPortData[1].IsRedu)
-                    {
-                        pbPort2.Image = Properties.Resources.p21;
-                    }
-                    if (mainPortData == null || !mainPortData[2].IsRedu)
-                    {
-                        pbPort3.Image = Properties.Resources.p32;
-                    }
-                    if (mainPortData == null || !mainPortData[3].IsRedu)
-                    {
-                        pbPort4.Image = Properties.Resources.p41;
-                    }
+                    SetPortImages(Properties.Resources.p11, Properties.Resources.p21, Properties.Resources.p32, Properties.Resources.p41);
                     break;
                 case 3:
-                    if (mainPortData == null || !mainPortData[0].IsRedu)
-                    {
-                        pbPort1.Image = Properties.Resources.p11;
-                    }
-                    if (mainPortData == null || !mainPortData[1].IsRedu)
-                    {
-                        pbPort2.Image = Properties.Resources.p21;
-                    }
-                    if (mainPortData == null || !mainPortData[2].IsRedu)
-                    {
-                        pbPort3.Image = Properties.Resources.p31;
-                    }
-                    if (mainPortData == null || !mainPortData[3].IsRedu)
-                    {
-                        pbPort4.Image = Properties.Resources.p42;
-                    }
+                    SetPortImages(Properties.Resources.p11, Properties.Resources.p21, Properties.Resources.p31, Properties.Resources.p42);
                     break;
                 default:
                     break;
+            }
+        }
+
+        private void SetPortImages(Image p1, Image p2, Image p3, Image p4)
+        {
+            if (mainPortData == null || !mainPortData[0].IsRedu)
+            {
+                pbPort1.Image = p1;
+            }
+            if (mainPortData == null || !mainPortData[1].IsRedu)
+            {
+                pbPort2.Image = p2;
+            }
+            if (mainPortData == null || !mainPortData[2].IsRedu)
+            {
+                pbPort3.Image = p3;
+            }
+            if (mainPortData == null || !mainPortData[3].IsRedu)
+            {
+                pbPort4.Image = p4;
             }
         }
 
@@ -1435,104 +1383,6 @@ namespace BelreDor
                         break;
                 }
             }
-        }
-
-        private void calDisConnectData(CWIN_Parameter parameter)
-        {
-            // Each receiver card in the window takes the next distributor port. When the port
-            // reaches CConstant.m_nDisMaxPort, it wraps to 0 and the distributor index advances.
-            // Example: max 4, starting at index 0 port 2, five cards get (0,2) (0,3) (1,0) (1,1)
-            // (1,2), and the counters end at index 1 port 3.
-            List<int> temDisArray = new List<int>();
-            List<int> temPortArray = new List<int>();
-            if (parameter.PhyAddress == null)
-            {
-                return;
-            }
-            for (int i = 0; i < parameter.PhyAddress.Length; i++)
-            {
-                temDisArray.Add(mainPortData[mainPort].m_disIndexOrder);
-                temPortArray.Add(mainPortData[mainPort].m_disPortOrder);
-                mainPortData[mainPort].m_disPortOrder += 1;
-                if (mainPortData[mainPort].m_disPortOrder >= CConstant.m_nDisMaxPort)
-                {
-                    mainPortData[mainPort].m_disIndexOrder += 1;
-                    mainPortData[mainPort].m_disPortOrder = 0;
-                }
-            }
-            if (temDisArray.Count == 0)
-            {
-                parameter.m_DisIndex = null;
-                parameter.m_nDisPort = null;
-            }
-            else
-            {
-                parameter.m_DisIndex = temDisArray.ToArray();
-                parameter.m_nDisPort = temPortArray.ToArray();
-            }
-
-            for (int i = 0; i < parameter.m_DisIndex.Length; i++)
-            {
-                // m_pDisInfo must hold an entry for every distributor index the counters can
-                // reach.
-                mainPortData[mainPort].m_pDisInfo[parameter.m_DisIndex[i]].DisPortList.Add(parameter.m_nDisPort[i]);
-            }
-        }
-
-        private void CommincationSet()
-        {
-            FrmConfigNew.SpSetting _spSetting = new FrmConfigNew.SpSetting();
-            _spSetting.PortName = CSPAbstract.SpSetting.PortName;
-            _spSetting.BaudRate = CSPAbstract.SpSetting.BaudRate;
-            _spSetting.Parity = CSPAbstract.SpSetting.Parity;
-            _spSetting.StopBits = CSPAbstract.SpSetting.StopBits;
-            _spSetting.DataBits = CSPAbstract.SpSetting.DataBits;
-
-            // The current mode is copied into SPdata before either dialog opens, so
-            // FrmCommunication starts with the active mode.
-            SPdata.SPorNET = CConstant.SPorNet;
-            if (CConstant.SPorNet == 0)
-            {
-                FrmConfigNew form = new FrmConfigNew(_spSetting, new FrmConfigNew.AutoSearch(new CAutoSearch().Send));
-                if (form.ShowDialog() == DialogResult.OK)
-                {
-                    SPdata.SPorNET = 0;
-                    CSPAbstract.SetProperty(form.Data.PortName, form.Data.BaudRate, form.Data.Parity, form.Data.DataBits, form.Data.StopBits);
-                }
-                // The serial status label is refreshed even when the dialog is cancelled, so it
-                // always shows the port currently set.
-                lblSerialTip.Text = _resources.GetString("String97") + "\n" + _resources.GetString("String92") + ":" + CSPAbstract.SpSetting.PortName.ToString();
-            }
-            else
-            {
-                FrmCommunication form = new FrmCommunication(SPdata.SPorNET);
-                if (form.ShowDialog() == DialogResult.OK)
-                {
-                    SPdata.SPorNET = form._IsSerial;
-                    List<string> AllDistributorIPList = new List<string>();
-                    AllDistributorIPList = NetDataLocal.ReadIPs();
-                    string strIPAdds = "";
-                    for (int i = 0; i < AllDistributorIPList.Count; i++)
-                    {
-                        strIPAdds = strIPAdds +"IP:"+ AllDistributorIPList[i] + "\n";
-                    }
-
-                    lblSerialTip.Text = _resources.GetString("String98") + "\n" + strIPAdds;
-                }
-            }
-        }
-
-        private bool SaveLight()
-        {
-            bool flag = false;
-            if (!Directory.Exists(_setPath))
-            {
-                Directory.CreateDirectory(_setPath);
-            }
-            // The file name must match the one read in LoadData, or saved settings will not load
-            // on the next start.
-            flag = CUtilities.SaveToXml(_setPath + "\\autoLight.xml", m_lightData);
-            return flag;
         }
 
         public bool CorrectionDataSend(List<D_C_CorrectionMain_UI> _data)

@@ -927,7 +927,7 @@ namespace BelreDor
                 }
                 mainPortData[mainPort].GetParameter()[inSelectWin].PhyAddress = temList.ToArray();
                 //分配器端口数据计算
-                calDisConnectData(mainPortData[mainPort].GetParameter()[inSelectWin]);
+                calDisConnectData(mainPortData[mainPort].GetParameter()[inSelectWin], mainPortData, mainPort);
                 WinGroup[mainPort][inSelectWin].SetUnitPoint();
                 ConnectedImage();
                 lblNotifi.Visible = false;
@@ -969,7 +969,7 @@ namespace BelreDor
         }
 
         //计算分配器数据
-        private void calDisConnectData(CWIN_Parameter parameter)
+        internal static void calDisConnectData(CWIN_Parameter parameter, CMainPortData[] mainPortData, int mainPort)
         {
             // Each receiver card in the window takes the next distributor port. When the port
             // reaches CConstant.m_nDisMaxPort, it wraps to 0 and the distributor index advances.

@@ -59,7 +59,7 @@ namespace BelreDor
 
         private void pbUSB_MouseDown(object sender, MouseEventArgs e)
         {
-            CommincationSet();
+            CommincationSet(SPdata, lblSerialTip, _resources);
         }
 
         private void pbUSB_MouseEnter(object sender, EventArgs e)
@@ -549,7 +549,7 @@ namespace BelreDor
         }
 
         #region USB连接设置
-        private void CommincationSet()
+        internal static void CommincationSet(CParaLow_Data SPdata, Label lblSerialTip, System.ComponentModel.ComponentResourceManager _resources)
         {
             FrmConfigNew.SpSetting _spSetting = new FrmConfigNew.SpSetting();
             _spSetting.PortName = CSPAbstract.SpSetting.PortName;
@@ -594,7 +594,7 @@ namespace BelreDor
 
         private void tsmiUSB_Click(object sender, EventArgs e)
         {
-            CommincationSet();
+            CommincationSet(SPdata, lblSerialTip, _resources);
         }
         #endregion
 
@@ -811,7 +811,7 @@ namespace BelreDor
             {
                 m_lightData = _ss.Getdata;
                 RunOrNot();
-                SaveLight();
+                SaveLight(_setPath, m_lightData);
                 _ss.Dispose();
             }
             if (!_ss.IsDisposed)
@@ -885,7 +885,7 @@ namespace BelreDor
         }
 
         #region 保存调光数据
-        private bool SaveLight()
+        internal static bool SaveLight(string _setPath, CAutoLight m_lightData)
         {
             bool flag = false;
             if (!Directory.Exists(_setPath))
@@ -900,7 +900,7 @@ namespace BelreDor
         #endregion
 
         #region 加载配置文件
-        private CAutoLight LoadData()
+        internal static CAutoLight LoadData(string _setPath)
         {
             CAutoLight autoLight = new CAutoLight();
             if (File.Exists(_setPath + "\\autoLight.xml"))

@@ -159,7 +159,7 @@ namespace BelreDor
                 // Each control is rebound to its parameter by position, which relies on WinGroup
                 // and GetParameter() having the same order after the removal.
                 item.parameter = mainPortData[mainPort].GetParameter()[i];
-                calDisConnectData(item.parameter);
+                calDisConnectData(item.parameter, mainPortData, mainPort);
 
                 //排完列顺序后，顺序序号和位置序号的对应关系变化了
                 item.SetIndex(i++);

@@ -483,7 +483,7 @@ namespace BelreDor
             ProductNameSet();
             ConnectedImage();
 
-            m_lightData = LoadData();
+            m_lightData = LoadData(_setPath);
             // Auto brightness is on only when the stored mode is 1 or 2. Other modes leave the
             // field at its default of false.
             if ((m_lightData.mode == 1) || (m_lightData.mode == 2))
