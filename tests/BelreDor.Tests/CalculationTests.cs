@@ -99,11 +99,13 @@ namespace BelreDor.Tests
 
         /// <summary>
         /// Answers the modal dialogs opened from now on, one step per dialog in order (a step gets
-        /// the dialog and closes it, e.g. by setting its DialogResult). The wait box closes itself;
-        /// after 30 s every dialog still open is cancelled, so a stuck job fails instead of hanging.
+        /// the dialog and closes it, e.g. by setting its DialogResult), and cancels any dialog
+        /// beyond the steps. The wait box closes itself; after 30 s every dialog still open is
+        /// cancelled, so a stuck job fails instead of hanging. Returns the steps not yet taken.
         /// </summary>
-        static Timer Answer(params Action<Form>[] steps)
+        static Queue<Action<Form>> Answer(params Action<Form>[] steps)
         {
+            s_answers.ForEach(t => t.Stop());
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
             HashSet<Form> answered = new HashSet<Form>();
             Form shown = null;
@@ -118,7 +120,7 @@ namespace BelreDor.Tests
                         stuck.DialogResult = DialogResult.Cancel;
                     return;
                 }
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !(f is FrmSendProcess) && !answered.Contains(f));
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !(f is Calculation.FrmSendProcess) && !answered.Contains(f));
                 // a dialog is answered one tick after it shows, once it has been drawn
                 if (dialog == null || dialog != shown)
                 {
@@ -126,11 +128,11 @@ namespace BelreDor.Tests
                     return;
                 }
                 answered.Add(dialog);
-                queue.Dequeue()(dialog);
-                if (queue.Count == 0) timer.Stop();
+                if (queue.Count == 0) dialog.DialogResult = DialogResult.Cancel;
+                else queue.Dequeue()(dialog);
             };
             timer.Start();
-            return timer;
+            return queue;
         }
 
         static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
@@ -268,12 +270,12 @@ namespace BelreDor.Tests
             Field<NumericUpDown>(page, "numX").Value = 65;
             Field<NumericUpDown>(page, "numY").Value = 64;
             // Yes would confirm a resize, had the code asked for one instead of warning.
-            Timer answer = Answer(Yes);
+            Queue<Action<Form>> answer = Answer(Yes);
             Invoke(page, "btnYes_Click");
             int columns = Field<DataGridView>(page, "dataGridView1").ColumnCount;
             host.Close();
 
-            Assert.False(answer.Enabled);
+            Assert.Empty(answer);
             Assert.Equal(4, columns);
             Assert.Equal(new System.Drawing.Point(1, 1), unit.DisplayAddr[0]);
         }

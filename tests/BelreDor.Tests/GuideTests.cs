@@ -57,10 +57,12 @@ namespace BelreDor.Tests
 
         /// <summary>
         /// Answers the modal dialogs opened from now on, one step per dialog, one tick after it
-        /// shows; the progress box closes itself. After 60 s whatever is open is cancelled.
+        /// shows, and cancels any dialog beyond the steps; the progress box closes itself. After
+        /// 60 s whatever is open is cancelled.
         /// </summary>
         void Answer(params Action<Form>[] steps)
         {
+            m_answers.ForEach(t => t.Stop());
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
             HashSet<Form> answered = new HashSet<Form>();
             Form shown = null;
@@ -81,8 +83,8 @@ namespace BelreDor.Tests
                     return;
                 }
                 answered.Add(dialog);
-                if (queue.Count == 1) timer.Stop();
-                queue.Dequeue()(dialog);
+                if (queue.Count == 0) dialog.DialogResult = DialogResult.Cancel;
+                else queue.Dequeue()(dialog);
             };
             timer.Start();
         }
