@@ -60,93 +60,23 @@ namespace BelreDor.Tests
     public class CalculationTests : IClassFixture<CalculationFixture>, IDisposable
     {
         readonly CalculationFixture m_device;
-        static readonly List<Timer> s_answers = new List<Timer>();
 
         /// <summary>An answer a test left unused must not answer the next test's dialogs.</summary>
         public void Dispose()
         {
             // a send's result box can still be queued: let it show and answer it here
-            Answer(Ok, Ok, Ok);
+            Ui.Answer(Ui.Ok, Ui.Ok, Ui.Ok);
             for (int i = 0; i < 10; i++)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
             }
-            s_answers.ForEach(t => t.Dispose());
-            s_answers.Clear();
-            foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
-                left.Dispose();
-            // Forms left for the finalizer would free their GDI+ objects on its thread, which can
-            // deadlock Mono's drawing on the main thread.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
+            Ui.Cleanup();
         }
 
         public CalculationTests(CalculationFixture device)
         {
             m_device = device;
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Invoke(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Answers the modal dialogs opened from now on, one step per dialog in order (a step gets
-        /// the dialog and closes it, e.g. by setting its DialogResult), and cancels any dialog
-        /// beyond the steps. The wait box closes itself; after 30 s every dialog still open is
-        /// cancelled, so a stuck job fails instead of hanging. Returns the steps not yet taken.
-        /// </summary>
-        static Queue<Action<Form>> Answer(params Action<Form>[] steps)
-        {
-            s_answers.ForEach(t => t.Stop());
-            Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
-            HashSet<Form> answered = new HashSet<Form>();
-            Form shown = null;
-            DateTime deadline = DateTime.Now.AddSeconds(30);
-            Timer timer = new Timer() { Interval = 200 };
-            s_answers.Add(timer);
-            timer.Tick += (s, e) =>
-            {
-                if (DateTime.Now > deadline)
-                {
-                    foreach (Form stuck in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        stuck.DialogResult = DialogResult.Cancel;
-                    return;
-                }
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !(f is Calculation.FrmSendProcess) && !answered.Contains(f));
-                // a dialog is answered one tick after it shows, once it has been drawn
-                if (dialog == null || dialog != shown)
-                {
-                    shown = dialog;
-                    return;
-                }
-                answered.Add(dialog);
-                if (queue.Count == 0) dialog.DialogResult = DialogResult.Cancel;
-                else queue.Dequeue()(dialog);
-            };
-            timer.Start();
-            return queue;
-        }
-
-        static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
-        static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes;
-
-        /// <summary>Types a file name into Mono's open/save dialog (its form holds the FileDialog) and clicks Open/Save.</summary>
-        static Action<Form> Pick(string file)
-        {
-            return f =>
-            {
-                FileDialog dialog = f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(x => x.GetValue(f)).OfType<FileDialog>().First();
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-            };
         }
 
         /// <summary>The map page as FrmMain shows it, starting without a saved Config\Device.xml.</summary>
@@ -164,32 +94,32 @@ namespace BelreDor.Tests
         /// <summary>Adds a 4 x 4 unit with the given address and orders the given cells, as clicks do.</summary>
         static Testdata AddUnit(UC_PriraVia page, string address, params int[] cells)
         {
-            Field<TextBox>(page, "txbScanAddr").Text = address;
-            Invoke(page, "btnAdd_Click");
-            Field<NumericUpDown>(page, "numX").Value = 4;
-            Field<NumericUpDown>(page, "numY").Value = 4;
-            Answer(Yes);
-            Invoke(page, "btnYes_Click");
-            DataGridView grid = Field<DataGridView>(page, "dataGridView1");
+            Ui.Field<TextBox>(page, "txbScanAddr").Text = address;
+            Ui.Invoke(page, "btnAdd_Click");
+            Ui.Field<NumericUpDown>(page, "numX").Value = 4;
+            Ui.Field<NumericUpDown>(page, "numY").Value = 4;
+            Ui.Answer(Ui.Yes);
+            Ui.Invoke(page, "btnYes_Click");
+            DataGridView grid = Ui.Field<DataGridView>(page, "dataGridView1");
             foreach (int c in cells)
             {
                 grid.CurrentCell = grid[c % 4, c / 4];
                 grid.ClearSelection();
             }
-            List<List<Testdata>> map = Field<List<List<Testdata>>>(page, "_listScanData");
-            return map[Field<int>(page, "m_nSelectPort")].Last();
+            List<List<Testdata>> map = Ui.Field<List<List<Testdata>>>(page, "_listScanData");
+            return map[Ui.Field<int>(page, "m_nSelectPort")].Last();
         }
 
         [Fact]
         public void Job1SerialSettingsOkSavesSpXml()
         {
             FrmMain main = new FrmMain();
-            Answer(f =>
+            Ui.Answer(f =>
             {
-                Field<ComboBox>(f, "cboxBaudRate").SelectedItem = "115200";
-                Invoke(f, "btnOK_Click");
+                Ui.Field<ComboBox>(f, "cboxBaudRate").SelectedItem = "115200";
+                Ui.Invoke(f, "btnOK_Click");
             });
-            Invoke(main, "tsbSerialport_Click");
+            Ui.Invoke(main, "tsbSerialport_Click");
 
             Assert.Equal(115200, CSPAbstract.SpSetting.BaudRate);
             Assert.Contains("<BaudRate>115200</BaudRate>", File.ReadAllText(Path.Combine(m_device.Config, "sp.xml")));
@@ -212,8 +142,8 @@ namespace BelreDor.Tests
                 CSPAbstract.SetProperty("COM1");
                 FrmConfigNew frm = new FrmConfigNew(new FrmConfigNew.SpSetting() { PortName = "COM1", BaudRate = 57600 }, new CAutoSearch().Send);
                 frm.Show();
-                Answer(Ok);
-                Invoke(frm, "btnAutoFind_Click");
+                Ui.Answer(Ui.Ok);
+                Ui.Invoke(frm, "btnAutoFind_Click");
 
                 Assert.Equal(dev, CSPAbstract.SpSetting.PortName);
                 Assert.Contains("serial 55 D1 D2", m_device.Frames());
@@ -237,8 +167,8 @@ namespace BelreDor.Tests
                 cached.SetValue(null, SLanguage.LanguageType.NO);
                 FrmMain main = new FrmMain();
 
-                Assert.True(Field<ToolStripMenuItem>(main, "tsmiEnglish").Checked);
-                Assert.Equal("Scan order", Field<ToolStripButton>(main, "tsbDefault").Text);
+                Assert.True(Ui.Field<ToolStripMenuItem>(main, "tsmiEnglish").Checked);
+                Assert.Equal("Scan order", Ui.Field<ToolStripButton>(main, "tsbDefault").Text);
             }
             finally
             {
@@ -254,7 +184,7 @@ namespace BelreDor.Tests
             Form host;
             UC_PriraVia page = MapPage(out host);
             Testdata unit = AddUnit(page, "3", 0, 1, 5);
-            Invoke(page, "btnUndo_Click");
+            Ui.Invoke(page, "btnUndo_Click");
             host.Close();
 
             Assert.Equal(new[] { new System.Drawing.Point(0, 0), new System.Drawing.Point(1, 0), new System.Drawing.Point(-1, -1) },
@@ -267,12 +197,12 @@ namespace BelreDor.Tests
             Form host;
             UC_PriraVia page = MapPage(out host);
             Testdata unit = AddUnit(page, "3", 5);
-            Field<NumericUpDown>(page, "numX").Value = 65;
-            Field<NumericUpDown>(page, "numY").Value = 64;
+            Ui.Field<NumericUpDown>(page, "numX").Value = 65;
+            Ui.Field<NumericUpDown>(page, "numY").Value = 64;
             // Yes would confirm a resize, had the code asked for one instead of warning.
-            Queue<Action<Form>> answer = Answer(Yes);
-            Invoke(page, "btnYes_Click");
-            int columns = Field<DataGridView>(page, "dataGridView1").ColumnCount;
+            Queue<Action<Form>> answer = Ui.Answer(Ui.Yes);
+            Ui.Invoke(page, "btnYes_Click");
+            int columns = Ui.Field<DataGridView>(page, "dataGridView1").ColumnCount;
             host.Close();
 
             Assert.Empty(answer);
@@ -289,14 +219,14 @@ namespace BelreDor.Tests
             Form host;
             UC_PriraVia page = MapPage(out host);
             AddUnit(page, "4", 3, 2);
-            Answer(Pick(file));
-            Invoke(page, "btnSave_Click");
+            Ui.Answer(Ui.Pick(file));
+            Ui.Invoke(page, "btnSave_Click");
             AddUnit(page, "5");
-            Answer(Pick(notMap), Ok, Pick(file), Ok);
-            Invoke(page, "Load_Click");
-            int unitsKept = Field<List<List<Testdata>>>(page, "_listScanData")[0].Count;
-            Invoke(page, "Load_Click");
-            List<Testdata> loaded = Field<List<List<Testdata>>>(page, "_listScanData")[0];
+            Ui.Answer(Ui.Pick(notMap), Ui.Ok, Ui.Pick(file), Ui.Ok);
+            Ui.Invoke(page, "Load_Click");
+            int unitsKept = Ui.Field<List<List<Testdata>>>(page, "_listScanData")[0].Count;
+            Ui.Invoke(page, "Load_Click");
+            List<Testdata> loaded = Ui.Field<List<List<Testdata>>>(page, "_listScanData")[0];
             host.Close();
             File.Delete(file);
             File.Delete(notMap);
@@ -321,8 +251,8 @@ namespace BelreDor.Tests
             Form host;
             UC_PriraVia page = MapPage(out host);
             AddUnit(page, "1", 0, 5, 10);
-            Answer(Ok, Ok);
-            Invoke(page, "btnSend_Click");
+            Ui.Answer(Ui.Ok, Ui.Ok);
+            Ui.Invoke(page, "btnSend_Click");
             host.Close();
             byte[] map = new byte[8];
             CalcGaldefen.ReadScanMemorryEx(0, 1, (byte)MemoryArea.AreaMap, 0, 0x3000, 0, map, map.Length, IntPtr.Zero);
@@ -337,8 +267,8 @@ namespace BelreDor.Tests
             Form host;
             UC_PriraVia page = MapPage(out host);
             AddUnit(page, "2", 0);
-            Answer(Ok, Ok);
-            Invoke(page, "btnSaveCommand_Click");
+            Ui.Answer(Ui.Ok, Ui.Ok);
+            Ui.Invoke(page, "btnSaveCommand_Click");
             host.Close();
 
             Assert.Contains("serial 55 CF A3 00 00 00 00 02 FF FF FF FF 01 FD", m_device.Frames());
@@ -349,9 +279,9 @@ namespace BelreDor.Tests
         {
             FrmMain main = new FrmMain();
             main.Show();
-            Invoke(main, "tsbPassword_Click");
-            Invoke(main, "tsbDefault_Click");
-            Control shown = Field<Panel>(main, "panel1").Controls[0];
+            Ui.Invoke(main, "tsbPassword_Click");
+            Ui.Invoke(main, "tsbDefault_Click");
+            Control shown = Ui.Field<Panel>(main, "panel1").Controls[0];
             main.Close();
 
             Assert.IsType<UC_PriraVia>(shown);
@@ -364,12 +294,12 @@ namespace BelreDor.Tests
                 new Testdata() { Main_Port = 1, Dist_PHY = 2, Dist_Mode = 2, Start_Y = 7, Start_X_Port0 = 300 });
             FrmMain main = new FrmMain();
             main.Show();
-            Invoke(main, "tsbPassword_Click");
-            UC_Password page = (UC_Password)Field<Panel>(main, "panel1").Controls[0];
+            Ui.Invoke(main, "tsbPassword_Click");
+            UC_Password page = (UC_Password)Ui.Field<Panel>(main, "panel1").Controls[0];
             Application.DoEvents();
-            int mode = Field<ComboBox>(page, "cbxDIS").SelectedIndex;
-            Answer(Ok);
-            Invoke(page, "btnCalculaion_Click");
+            int mode = Ui.Field<ComboBox>(page, "cbxDIS").SelectedIndex;
+            Ui.Answer(Ui.Ok);
+            Ui.Invoke(page, "btnCalculaion_Click");
             main.Close();
 
             Assert.Equal(2, mode);

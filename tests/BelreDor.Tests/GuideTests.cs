@@ -10,7 +10,6 @@ using BelreDor.BLL.GUI;
 using BelreDor.DAL.UI;
 using BelreDor.DAL.UI.ProtocolPatameter;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 
 namespace BelreDor.Tests
 {
@@ -24,7 +23,6 @@ namespace BelreDor.Tests
         static readonly string Device = Path.Combine(Application.StartupPath, "SetData", "Device.xml");
         const string Settings = "[Setup]\r\nLanguage=CHS\r\nAutoStart=false\r\nStartVersion=0\r\nCommunication=0\r\n[Mapping]\r\n";
         readonly CultureInfo m_culture = Thread.CurrentThread.CurrentUICulture;
-        readonly List<Timer> m_answers = new List<Timer>();
         readonly FrmGuideBase m_guide;
 
         public GuideTests()
@@ -37,56 +35,8 @@ namespace BelreDor.Tests
 
         public void Dispose()
         {
-            m_answers.ForEach(t => t.Dispose());
-            foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
-                left.Dispose();
+            Ui.Cleanup();
             Thread.CurrentThread.CurrentUICulture = m_culture;
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Invoke(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Answers the modal dialogs opened from now on, one step per dialog, one tick after it
-        /// shows, and cancels any dialog beyond the steps; the progress box closes itself. After
-        /// 60 s whatever is open is cancelled.
-        /// </summary>
-        void Answer(params Action<Form>[] steps)
-        {
-            m_answers.ForEach(t => t.Stop());
-            Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
-            HashSet<Form> answered = new HashSet<Form>();
-            Form shown = null;
-            DateTime deadline = DateTime.Now.AddSeconds(60);
-            Timer timer = new Timer() { Interval = 200 };
-            m_answers.Add(timer);
-            timer.Tick += (s, e) =>
-            {
-                if (DateTime.Now > deadline)
-                {
-                    Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.Cancel);
-                    return;
-                }
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !(f is FrmWorkProgress) && !answered.Contains(f));
-                if (dialog == null || dialog != shown)
-                {
-                    shown = dialog;
-                    return;
-                }
-                answered.Add(dialog);
-                if (queue.Count == 0) dialog.DialogResult = DialogResult.Cancel;
-                else queue.Dequeue()(dialog);
-            };
-            timer.Start();
         }
 
         /// <summary>Notes the editor that opened and its window count, then closes it.</summary>
@@ -94,19 +44,8 @@ namespace BelreDor.Tests
         {
             return f =>
             {
-                opened.Add(f.GetType().Name + " " + Field<Panel>(f, "plWindow").Controls.Count);
+                opened.Add(f.GetType().Name + " " + Ui.Field<Panel>(f, "plWindow").Controls.Count);
                 f.DialogResult = DialogResult.Cancel;
-            };
-        }
-
-        /// <summary>Types a file name into Mono's open dialog (its form holds the FileDialog) and clicks Open.</summary>
-        static Action<Form> Pick(string file)
-        {
-            return f =>
-            {
-                FileDialog dialog = f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(x => x.GetValue(f)).OfType<FileDialog>().First();
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
             };
         }
 
@@ -128,8 +67,8 @@ namespace BelreDor.Tests
             using (FrmGuideSetting wizard = new FrmGuideSetting(new CParaLow_Data() { ScreenPara = Enumerable.Range(0, 4).Select(i => new CMainPortData()).ToArray() }))
             {
                 wizard.Show();
-                Field<ComboBox>(wizard, "cBoxMainType").SelectedIndex = 2;
-                Invoke(wizard, "btnOK_Click");
+                Ui.Field<ComboBox>(wizard, "cBoxMainType").SelectedIndex = 2;
+                Ui.Invoke(wizard, "btnOK_Click");
             }
             string project = Path.Combine(Path.GetTempPath(), "recent-micro.CON");
             File.Copy(Device, project, true);
@@ -137,12 +76,12 @@ namespace BelreDor.Tests
             File.WriteAllText(Ini, Settings + "Last1=" + Path.Combine(Path.GetTempPath(), "gone.CON") + "\r\nLast2=" + project + "\r\n");
             m_guide.Show();
             Assert.Equal(new[] { "gone", "recent-micro", "", "", "" },
-                new[] { "lblLately1", "lblLately2", "lblLately3", "lblLately4", "lblLately5" }.Select(n => Field<Label>(m_guide, n).Text));
+                new[] { "lblLately1", "lblLately2", "lblLately3", "lblLately4", "lblLately5" }.Select(n => Ui.Field<Label>(m_guide, n).Text));
 
             List<string> opened = new List<string>();
-            Answer(Editor(opened));
-            Invoke(m_guide, "lblLately1_Click");   // a file no longer there: nothing opens
-            Invoke(m_guide, "lblLately2_Click");
+            Ui.Answer(60, Editor(opened));
+            Ui.Invoke(m_guide, "lblLately1_Click");   // a file no longer there: nothing opens
+            Ui.Invoke(m_guide, "lblLately2_Click");
 
             Assert.Equal(new[] { "FrmContainerM 10" }, opened);
         }
@@ -154,12 +93,12 @@ namespace BelreDor.Tests
         {
             m_guide.Show();
             List<string> opened = new List<string>();
-            Answer(f =>
+            Ui.Answer(60, f =>
             {
-                Field<ComboBox>(f, "cBoxMainType").SelectedIndex = type;
-                f.BeginInvoke((Action)(() => Invoke(f, "btnOK_Click")));
+                Ui.Field<ComboBox>(f, "cBoxMainType").SelectedIndex = type;
+                f.BeginInvoke((Action)(() => Ui.Invoke(f, "btnOK_Click")));
             }, Editor(opened));
-            Invoke(m_guide, "lblNew_Click");
+            Ui.Invoke(m_guide, "lblNew_Click");
 
             Assert.Single(opened);
             Assert.StartsWith(editor + " ", opened[0]);
@@ -176,14 +115,14 @@ namespace BelreDor.Tests
             string unknown = Project("open-other.CON", (int)CConstant.MainType.VCS);
             m_guide.Show();
             List<string> opened = new List<string>();
-            Answer(Pick(colour), Editor(opened));
-            Invoke(m_guide, "lblOpen_Click");
+            Ui.Answer(60, Ui.Pick(colour), Editor(opened));
+            Ui.Invoke(m_guide, "lblOpen_Click");
             Assert.Equal(new[] { "FrmContainerC 0" }, opened);
             Assert.Contains("StartVersion=2", File.ReadAllText(Ini));
 
             byte[] working = File.ReadAllBytes(Device);
-            Answer(Pick(unknown), f => { opened.Add(f.Text); f.DialogResult = DialogResult.OK; });
-            Invoke(m_guide, "lblOpen_Click");
+            Ui.Answer(60, Ui.Pick(unknown), f => { opened.Add(f.Text); f.DialogResult = DialogResult.OK; });
+            Ui.Invoke(m_guide, "lblOpen_Click");
             Assert.Equal(new[] { "FrmContainerC 0", "提示" }, opened);
             Assert.Equal(working, File.ReadAllBytes(Device));
         }
