@@ -268,8 +268,9 @@ namespace BelreDor.BLL.GUI
         #endregion
         #endregion
         /// <summary>
-        /// Checks a port entry. When SPorNet is 0 it must be "COM" followed by an integer, compared
-        /// case-insensitively; otherwise it must parse as an IP address. Any exception means false.
+        /// Checks a port entry. When SPorNet is 0 it must be "COM" (or Mono's "/dev/ttyS") followed by
+        /// an integer, compared case-insensitively; otherwise it must parse as an IP address. Any
+        /// exception means false.
         /// </summary>
         public static bool StringIsSerialName(string strData)
         {
@@ -286,6 +287,8 @@ namespace BelreDor.BLL.GUI
                 }
                 if (DAL.UI.CConstant.SPorNet == 0)
                 {
+                    // Mono lists a serial port by its device, /dev/ttyS3 for COM3.
+                    strData = System.Text.RegularExpressions.Regex.Replace(strData, "^/dev/ttyS", "COM");
                     if (strData.Substring(0, 3).ToUpper() != "COM")
                     {
                         return false;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -132,6 +133,15 @@ namespace BelreDor
             set.m_nSensorNum = Convert.ToInt32(cbxSensorNum.Text);
             set.m_bAutoFan = chkAutoFan.Checked;
             set.m_nFanTem = (int)numFanTem.Value;
+            // 传感器配置发往每个通道: 与多屏交互界面的通道表相同, 64个传感器8行, 否则4行, 各4列
+            List<int> listJP = new List<int>();
+            List<int> listChannel = new List<int>();
+            for (int i = 0; i < (set.m_nSensorNum == 64 ? 8 : 4) * 4; i++)
+            {
+                listJP.Add(i / 4);
+                listChannel.Add(i % 4);
+            }
+            m_cData.SetJPportandChannel(listJP, listChannel);
             m_cInterface.SetSendMode(cbxSendMode.SelectedIndex, (int)numPort.Value - 1, (int)numIndex.Value);
             return new SensorConfiguration(m_cData, m_byUpgradeData);
         }

@@ -1138,7 +1138,8 @@ namespace BelreDor
         {
             dataGridViewSensor.Rows.Clear();//清除行,并且清除列
             dataGridViewSensor.Columns.Clear();
-            DataGridViewCellStyle style = new DataGridViewCellStyle();
+            // Mono does not fill a cell style's unset font and colours from the grid's, as .NET does
+            DataGridViewCellStyle style = new DataGridViewCellStyle(dataGridViewSensor.DefaultCellStyle);
             style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             style.WrapMode = DataGridViewTriState.True;
             dataGridViewSensor.DefaultCellStyle = style;
@@ -1211,7 +1212,8 @@ namespace BelreDor
         {
             dataGridViewArea.Rows.Clear();//清除行,并且清除列
             dataGridViewArea.Columns.Clear();
-            DataGridViewCellStyle style = new DataGridViewCellStyle();
+            // Mono does not fill a cell style's unset font and colours from the grid's, as .NET does
+            DataGridViewCellStyle style = new DataGridViewCellStyle(dataGridViewArea.DefaultCellStyle);
             style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             style.WrapMode = DataGridViewTriState.True;
             dataGridViewArea.DefaultCellStyle = style;
@@ -1250,7 +1252,8 @@ namespace BelreDor
         {
             dataGridViewChannel.Rows.Clear();//清除行,并且清除列
             dataGridViewChannel.Columns.Clear();
-            DataGridViewCellStyle style = new DataGridViewCellStyle();
+            // Mono does not fill a cell style's unset font and colours from the grid's, as .NET does
+            DataGridViewCellStyle style = new DataGridViewCellStyle(dataGridViewChannel.DefaultCellStyle);
             style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             style.WrapMode = DataGridViewTriState.True;
             dataGridViewChannel.DefaultCellStyle = style;

@@ -12,6 +12,12 @@
  * - Return codes are the ones the callers test: 1 for the int calls, RET_SUCCESS (0) for the
  *   BaseCommu page calls (RET_Hand, 1, when nothing is selected).
  * - GALDEFEN_LOG=file appends one line per memory write or connect, for a person to check.
+ * - The interactive-display main board behind the scan card (SP.Protocol.CInteractiveProtocol):
+ *   a frame 55 C6 cmd len data.. sum written to scan page 0x400 is logged ("board ..."); 01 puts
+ *   the board's settings at scan page 0x500 as the program reads them ([2] fan temperature,
+ *   [3] fan mode, [10] work mode, [11] sensor count code), 02 sets work mode and sensor count,
+ *   03 the fan, 04 takes one channel's sensor configuration, 05 one upgrade packet (index and
+ *   count big-endian, then data; the last packet in order logs "board upgrade N packets").
  * Build: gcc -shared -fPIC -O2 -o libGaldefenControl.so GaldefenControl.c
  */
 #include <stdio.h>
@@ -223,6 +229,60 @@ int WriteMainRegEX(unsigned char *addr, unsigned char *data)
 int WritMainPageEX(unsigned addr, unsigned char *data) { return page_result(mem_write("WritMainPageEX", MAIN, addr, data, PAGE)); }
 int ReadMainPageEX(unsigned addr, unsigned char *data) { return page_result(mem_read(MAIN, addr, data, PAGE)); }
 
+static unsigned char board[PAGE];	/* the interactive board's settings, read back at 0x500 */
+static int board_next;			/* the upgrade packet it waits for */
+
+static void board_note(const char *what, const unsigned char *f, int n)
+{
+	const char *path = getenv("GALDEFEN_LOG");
+	FILE *fp;
+	int i;
+
+	if (!path || !(fp = fopen(path, "a")))
+		return;
+	fprintf(fp, "board%s%s", *what ? " " : "", what);
+	for (i = 0; i < n; i++)
+		fprintf(fp, " %02X", f[i]);
+	fprintf(fp, "\n");
+	fclose(fp);
+}
+
+static void board_frame(const unsigned char *f)
+{
+	int len = f[3], i, index, count;
+	unsigned char sum = 0;
+
+	if (f[0] != 0x55 || f[1] != 0xC6 || 4 + len >= PAGE)
+		return;
+	for (i = 2; i < 4 + len; i++)
+		sum += f[i];
+	board_note(sum == f[4 + len] ? "" : "bad sum", f, 5 + len);
+	if (sum != f[4 + len])
+		return;
+	switch (f[2]) {
+	case 0x01:
+		board[0] = 0x55, board[1] = 0xC6;
+		mem_io(SCAN, 0x500, board, PAGE, 1);
+		break;
+	case 0x02:
+		board[10] = f[4], board[11] = f[5];
+		break;
+	case 0x03:
+		board[2] = f[4], board[3] = f[5];
+		break;
+	case 0x05:
+		index = f[4] << 8 | f[5], count = f[6] << 8 | f[7];
+		board_next = index == 0 || index == board_next ? index + 1 : 0;
+		if (board_next == count) {
+			char done[40];
+
+			snprintf(done, sizeof done, "upgrade %d packets", count);
+			board_note(done, NULL, 0);
+		}
+		break;
+	}
+}
+
 int ReadScanPageMemEX(int port, int index, unsigned char ext, unsigned char ext1, unsigned addr, int flash, unsigned char *data)
 {
 	return page_result(mem_read(SCAN, addr, data, PAGE));
@@ -230,7 +290,11 @@ int ReadScanPageMemEX(int port, int index, unsigned char ext, unsigned char ext1
 
 int WriteScanPageMemEX(int mode, int index, unsigned char ext, unsigned char ext1, unsigned addr, int flash, unsigned char *data)
 {
-	return page_result(mem_write("WriteScanPageMemEX", SCAN, addr, data, PAGE));
+	int ok = mem_write("WriteScanPageMemEX", SCAN, addr, data, PAGE);
+
+	if (ok && addr == 0x400)
+		board_frame(data);
+	return page_result(ok);
 }
 
 int ReadScanPageMemWithDisEX(int port, int disindex, unsigned char micro, int index, unsigned addr, int flash, unsigned char *data)

@@ -123,16 +123,18 @@ namespace BelreDor.Tests
         [Fact]
         public void ReadConfigurationFillsSensorBoardSettings()
         {
-            // The board answers at scan page 0x500: [2] fan temperature, [3] fan mode, [10] work
-            // mode, [11] sensor count code.
+            // The board keeps the settings it was sent and answers a read at scan page 0x500: [2]
+            // fan temperature, [3] fan mode, [10] work mode, [11] sensor count code.
             SpSetting sp = CSPAbstract.SpSetting;
             CSPAbstract.SetProperty(DeviceStubFixture.Port, sp.BaudRate, sp.Parity, sp.DataBits, sp.StopBits);
-            byte[] reply = new byte[256];
-            reply[2] = 70;
-            reply[3] = 1;
-            reply[10] = 1;
+            CMainInteractiveSet set = new CMainInteractiveSet() { m_nFanTem = 70, m_bAutoFan = false, m_nWorkMode = 1, m_nSensorNum = 64 };
             Galdefen.ConnectMainEX(Galdefen.GetNumber(DeviceStubFixture.Port));
-            Galdefen.WriteScanPageMemEX(0, 0, 0, 0, 0x500, 0, reply);
+            foreach (byte[] frame in new[] { SP.Protocol.CInteractiveProtocol.GetAutoFanProtocol(set), SP.Protocol.CInteractiveProtocol.GetWorkModeProtocol(set) })
+            {
+                byte[] page = new byte[256];
+                frame.CopyTo(page, 0);
+                Galdefen.WriteScanPageMemEX(0, 0, 0, 0, 0x400, 0, page);
+            }
             using (FrmInteractiveDisplaysNew frm = new FrmInteractiveDisplaysNew(new Rectangle(0, 0, 128, 64)))
             using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer())
             {

@@ -14,7 +14,7 @@ namespace SP.Protocol
         private const byte CMD_READ = 0x01;        //读取配置,回复在0x500: [2]风扇温度 [3]风扇模式 [10]工作模式 [11]传感器个数
         private const byte CMD_WORKMODE = 0x02;    //工作模式 + 传感器个数
         private const byte CMD_AUTOFAN = 0x03;     //风扇温度 + 风扇模式
-        private const byte CMD_SENSORCFG = 0x04;   //CY8CMBR3102 128字节配置
+        private const byte CMD_SENSORCFG = 0x04;   //JP口 通道 + CY8CMBR3102 128字节配置
         private const byte CMD_UPGRADE = 0x05;     //在线升级包
 
         /// <summary>升级包每帧携带的文件字节数</summary>
@@ -61,7 +61,10 @@ namespace SP.Protocol
             return GenFrame(CMD_AUTOFAN, new byte[] { byTem, (byte)(set.m_bAutoFan ? 0x00 : 0x01) });
         }
 
-        /// <summary>加载的.h/.hex传感器配置(128字节)为一帧; 未加载时为null</summary>
+        /// <summary>
+        /// 加载的.h/.hex传感器配置(128字节)发往每个选中的通道(SetJPportandChannel): 每通道一帧,
+        /// 数据为 JP口(通道表的行) 通道(列) 配置; 未加载时为null
+        /// </summary>
         public static List<byte[]> GetSensorConfigurationData(CMutiMainInteractiveData data)
         {
             if (data == null || data.m_bySensorConfigurationData == null)
@@ -69,7 +72,14 @@ namespace SP.Protocol
                 return null;
             }
             List<byte[]> listData = new List<byte[]>();
-            listData.Add(GenFrame(CMD_SENSORCFG, data.m_bySensorConfigurationData));
+            for (int i = 0; i < data.m_listSelectjpPort.Count && i < data.m_listSelectchannel.Count; i++)
+            {
+                List<byte> cfg = new List<byte>();
+                cfg.Add((byte)data.m_listSelectjpPort[i]);
+                cfg.Add((byte)data.m_listSelectchannel[i]);
+                cfg.AddRange(data.m_bySensorConfigurationData);
+                listData.Add(GenFrame(CMD_SENSORCFG, cfg.ToArray()));
+            }
             return listData;
         }
 
