@@ -186,6 +186,8 @@ namespace BelreDor
                     break;
                 }
             }
+            // The interactive window's event is static: a closed editor no longer answers it.
+            FrmMutiMainInteractive.SetVisibleForm -= new EventHandler(SetVisibleForm);
             e.Cancel = false;
         }
 

@@ -1421,11 +1421,12 @@ namespace BelreDor
 
         /// <summary>
         /// The interactive windows pass in sender whether the editor is shown (true) or hidden
-        /// (false) while they run.
+        /// (false) while they run. The editor is the start screen's modal dialog, and hiding a
+        /// modal dialog ends it (Mono also closes it, and with it the player): it is minimized.
         /// </summary>
         private void SetVisibleForm(object sender, EventArgs e)
         {
-            this.Visible = (bool)sender;
+            this.WindowState = (bool)sender ? FormWindowState.Normal : FormWindowState.Minimized;
         }
 
         private void tsmiInteractiveDisplays_Click(object sender, EventArgs e)

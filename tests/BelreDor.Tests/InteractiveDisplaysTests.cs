@@ -360,33 +360,58 @@ namespace BelreDor.Tests
         public void PlayListPlaysTheChosenItemsInTurnWhileTheEditorIsHidden()
         {
             WriteSetup();
-            FrmMutiMainInteractive frm = Open(Ui.Ok);
-            Ui.Invoke(frm, "btnStart_Click");
-            Assert.False(m_editor.Visible);
-            PlayerForm player = Application.OpenForms.OfType<PlayerForm>().Single();
-            Assert.True(player.Visible);
-            Table list = Ui.Field<Table>(frm, "lvPlayList");
-            Assert.Equal(new[] { "sample1.swf", "sample2.swf" }, list.TableModel.Rows.Select(r => r.Cells[0].Text).OrderBy(n => n));
-            // the second row moves up and plays 1 s before the next one
-            list.TableModel.Selections.SelectCell(1, 0);
-            Ui.Invoke(frm, "tsbMoveUp_Click");
-            string first = list.TableModel.Rows[0].Cells[0].Text, second = list.TableModel.Rows[1].Cells[0].Text;
-            list.TableModel.Rows[0].Cells[1] = new Cell(1);
-            Ui.Field<CheckBox>(frm, "chkDefaultLocation").Checked = false;
-            Ui.Field<NumericUpDown>(frm, "nudPlayerXLocation").Value = 40;
-            Ui.Field<NumericUpDown>(frm, "nudPlayerWidth").Value = 128;
-            Ui.Invoke(frm, "tsbPlay_Click");
-            Label movie = player.Controls.OfType<Label>().Single();
-            Assert.Equal(first, movie.Text);
-            Assert.Equal(new Rectangle(40, 0, 128, 256), player.Bounds);
-            Until(() => movie.Text == second, 3);
-            Assert.Equal(second, movie.Text);
+            File.Copy(SensorFile, Path.Combine(Application.StartupPath, "Config", "Config.h"));
+            Ui.NewProject(0, 2, 2);
+            List<string> seen = new List<string>();
+            List<bool> shown = new List<bool>();
+            EventHandler spy = (s, e) => shown.Add((bool)s);
+            FrmMutiMainInteractive.SetVisibleForm += spy;
+            try
+            {
+                // the editor is the start screen's modal dialog
+                using (FrmContainerC editor = new FrmContainerC())
+                {
+                    Ui.Answer(60, f =>
+                    {
+                        Ui.Invoke(f, "tsmiInteractiveDisplays_Click");
+                        FrmMutiMainInteractive frm = Ui.Field<FrmMutiMainInteractive>(f, "m_frmMutiMainInteractive");
+                        shown.Clear();
+                        Ui.Invoke(frm, "btnStart_Click");
+                        Application.DoEvents();
+                        PlayerForm player = Application.OpenForms.OfType<PlayerForm>().Single();
+                        seen.Add(player.Visible + " " + f.Modal);
+                        Table list = Ui.Field<Table>(frm, "lvPlayList");
+                        seen.Add(string.Join(" ", list.TableModel.Rows.Select(r => r.Cells[0].Text).OrderBy(n => n)));
+                        // the second row moves up and plays 1 s before the next one
+                        list.TableModel.Selections.SelectCell(1, 0);
+                        Ui.Invoke(frm, "tsbMoveUp_Click");
+                        string first = list.TableModel.Rows[0].Cells[0].Text, second = list.TableModel.Rows[1].Cells[0].Text;
+                        list.TableModel.Rows[0].Cells[1] = new Cell(1);
+                        Ui.Field<CheckBox>(frm, "chkDefaultLocation").Checked = false;
+                        Ui.Field<NumericUpDown>(frm, "nudPlayerXLocation").Value = 40;
+                        Ui.Field<NumericUpDown>(frm, "nudPlayerWidth").Value = 128;
+                        Ui.Invoke(frm, "tsbPlay_Click");
+                        Label movie = player.Controls.OfType<Label>().Single();
+                        seen.Add((movie.Text == first) + " " + player.Bounds);
+                        Until(() => movie.Text == second, 3);
+                        seen.Add((movie.Text == second) + "");
+                        Ui.Invoke(frm, "tsbStop_Click");
+                        seen.Add("[" + movie.Text + "]");
+                        Ui.Invoke(frm, "btnBack_Click");
+                        seen.Add(player.Visible + " " + f.Modal);
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    editor.ShowDialog();
+                }
+            }
+            finally
+            {
+                FrmMutiMainInteractive.SetVisibleForm -= spy;
+            }
 
-            Ui.Invoke(frm, "tsbStop_Click");
-            Assert.Equal("", movie.Text);
-            Ui.Invoke(frm, "btnBack_Click");
-            Assert.True(m_editor.Visible);
-            Assert.False(player.Visible);
+            // the editor is hidden while the player runs and shown after, and stays the dialog
+            Assert.Equal(new[] { false, true }, shown);
+            Assert.Equal(new[] { "True True", "sample1.swf sample2.swf", "True {X=40,Y=0,Width=128,Height=256}", "True", "[]", "False True" }, seen);
         }
 
         [Fact]
@@ -401,17 +426,19 @@ namespace BelreDor.Tests
             List<string> seen = new List<string>();
             Ui.Answer(f =>
             {
+                // the editor answers the dialog's event; the test listens too
+                f.GetType().GetEvent("SetVisibleForm").AddEventHandler(f, (EventHandler)((s, e) => seen.Add("editor shown " + s)));
                 Ui.Invoke(f, "btnPlay_Click");
                 PlayerForm player = Application.OpenForms.OfType<PlayerForm>().Single();
-                seen.Add(player.Bounds + " " + player.Controls[0].Text + " " + m_editor.Visible);
+                seen.Add(player.Bounds + " " + player.Controls[0].Text);
                 Ui.Invoke(f, "btnPlay_Click");
-                seen.Add(player.Visible + " " + m_editor.Visible);
+                seen.Add("player shown " + player.Visible);
                 f.DialogResult = DialogResult.Cancel;
             });
             Raise(m_editor, "FrmContainerC_KeyDown", m_editor, new KeyEventArgs(Keys.Control | Keys.I));
 
             // 2 x 2 cabinets of the wizard's 32 x 32: 64 x 64 at the top left
-            Assert.Equal(new[] { "{X=0,Y=0,Width=64,Height=64} a.swf False", "False True" }, seen);
+            Assert.Equal(new[] { "editor shown False", "{X=0,Y=0,Width=64,Height=64} a.swf", "editor shown True", "player shown False" }, seen);
         }
 
         [Fact]
