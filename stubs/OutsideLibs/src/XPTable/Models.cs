@@ -189,7 +189,10 @@ namespace XPTable.Models
 
         internal override void Commit(Control editor, Cell cell)
         {
-            int value = (int)((NumericUpDown)editor).Value;
+            // Mono's NumericUpDown takes typed digits into Value only when it validates
+            int value;
+            if (!int.TryParse(editor.Text, out value) || value < 0)
+                value = (int)((NumericUpDown)editor).Value;
             cell.Data = value;
             cell.Text = value.ToString();
         }
