@@ -6,16 +6,21 @@ Serial: opens a pseudo-terminal pair and links its slave end under the COMn name
 is configured with (Mono's SerialPort opens the name as a path, relative to the working
 directory; run the program with LD_PRELOAD=libptyshim.so, see ptyshim.c).
   --mode sp    answers like 006 SP expects: 55 DD 80 to every frame; 55 DD C5 to the type
-               query 55 D1 D2 / 55 D1 D3; 55 E0 memory reads with 55 DD 80 and the read frame
+               query 55 D1 D3; 55 E0 memory reads with 55 DD 80 and the read frame
                (data at offset 10, byte-sum checksum from offset 2); 55 C0 writes memory;
                the time query 55 88 99 FF gets 15 bytes (the times set by AC BC CC 05 / 04).
+               The DMX auto-brightness pages 0x10297000 (tables) and 0x10297100 (colours)
+               take writes as (offset, value) pairs, read 0xFF where never set, and hold the
+               current lux (--lux) at 0xFE/0xFF; 55 D1 33 gets the current level, lux and colour.
+  --sensor COMn  a light sensor on its own pty: it answers the Modbus-style register reads of
+               001's light-sensor module (register 0: --lux; register 1, the self-test: 06).
   --mode calc  answers like 005 Calculation expects: the single byte DC to every frame.
 Network (--net): TCP 127.0.0.1:5761, frames behind the prefix 41 4E 44 01 51 06, answered as
 in sp mode; TCP 5762 takes JSON (recorded, no answer); every second it announces itself to
 UDP 127.0.0.1:5760 (41 4E 44 02 50 01, 4 bytes, 2-byte big-endian name length, name) for the
 device search.
 Every frame received is appended to --log, one per line: "<channel> <hex bytes>" (serial,
-tcp) or "json <text>". Prints "ready" when listening; SIGTERM/SIGINT removes the links.
+tcp, sensor) or "json <text>". Prints "ready" when listening; SIGTERM/SIGINT removes the links.
 
   python3 devicestub.py --mode sp --link COM5 --net --log device.log
 """
@@ -34,10 +39,28 @@ def record(log, channel, text):
         log.flush()
 
 
+DMX_PAGES = (0x10297000, 0x10297100)
+lux = [300]
+
+
+def read_memory(addr):
+    if addr & ~0xFF in DMX_PAGES:
+        if addr == DMX_PAGES[0] + 0xFE:
+            return lux[0] & 0xFF
+        if addr == DMX_PAGES[0] + 0xFF:
+            return lux[0] >> 8 & 0xFF
+        return memory.get(addr, 0xFF)
+    return memory.get(addr, 0)
+
+
 def answer_sp(frame):
     """Reply of the controller to one frame, as 006's senders expect it."""
-    if frame[:3] in (b"\x55\xD1\xD2", b"\x55\xD1\xD3"):
+    if frame[:3] == b"\x55\xD1\xD3":
         return bytes([0x55, 0xDD, 0xC5])
+    if frame[:3] == b"\x55\xD1\x33":
+        with lock:
+            m, c = DMX_PAGES
+            return bytes([0x33] + [read_memory(a) for a in (m + 0xFD, m + 0xFE, m + 0xFF, c + 0xFB, c + 0xFD, c + 0xFF)] + [0])
     if frame[:4] == b"\x55\x88\x99\xFF":
         return frame[:3] + times[0x05] + times[0x04]
     if len(frame) >= 11 and frame[0] == 0x55 and frame[1] in (0xC0, 0xE0):
@@ -45,16 +68,40 @@ def answer_sp(frame):
         addr = (frame[6] << 24) | (frame[7] << 16) | (frame[8] << 8)
         with lock:
             if frame[1] == 0xC0:
+                if addr in DMX_PAGES:
+                    for i in range(10, 10 + n - 1, 2):
+                        memory[addr + frame[i]] = frame[i + 1]
+                    return ACK
                 for i, b in enumerate(frame[10:10 + n]):
                     memory[addr + i] = b
                 return ACK
-            data = bytes(memory.get(addr + i, 0) for i in range(n))
+            data = bytes(read_memory(addr + i) for i in range(n))
         reply = bytearray(frame[:10]) + data
         reply.append(sum(reply[2:]) & 0xFF)
         return ACK + bytes(reply)
     if len(frame) >= 10 and frame[:3] == b"\xAC\xBC\xCC" and frame[3] in times:
         times[frame[3]] = bytes(frame[4:10])
     return ACK
+
+
+def crc16(data):
+    crc = 0xFFFF
+    for b in data:
+        crc ^= b
+        for _ in range(8):
+            crc = (crc >> 1) ^ 0xA001 if crc & 1 else crc >> 1
+    return crc
+
+
+def answer_sensor(frame):
+    """Light sensor: a register read (address, 03, register, count, CRC) gets address, 03, 2,
+    the value high and low, and the CRC; register 0 is the lux, register 1 the self-test (06)."""
+    if len(frame) < 8 or frame[1] != 0x03 or crc16(frame[:6]) != frame[6] | frame[7] << 8:
+        return b""
+    value = lux[0] if frame[3] == 0 else 0x0600
+    reply = bytes([frame[0], 0x03, 2, value >> 8 & 0xFF, value & 0xFF])
+    crc = crc16(reply)
+    return reply + bytes([crc & 0xFF, crc >> 8])
 
 
 def read_frame(read, first, gap=0.03):
@@ -85,8 +132,8 @@ def serve_serial(link, mode, log):
             if not first:
                 continue
             frame = read_frame(read, first)
-            record(log, "serial", frame.hex(" ").upper())
-            os.write(master, b"\xDC" if mode == "calc" else answer_sp(frame))
+            record(log, "sensor" if mode == "sensor" else "serial", frame.hex(" ").upper())
+            os.write(master, b"\xDC" if mode == "calc" else answer_sensor(frame) if mode == "sensor" else answer_sp(frame))
     threading.Thread(target=loop, daemon=True).start()
 
 
@@ -151,6 +198,8 @@ def main():
     ap = argparse.ArgumentParser(description="controller stand-in (serial pty and loopback network)")
     ap.add_argument("--mode", choices=("sp", "calc"), default="sp", help="which program's answers (006 SP or 005 Calculation)")
     ap.add_argument("--link", action="append", default=[], help="path of the COMn link to the pty (repeatable)")
+    ap.add_argument("--sensor", action="append", default=[], help="path of a light sensor's COMn link (repeatable)")
+    ap.add_argument("--lux", type=int, default=300, help="the light the sensor reads (lux)")
     ap.add_argument("--net", action="store_true", help="listen on TCP 5761/5762 and announce on UDP 5760")
     ap.add_argument("--tcp-port", type=int, default=5761)
     ap.add_argument("--json-port", type=int, default=5762)
@@ -162,8 +211,11 @@ def main():
     log = open(a.log, "a")
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     try:
+        lux[0] = a.lux
         for link in a.link:
             serve_serial(link, a.mode, log)
+        for link in a.sensor:
+            serve_serial(link, "sensor", log)
         if a.net:
             def frames(c, data):
                 frame = data[len(PREFIX):] if data.startswith(PREFIX) else data
@@ -182,7 +234,7 @@ def main():
     except KeyboardInterrupt:
         pass
     finally:
-        for link in a.link:
+        for link in a.link + a.sensor:
             if os.path.islink(link):
                 os.remove(link)
 
