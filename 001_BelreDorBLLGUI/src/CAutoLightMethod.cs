@@ -130,6 +130,7 @@ namespace BelreDor.BLL.GUI
                 _serialPort.NewLine = "/r/n";
                 _serialPort.DataReceived += new SerialDataReceivedEventHandler(comm_DataReceived);
                 _serialPort.Open();
+                SP.SerialPort.CReceivePoll.Start(_serialPort, comm_DataReceived);
 
                 _serialPort.DiscardInBuffer();
                 _serialPort.DiscardOutBuffer();
@@ -188,6 +189,7 @@ namespace BelreDor.BLL.GUI
                     _serialPort.NewLine = "/r/n";
                     _serialPort.DataReceived += new SerialDataReceivedEventHandler(comm_DataReceived);
                     _serialPort.Open();
+                    SP.SerialPort.CReceivePoll.Start(_serialPort, comm_DataReceived);
 
                     //读取自动亮度调整数据
                     if (!ReadMainMem(0x10297000, byBuffer, 0x100))
@@ -825,6 +827,7 @@ namespace BelreDor.BLL.GUI
                     _serialPort.NewLine = "/r/n";
                     _serialPort.DataReceived += new SerialDataReceivedEventHandler(comm_DataReceived);
                     _serialPort.Open();
+                    SP.SerialPort.CReceivePoll.Start(_serialPort, comm_DataReceived);
 
                     //读取当前亮度
                     if (!ReadCurLight(byCurBuffer))
