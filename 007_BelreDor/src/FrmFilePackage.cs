@@ -8,13 +8,14 @@ using BelreDor.UControl.BaseForm;
 namespace BelreDor
 {
     /// <summary>
-    /// Packs a firmware .bin into the .SBIN package the upgrade dialog reads: a 256-byte header
-    /// whose first characters name the upgrade type ("N" normal, "M" micro, "D" or "DMX"),
-    /// followed by the firmware.
+    /// Packs a firmware .bin into the .SBIN package the upgrade dialog (FrmOnlineUpdateNew1) reads:
+    /// a 256-byte header, then the firmware. Header bytes 0-2 name the upgrade type as the dialog
+    /// tells them apart ("N" normal with byte 2 "M" for the MCU, anything else the FPGA; "M" micro,
+    /// "D" key, "DMX", else UIC logic).
     /// </summary>
     public class FrmFilePackage : FrmDialog
     {
-        private static readonly string[] types = { "N", "M", "D", "DMX" };
+        private static readonly string[] types = { "N M", "N F", "M", "D", "DMX", "U" };
         private ComboBox cboxType;
         private TextBox tbxFile;
 
@@ -23,7 +24,7 @@ namespace BelreDor
             this.Text = Application.ProductName;
             this.ClientSize = new Size(360, 110);
             cboxType = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(90, 12), Size = new Size(258, 21) };
-            cboxType.Items.AddRange(new object[] { "普通 (N)", "Micro (M)", "D", "DMX" });
+            cboxType.Items.AddRange(new object[] { "普通程序 (MCU)", "普通程序 (FPGA)", "Micro 程序", "按键程序", "DMX 程序", "逻辑程序(UIC)" });
             cboxType.SelectedIndex = 0;
             tbxFile = new TextBox() { ReadOnly = true, Location = new Point(90, 42), Size = new Size(206, 21) };
             Button btnOpen = new Button() { Text = "...", Location = new Point(302, 41), Size = new Size(46, 23), ForeColor = SystemColors.ControlText };
