@@ -9,6 +9,7 @@ using ShowBox.LightSensor.UI;
 using SP;
 using SP.SerialPort;
 using SP.InternetPort;
+using SP.Protocol;
 using BelreDor.Properties;
 using BelreDor.Interface;
 using BelreDor.Tools;
@@ -1387,36 +1388,37 @@ namespace BelreDor
 
         public bool CorrectionDataSend(List<D_C_CorrectionMain_UI> _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetSendData(_data));
         }
 
         public bool CorrectionUD(UIUpAndDownData _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetSendData(_data));
         }
 
         public void CorrectionCancel()
         {
+            FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetCancelData());
         }
 
         public bool CorrectionCheck(UpAndDownData _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetCheckData(_data));
         }
 
         public bool CorrectionSetting(DCorrectionSetting data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetSendData(data));
         }
 
         public bool DistributeAdd(UpAndDownData _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetAddData(_data));
         }
 
         public bool MultTest(D_S_Test_UI _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetSendData(_data));
         }
 
         /// <summary>

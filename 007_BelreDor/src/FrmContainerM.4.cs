@@ -12,6 +12,7 @@ using ShowBox.LightSensor.UI;
 using SP;
 using SP.GaldefenControl;
 using SP.InternetPort;
+using SP.Protocol;
 using SP.SerialPort;
 using SP.Utilities;
 
@@ -699,36 +700,47 @@ namespace BelreDor
 
         public bool CorrectionDataSend(List<D_C_CorrectionMain_UI> _data)
         {
-            return false;
+            return CorrectionSend(new CCorrection_Protocol().GetSendData(_data));
         }
 
         public bool CorrectionUD(UIUpAndDownData _data)
         {
-            return false;
+            return CorrectionSend(new CCorrection_Protocol().GetSendData(_data));
         }
 
         public void CorrectionCancel()
         {
+            CorrectionSend(new CCorrection_Protocol().GetCancelData());
         }
 
         public bool CorrectionCheck(UpAndDownData _data)
         {
-            return false;
+            return CorrectionSend(new CCorrection_Protocol().GetCheckData(_data));
         }
 
         public bool CorrectionSetting(DCorrectionSetting data)
         {
-            return false;
+            return CorrectionSend(new CCorrection_Protocol().GetSendData(data));
         }
 
         public bool DistributeAdd(UpAndDownData _data)
         {
-            return false;
+            return CorrectionSend(new CCorrection_Protocol().GetAddData(_data));
         }
 
         public bool MultTest(D_S_Test_UI _data)
         {
-            return false;
+            return CorrectionSend(new CCorrection_Protocol().GetSendData(_data));
+        }
+
+        /// <summary>
+        /// 校正数据经串口或网络(CConstant.SPorNet)发给卡，同_Send的各发送；两个编辑窗口共用
+        /// </summary>
+        internal static bool CorrectionSend(List<byte[]> datas)
+        {
+            bool b = new CSPSendProtocol().send(datas);
+            CLogHelper.WriteLog(typeof(FrmContainerM), "发送校正数据:" + b.ToString());
+            return b;
         }
         #endregion
 

@@ -3,7 +3,7 @@ namespace BelreDor.DAL.UI.CorrectionData
     /// <summary>
     /// ĐŁÕýÍê³Éºó·¢ËÍÊý¾Ý
     /// </summary>
-    class BCorrectionSetting : DCorrectionSetting
+    public class BCorrectionSetting : DCorrectionSetting
     {
         /// <summary>
         /// Builds 14 bytes: the 13 field bytes in order, then a final byte that is left at zero.

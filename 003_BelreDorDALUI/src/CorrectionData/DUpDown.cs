@@ -4,7 +4,7 @@ namespace BelreDor.DAL.UI.CorrectionData
     /// Settings for one brightness up or down step on an area of pixels, from DotBeg to DotEnd on
     /// one light board.
     /// </summary>
-    class DUpDown
+    public class DUpDown
     {
         public DUpDown()
         {
