@@ -547,7 +547,7 @@ namespace BelreDor
         private void tsmiDrawDot_Click(object sender, EventArgs e)
         {
             string sUrl = Environment.CurrentDirectory;
-            sUrl += @"\PriraVia\PriraVia.exe";
+            sUrl = Path.Combine(sUrl, "PriraVia", "PriraVia.exe");
             if (!File.Exists(sUrl))
             {
                 MessageBox.Show(_resources.GetString("String94"));

@@ -349,7 +349,7 @@ namespace BelreDor
         private void tsmiDrawDot_Click(object sender, EventArgs e)
         {
             String fileName = Environment.CurrentDirectory;
-            fileName += "\\PriraVia\\PriraVia.exe";
+            fileName = Path.Combine(fileName, "PriraVia", "PriraVia.exe");
             if (!File.Exists(fileName))
             {
                 MessageBox.Show(_resources.GetString("String94"));
