@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BelreDor.Correction;
+using BelreDor.DAL.UI;
+using BelreDor.DAL.UI.CorrectionData;
+using BelreDor.Interface;
+using SP.SerialPort;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace BelreDor.Tests
+{
+    /// <summary>
+    /// Point-by-point correction (issue 13, job 31): FrmCorrection's five panels send through the
+    /// editor's ICorrection members to the device stand-in. Forms need a display (xvfb-run).
+    /// </summary>
+    public class CorrectionTests : IClassFixture<DeviceStubFixture>, IDisposable
+    {
+        readonly DeviceStubFixture m_device;
+        readonly CultureInfo m_culture = Thread.CurrentThread.CurrentUICulture;
+        readonly List<string> m_results = new List<string>();
+        readonly Timer m_watch = new Timer() { Interval = 100 };
+
+        public CorrectionTests(DeviceStubFixture device)
+        {
+            m_device = device;
+            // The last text each send box showed, in the order the boxes opened.
+            Dictionary<Form, int> boxes = new Dictionary<Form, int>();
+            m_watch.Tick += (s, e) =>
+            {
+                foreach (FrmWorkProgress box in Application.OpenForms.OfType<FrmWorkProgress>())
+                {
+                    if (!boxes.ContainsKey(box))
+                    {
+                        boxes[box] = m_results.Count;
+                        m_results.Add(null);
+                    }
+                    m_results[boxes[box]] = ((Label)typeof(FrmWorkProgress).GetField("lblInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)).Text;
+                }
+            };
+        }
+
+        public void Dispose()
+        {
+            m_watch.Dispose();
+            Ui.Cleanup();
+            Thread.CurrentThread.CurrentUICulture = m_culture;
+        }
+
+        /// <summary>The micro editor on a new project, its sends pointed at the stand-in's serial port.</summary>
+        FrmContainerM OpenEditor()
+        {
+            Ui.NewProject(2);
+            FrmContainerM editor = new FrmContainerM();
+            editor.Show();
+            Application.DoEvents();
+            CConstant.SPorNet = 0;
+            CSPAbstract.SetProperty(DeviceStubFixture.Port, 57600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
+            m_watch.Start();
+            return editor;
+        }
+
+        static void Show(FrmCorrection frm, string toolbarHandler)
+        {
+            Ui.Invoke(frm, toolbarHandler);
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the button of a panel's button row by its text.</summary>
+        static void Click(CorrectionPanelBase panel, string text)
+        {
+            Ui.Field<FlowLayoutPanel>(panel, "_buttons").Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+        }
+
+        static void Set(object panel, params object[] fieldValues)
+        {
+            for (int i = 0; i < fieldValues.Length; i += 2)
+                Ui.Field<NumericUpDown>(panel, (string)fieldValues[i]).Value = Convert.ToDecimal(fieldValues[i + 1]);
+        }
+
+        static string Success
+        {
+            get { return new System.Resources.ResourceManager("BelreDor.ShowBoxLanguage", typeof(FrmContainerM).Assembly).GetString("String24"); }
+        }
+
+        [Fact]
+        public void EachPanelSendsThroughTheEditorAndShowsSuccess()
+        {
+            // The correction file: rows, columns counted from 1; row 2 column 6 lies on the second
+            // of two 4x2 boards, column 10 on none.
+            string file = Path.Combine(Path.GetTempPath(), "correction-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(file, new[] { "1,1,1,0,0,0,1,0,0,0,1", "2,6,0.5,0,0,0,0.5,0,0,0,0.5", "1,10,1,0,0,0,1,0,0,0,1" });
+            using (FrmContainerM editor = OpenEditor())
+            {
+                // Function > Check Point opens FrmCorrection on the editor.
+                ICorrection host = null;
+                Ui.Answer(f => { host = Ui.Field<ICorrection>(f, "_icorrection"); f.DialogResult = DialogResult.Cancel; });
+                Ui.Invoke(editor, "tsmiCheckPoint_Click");
+                Assert.Same(editor, host);
+
+                using (FrmCorrection frm = new FrmCorrection(editor))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+
+                    // Display correction: import, send (port 1, distributor port 2, two 4x2 boards), cancel.
+                    UserControl_DisplayCheck check = Ui.Field<UserControl_DisplayCheck>(frm, "_displaycheck");
+                    Set(check, "numPort", 1, "numDisPort", 2, "numCol", 2, "numRow", 1, "numWidth", 4, "numHeight", 2);
+                    Ui.Answer(Ui.Pick(file));
+                    Ui.Invoke(check, "btnImport_Click");
+                    Click(check, "发送校正");
+                    Click(check, "取消校正");
+
+                    // Display setting: columns 1..3, rows 0..2, correction on, 50%, red, odd lines.
+                    Show(frm, "tsbSet_Click");
+                    UserControl_DisplaySeting setting = Ui.Field<UserControl_DisplaySeting>(frm, "_displaysetting");
+                    Ui.Field<TextBox>(setting, "BegModuleCol").Text = "1";
+                    Ui.Field<TextBox>(setting, "EndModuleCol").Text = "3";
+                    Ui.Field<TextBox>(setting, "EndModuleRow").Text = "2";
+                    foreach (string radio in new[] { "SwithNo", "Light50", "Red", "Odd" })
+                        Ui.Field<RadioButton>(setting, radio).Checked = true;
+                    Ui.Invoke(setting, "btnOK_Click");
+
+                    // Point check on port 2, scan points 3..4, board (2,1), pixels 0..15 x 0..7, down.
+                    Show(frm, "tsbPoint_Click");
+                    UserControl_PointCheck point = Ui.Field<UserControl_PointCheck>(frm, "_pointcheck");
+                    Set(point, "numPort", 2, "numPyStart", 3, "numPyStop", 4, "numLamCol", 2, "numLamRow", 1, "numStopCol", 15, "numStopRow", 7);
+                    NumericUpDown[] colors = Ui.Field<NumericUpDown[]>(point, "numColor");
+                    colors[0].Value = 200; colors[4].Value = 150; colors[8].Value = 100;
+                    Ui.Field<ComboBox>(point, "cboUpDown").SelectedIndex = 1;
+                    Click(point, "校核");
+                    Click(point, "叠加");
+
+                    // Up / down: port 1, scan point 2, 1 x 2 boards of 32x16, up.
+                    Show(frm, "tsbUpandDown_Click");
+                    UserControl_UpandLoad upDown = Ui.Field<UserControl_UpandLoad>(frm, "_upandload");
+                    Set(upDown, "numPort", 1, "numConnection", 2, "numRowNum", 1, "numColNum", 2, "numRowSize", 16, "numColSize", 32);
+                    Click(upDown, "执行");
+
+                    // Multi-unit test: Port2, distributor Port3, ID 3, scan 5, pixels 0..31 x 0..15, all 128 but RRH 255.
+                    Show(frm, "tsbMultTest_Click");
+                    UserControl_MultTest test = Ui.Field<UserControl_MultTest>(frm, "_multtest");
+                    Ui.Field<ComboBox>(test, "cboPort").SelectedIndex = 1;
+                    Ui.Field<ComboBox>(test, "cbxDisdributor").SelectedIndex = 2;
+                    Ui.Field<TextBox>(test, "TxtDistributorID").Text = "3";
+                    Ui.Field<TextBox>(test, "txtScanAddress").Text = "5";
+                    Ui.Field<TextBox>(test, "txtPixelEndCol").Text = "31";
+                    Ui.Field<TextBox>(test, "txtPixelEndRow").Text = "15";
+                    Ui.Field<NumericUpDown>(test, "txtAll").Value = 128;
+                    Ui.Field<TextBox>(test, "txth0").Text = "255";
+                    Ui.Invoke(test, "btnCheckSend_Click");
+                }
+            }
+            File.Delete(file);
+
+            Application.DoEvents();
+            Assert.Equal(Enumerable.Repeat(Success, 7), m_results);
+            string[] frames = m_device.Frames();
+            string[] expected =
+            {
+                // a pixel: port, distributor port, board, column, row, RR..BB at 8 bits
+                "serial F1 FF F2 21 17 01 02 00 00 00 00 00 00 FF 00 00 00 FF 00 00 00 FF 00",
+                "serial F1 FF F2 21 17 01 02 00 01 00 01 00 01 7F 00 00 00 7F 00 00 00 7F 00",
+                // cancel: the display setting with correction off
+                "serial F1 FF F2 20 0E 00 00 00 00 00 00 00 00 00",
+                "serial F1 FF F2 20 0E 01 00 03 02 01 32 01 01 00",
+                // colour compensation per scan point, then the area lowered per scan point
+                "serial 55 B7 A3 02 00 03 C8 00 00 00 96 00 00 00 64 00 00 00 00 00 00 00 C7",
+                "serial 55 B7 A3 02 00 04 C8 00 00 00 96 00 00 00 64 00 00 00 00 00 00 00 C8",
+                "serial F1 FF F2 DB 18 02 00 03 00 02 00 01 00 00 00 00 00 0F 00 07 C8 96 64 00",
+                "serial F1 FF F2 DB 18 02 00 04 00 02 00 01 00 00 00 00 00 0F 00 07 C8 96 64 00",
+                // whole boards raised
+                "serial F1 FF F2 DA 18 01 00 02 00 00 00 00 00 00 00 00 00 1F 00 0F FF FF FF 00",
+                "serial F1 FF F2 DA 18 01 00 02 00 01 00 00 00 00 00 00 00 1F 00 0F FF FF FF 00",
+                "serial F1 FF F2 22 25 01 02 03 00 05 00 00 00 00 00 1F 00 0F FF 80" + string.Concat(Enumerable.Repeat(" 80", 16)) + " 00",
+            };
+            foreach (string frame in expected)
+                Assert.Contains(frame, frames);
+            // the pixel on no board is not sent
+            Assert.Equal(2, frames.Count(f => f.StartsWith("serial F1 FF F2 21")));
+        }
+    }
+}
