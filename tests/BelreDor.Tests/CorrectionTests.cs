@@ -11,6 +11,7 @@ using BelreDor.Correction;
 using BelreDor.DAL.UI;
 using BelreDor.DAL.UI.CorrectionData;
 using BelreDor.Interface;
+using SP.InternetPort;
 using SP.SerialPort;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
@@ -185,6 +186,86 @@ namespace BelreDor.Tests
                 Assert.Contains(frame, frames);
             // the pixel on no board is not sent
             Assert.Equal(2, frames.Count(f => f.StartsWith("serial F1 FF F2 21")));
+        }
+
+        /// <summary>A pixel of a correction file with 2x2 boards of 4x4 as the display-check panel hands it.</summary>
+        static D_C_CorrectionMain_UI Pixel(int col, int row, float value, int accuracy)
+        {
+            D_C_Address_UI boards = new D_C_Address_UI { ColCount = 2, RowCount = 2, PixelList = Enumerable.Repeat(new Size(4, 4), 4).ToList() };
+            D_C_ExternalData ex = new D_C_ExternalData { PixelCol = col, PixelRow = row, RR = value, GG = value, BB = value };
+            return new D_C_CorrectionMain_UI { ControlerPort = 3, DistributorPort = 1, Accuracy = accuracy, AddData = boards, ExData = ex };
+        }
+
+        [Fact]
+        public void PixelsGoToTheirBoardWithCoefficientsAtTheAccuracy()
+        {
+            List<byte[]> frames = new SP.Protocol.CCorrection_Protocol().GetSendData(new List<D_C_CorrectionMain_UI>
+            {
+                Pixel(5, 6, 0.5f, 12),   // board 3 (row 1, column 1), pixel 1,2; 0.5 of 4095
+                Pixel(0, 0, 1f, 16),     // board 0; 1.0 at 16 bits
+                Pixel(8, 0, 1f, 8),      // right of the last board: not sent
+            });
+
+            Assert.Equal(new[]
+            {
+                "F1 FF F2 21 20 03 01 00 03 00 01 00 02 07 FF 00 00 00 00 00 00 07 FF 00 00 00 00 00 00 07 FF 00",
+                "F1 FF F2 21 20 03 01 00 00 00 00 00 00 FF FF 00 00 00 00 00 00 FF FF 00 00 00 00 00 00 FF FF 00",
+            }, frames.Select(f => BitConverter.ToString(f).Replace('-', ' ')));
+        }
+
+        [Fact]
+        public void NothingToSendFailsAndSendsNothing()
+        {
+            using (FrmContainerM editor = OpenEditor())
+            using (Form host = new Form())
+            {
+                int before = m_device.Frames().Length;
+                // a file with no pixel on the boards, an empty scan range
+                Assert.False(editor.CorrectionDataSend(new List<D_C_CorrectionMain_UI> { Pixel(9, 9, 1f, 8) }));
+                UpAndDownData range = new UpAndDownData { ControlPort = 0, PyStartAddress = 5, PyStopAddress = 4 };
+                Assert.False(editor.CorrectionCheck(range));
+                Assert.False(editor.DistributeAdd(range));
+
+                // the multi-unit test sends nothing while a coefficient box is empty
+                UserControl_MultTest test = new UserControl_MultTest(editor);
+                host.Controls.Add(test);
+                host.Show();
+                Application.DoEvents();
+                Ui.Field<TextBox>(test, "txtl4").Text = "";
+                Ui.Invoke(test, "btnCheckSend_Click");
+
+                Assert.Equal(before, m_device.Frames().Length);
+                Assert.Empty(m_results);
+            }
+        }
+
+        [Fact]
+        public void TheColourEditorSendsOverTheNetwork()
+        {
+            Ui.NewProject(0);
+            using (FrmContainerC editor = new FrmContainerC())
+            {
+                editor.Show();
+                Application.DoEvents();
+                CConstant.SPorNet = 1;
+                TcpSetting.Default.NetPorts = new List<string> { "127.0.0.1 (stand-in)" };
+                TcpSetting.Default.PortNumber = 5761;
+                try
+                {
+                    DCorrectionSetting setting = new DCorrectionSetting { EndModuleCol = 7, EndModuleRow = 3, Correction = 1, IntensityPercent = 100, Color = 4 };
+                    Assert.True(editor.CorrectionSetting(setting));
+                    // any choice but 0 lowers
+                    Assert.True(editor.DistributeAdd(new UpAndDownData { ControlPort = 1, PyStartAddress = 2, PyStopAddress = 2, PixStopCol = 3, Rr = 9, UpOrDown = 2 }));
+                }
+                finally
+                {
+                    CConstant.SPorNet = 0;
+                }
+            }
+
+            string[] frames = m_device.Frames();
+            Assert.Contains("tcp F1 FF F2 20 0E 00 00 07 03 01 64 04 00 00", frames);
+            Assert.Contains("tcp F1 FF F2 DB 18 01 00 02 00 00 00 00 00 00 00 00 00 03 00 00 09 00 00 00", frames);
         }
     }
 }
