@@ -18,6 +18,8 @@ namespace BelreDor.Correction
         public UserControl_PointCheck(ICorrection icorrection)
             : base(icorrection)
         {
+            // 两组"标签-数值"一行，全部输入放得下
+            _table.ColumnCount = 4;
             numPort = AddNum("控制口", 0, 3, 0);
             numPyStart = AddNum("扫描点起始位置", 0, 65535, 0);
             numPyStop = AddNum("扫描点结束位置", 0, 65535, 0);

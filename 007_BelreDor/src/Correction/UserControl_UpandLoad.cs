@@ -16,7 +16,7 @@ namespace BelreDor.Correction
             : base(icorrection)
         {
             numPort = AddNum("控制口", 0, 3, 0);
-            numConnection = AddNum("连接方式", 0, 15, 0);
+            numConnection = AddNum("连接序号", 0, 15, 0);
             numRowNum = AddNum("灯板行数", 1, 255, 1);
             numColNum = AddNum("灯板列数", 1, 255, 1);
             numRowSize = AddNum("灯板高度", 1, 4096, 16);
