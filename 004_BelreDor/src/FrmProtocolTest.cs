@@ -282,6 +282,7 @@ namespace BelreDor
                     try
                     {
                         comm.Open();
+                        SP.SerialPort.CReceivePoll.Start(comm, comm_DataReceived);
                     }
                     catch (Exception ex)
                     {

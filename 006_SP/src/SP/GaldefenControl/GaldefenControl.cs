@@ -152,16 +152,16 @@ namespace SP.GaldefenControl
         [DllImport("GaldefenControl.dll")]
         public static extern int ShowCaptureDialog(int x, int y, int width, int height);
         /// <summary>
-        /// Strips ASCII letters in either case and parses the rest. For example, "COM3" gives 3.
-        /// Null or empty gives 0. Input that is only letters, or that has other characters left
-        /// over, makes Convert.ToInt32 throw.
+        /// Strips every character that is not a digit and parses the rest. For example, "COM3"
+        /// gives 3, and "/dev/ttyS3", as Mono lists the port on Unix, gives 3 too. Null or empty
+        /// gives 0. Input without digits makes Convert.ToInt32 throw.
         /// </summary>
         public static int GetNumber(string str)
         {
             int number = 0;
             if (null != str && str != string.Empty)
             {
-                str = System.Text.RegularExpressions.Regex.Replace(str, @"[a-z]", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                str = System.Text.RegularExpressions.Regex.Replace(str, @"[^0-9]", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 number = Convert.ToInt32(str);
             }
             return number;
