@@ -150,20 +150,11 @@ namespace BelreDor.BLL.Test
         /// </summary>
         private void tabControl1_Selected(object sender, TabControlEventArgs e)
         {
-            if (e.TabPage.Text == "窗口设置")
-            {
-                // Only the window-setting page stops all three running tests. The other pages
-                // start their own test without first stopping the previous one.
-                this._cGrayTest.Stop();
-                this._cGridTest.Stop();
-                this._cUnitTest.Stop();
-            }
-            else if (e.TabPage.Text == "WindowSetting")
-            {
-                this._cGrayTest.Stop();
-                this._cGridTest.Stop();
-                this._cUnitTest.Stop();
-            }
+            // Every page stops the three running tests first, so the timer of the page left does
+            // not keep drawing over the test this page starts.
+            this._cGrayTest.Stop();
+            this._cGridTest.Stop();
+            this._cUnitTest.Stop();
 
             switch (e.TabPage.Text)
             {
