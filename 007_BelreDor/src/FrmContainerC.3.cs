@@ -148,8 +148,8 @@ namespace BelreDor
             GetData get = new GetData();
             byte[] data = get.AutoTest();
             byte[] dataget = new ShowBox.LightSensor.SerialPort.CSP().Send(data, strPortName);
-            // True only when reply byte 3 is 0x06.
-            if (dataget[3] != 0x06)
+            // True only when reply byte 3 is 0x06; a sensor that does not answer gives null.
+            if (dataget == null || dataget[3] != 0x06)
                 return false;
 
             if (dataget[3] == 0x06)
