@@ -19,7 +19,7 @@ namespace BelreDor
         public FrmSpecialParameter()
         {
             this.Text = Application.ProductName;
-            this.ClientSize = new Size(260, 200);
+            this.ClientSize = new Size(260, 205);
             cboxRGB = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(120, 12), Size = new Size(128, 21) };
             cboxRGB.Items.AddRange(new object[] { "RGB", "RBG", "GRB", "GBR", "BRG", "BGR" });
             cboxRGB.SelectedIndex = 0;
@@ -30,8 +30,8 @@ namespace BelreDor
             numIndex = NewNum(148, 1, 1024);
             numPort.Enabled = numIndex.Enabled = false;
             chkAll.CheckedChanged += (s, e) => numPort.Enabled = numIndex.Enabled = !chkAll.Checked;
-            Button btnSend = new Button() { Text = "发送", Location = new Point(92, 168), Size = new Size(75, 25), ForeColor = SystemColors.ControlText };
-            Button btnSave = new Button() { Text = "保存", Location = new Point(173, 168), Size = new Size(75, 25), ForeColor = SystemColors.ControlText };
+            Button btnSend = new Button() { Text = "发送", Location = new Point(92, 174), Size = new Size(75, 25), ForeColor = SystemColors.ControlText };
+            Button btnSave = new Button() { Text = "保存", Location = new Point(173, 174), Size = new Size(75, 25), ForeColor = SystemColors.ControlText };
             btnSend.Click += (s, e) => Send(false);
             btnSave.Click += (s, e) => Send(true);
             this.Controls.AddRange(new Control[] { NewLabel("RGB顺序:", 15), cboxRGB, NewLabel("扫描模式:", 43), numScan, NewLabel("芯片类型:", 71), numChip,
