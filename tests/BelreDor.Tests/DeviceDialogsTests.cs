@@ -340,8 +340,8 @@ namespace BelreDor.Tests
         [Fact]
         public void Job27TimedPowerSwitchingIsSavedAndSentWhenItsSlotIsDue()
         {
-            Ui.NewProject(0, 2, 2);
-            using (FrmContainerC editor = new FrmContainerC())
+            Ui.NewProject(2);
+            using (FrmContainerM editor = new FrmContainerM())
             {
                 editor.Show();
                 Application.DoEvents();
@@ -394,19 +394,21 @@ namespace BelreDor.Tests
         [Fact]
         public void Job28SensorSetsTheBrightnessOfItsControllers()
         {
-            Ui.NewProject(2);
-            using (FrmContainerM editor = new FrmContainerM())
+            Ui.NewProject(0, 2, 2);
+            using (FrmContainerC editor = new FrmContainerC())
             {
                 editor.Show();
                 Application.DoEvents();
                 int seen = m_device.Frames().Length;
-                // the sensor reads 300 lux: the second range applies, level 100 sent as 99
+                // the sensor reads 300 lux: the second range applies, level 100 sent as 99; a sensor
+                // that does not answer is passed over
                 Ui.Answer(f =>
                 {
                     Ui.Field<ComboBox>(f, "cboMode").SelectedIndex = 2;
                     DataGridView sensor = Ui.Field<DataGridView>(f, "dgvSensor");
                     sensor.Rows.Add(DeviceDialogsFixture.Sensor, DeviceDialogsFixture.Port, "0", "99", "30");
                     sensor.Rows.Add(DeviceDialogsFixture.Sensor, DeviceDialogsFixture.Port, "100", "999", "100");
+                    sensor.Rows.Add("COM" + (DeviceDialogsFixture.Number + 2000), DeviceDialogsFixture.Port, "0", "65535", "200");
                     f.AcceptButton.PerformClick();
                 });
                 Ui.Invoke(editor, "tsmiAutoLight_Click");
@@ -416,7 +418,7 @@ namespace BelreDor.Tests
                 Assert.Equal("63", frames.Single(f => f.StartsWith("serial 55 CA A1")).Split(' ')[1 + 3 + 31]);
                 ShowBox.LightSensor.UI.CAutoLight saved = (ShowBox.LightSensor.UI.CAutoLight)CUtilities.LoadFromXml(Path.Combine(s_setData, "autoLight.xml"), typeof(ShowBox.LightSensor.UI.CAutoLight));
                 Assert.Equal(2, saved.mode);
-                Assert.Equal(new[] { 30, 100 }, saved.m_listLightSensor.Single().lightList.Select(l => l.Brightness));
+                Assert.Equal(new[] { 30, 100 }, saved.m_listLightSensor[0].lightList.Select(l => l.Brightness));
 
                 // timer1 reads the sensor again and sends again
                 Ui.Invoke(editor, "timer1_Tick");
