@@ -7,27 +7,31 @@
 # then, with an X display (or under Xvfb: xvfb-run -a -s "-screen 0 1280x1024x24" 007_BelreDor/run.sh):
 #   007_BelreDor/run.sh
 # BELREDOR_PORT=COMn picks another name. Every frame the stand-in receives goes to device.log in
-# the output folder. The light sensor of the auto brightness answers on COM6 (BELREDOR_SENSOR).
-# Mono's SerialPort.GetPortNames lists /dev/ttyS*, so for the dialogs that pick a port from that
-# list (device password, DMX auto brightness) the controller's pty is also linked as /dev/ttySn
-# while the program runs (when that name is free and may be made).
+# the output folder. The auto brightness's light sensor answers on COM6 (BELREDOR_SENSOR), its DMX
+# main unit on COM7 (BELREDOR_DMX). Mono's SerialPort.GetPortNames lists /dev/ttyS*, so for the
+# dialogs that pick a port from that list (device password, DMX auto brightness) the controller's
+# and the DMX unit's ptys are also linked as /dev/ttySn while the program runs (when that name is
+# free and may be made).
 set -u
 here=$(cd "$(dirname "$0")" && pwd)
 cd "$here/bin/Debug/net48" || { echo "build 007_BelreDor first" >&2; exit 1; }
 port=${BELREDOR_PORT:-COM5}
 sensor=${BELREDOR_SENSOR:-COM6}
+dmx=${BELREDOR_DMX:-COM7}
 rm -f stub.out
-python3 "$here/../stubs/device/devicestub.py" --mode sp --link "$port" --sensor "$sensor" --net --log device.log > stub.out 2>&1 &
+python3 "$here/../stubs/device/devicestub.py" --mode sp --link "$port" --sensor "$sensor" --dmx "$dmx" --net --log device.log > stub.out 2>&1 &
 stub=$!
 for i in $(seq 50); do grep -q ready stub.out 2>/dev/null && break; sleep 0.1; done
 sed -i "s#<PortName>.*</PortName>#<PortName>$port</PortName>#" Config/sp.xml
-dev=/dev/ttyS${port#COM}
 made=
-if [ ! -e "$dev" ] && ln -s "$(readlink "$port")" "$dev" 2>/dev/null; then made=1; fi
+for p in "$port" "$dmx"; do
+    dev=/dev/ttyS${p#COM}
+    if [ ! -e "$dev" ] && ln -s "$(readlink "$p")" "$dev" 2>/dev/null; then made="$made $dev"; fi
+done
 MONO_IOMAP=all LD_PRELOAD="$PWD/libptyshim.so" mono BelreDor.exe "$@"
 status=$?
 # The language switch restarts the program as a new process; the stand-in stays while it runs.
 while [ -n "$(ps -eo args | grep '^mono .*BelreDor.exe' | grep -v grep)" ]; do sleep 1; done
 kill "$stub"
-[ -n "$made" ] && rm -f "$dev"
+[ -n "$made" ] && rm -f $made
 exit $status

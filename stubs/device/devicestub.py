@@ -6,12 +6,14 @@ Serial: opens a pseudo-terminal pair and links its slave end under the COMn name
 is configured with (Mono's SerialPort opens the name as a path, relative to the working
 directory; run the program with LD_PRELOAD=libptyshim.so, see ptyshim.c).
   --mode sp    answers like 006 SP expects: 55 DD 80 to every frame; 55 DD C5 to the type
-               query 55 D1 D3; 55 E0 memory reads with 55 DD 80 and the read frame
+               query 55 D1 D2 / 55 D1 D3; 55 E0 memory reads with 55 DD 80 and the read frame
                (data at offset 10, byte-sum checksum from offset 2); 55 C0 writes memory;
                the time query 55 88 99 FF gets 15 bytes (the times set by AC BC CC 05 / 04).
                The DMX auto-brightness pages 0x10297000 (tables) and 0x10297100 (colours)
                take writes as (offset, value) pairs, read 0xFF where never set, and hold the
                current lux (--lux) at 0xFE/0xFF; 55 D1 33 gets the current level, lux and colour.
+  --dmx COMn   the DMX auto-brightness main unit on its own pty: answers as --mode sp (same
+               memory), but its search 55 D1 D2 gets 55 DD 80, as 001's CAutoLightMethod expects.
   --sensor COMn  a light sensor on its own pty: it answers the Modbus-style register reads of
                001's light-sensor module (register 0: --lux; register 1, the self-test: 06).
   --mode calc  answers like 005 Calculation expects: the single byte DC to every frame.
@@ -20,7 +22,7 @@ in sp mode; TCP 5762 takes JSON (recorded, no answer); every second it announces
 UDP 127.0.0.1:5760 (41 4E 44 02 50 01, 4 bytes, 2-byte big-endian name length, name) for the
 device search.
 Every frame received is appended to --log, one per line: "<channel> <hex bytes>" (serial,
-tcp, sensor) or "json <text>". Prints "ready" when listening; SIGTERM/SIGINT removes the links.
+tcp, dmx, sensor) or "json <text>". Prints "ready" when listening; SIGTERM/SIGINT removes the links.
 
   python3 devicestub.py --mode sp --link COM5 --net --log device.log
 """
@@ -55,7 +57,7 @@ def read_memory(addr):
 
 def answer_sp(frame):
     """Reply of the controller to one frame, as 006's senders expect it."""
-    if frame[:3] == b"\x55\xD1\xD3":
+    if frame[:3] in (b"\x55\xD1\xD2", b"\x55\xD1\xD3"):
         return bytes([0x55, 0xDD, 0xC5])
     if frame[:3] == b"\x55\xD1\x33":
         with lock:
@@ -132,7 +134,10 @@ def serve_serial(link, mode, log):
             if not first:
                 continue
             frame = read_frame(read, first)
-            record(log, "sensor" if mode == "sensor" else "serial", frame.hex(" ").upper())
+            record(log, mode if mode in ("sensor", "dmx") else "serial", frame.hex(" ").upper())
+            if mode == "dmx" and frame[:3] == b"\x55\xD1\xD2":
+                os.write(master, ACK)
+                continue
             os.write(master, b"\xDC" if mode == "calc" else answer_sensor(frame) if mode == "sensor" else answer_sp(frame))
     threading.Thread(target=loop, daemon=True).start()
 
@@ -198,6 +203,7 @@ def main():
     ap = argparse.ArgumentParser(description="controller stand-in (serial pty and loopback network)")
     ap.add_argument("--mode", choices=("sp", "calc"), default="sp", help="which program's answers (006 SP or 005 Calculation)")
     ap.add_argument("--link", action="append", default=[], help="path of the COMn link to the pty (repeatable)")
+    ap.add_argument("--dmx", action="append", default=[], help="path of the DMX main unit's COMn link (repeatable)")
     ap.add_argument("--sensor", action="append", default=[], help="path of a light sensor's COMn link (repeatable)")
     ap.add_argument("--lux", type=int, default=300, help="the light the sensor reads (lux)")
     ap.add_argument("--net", action="store_true", help="listen on TCP 5761/5762 and announce on UDP 5760")
@@ -214,6 +220,8 @@ def main():
         lux[0] = a.lux
         for link in a.link:
             serve_serial(link, a.mode, log)
+        for link in a.dmx:
+            serve_serial(link, "dmx", log)
         for link in a.sensor:
             serve_serial(link, "sensor", log)
         if a.net:
@@ -234,7 +242,7 @@ def main():
     except KeyboardInterrupt:
         pass
     finally:
-        for link in a.link + a.sensor:
+        for link in a.link + a.dmx + a.sensor:
             if os.path.islink(link):
                 os.remove(link)
 

@@ -20,8 +20,9 @@ using Galdefen = SP.GaldefenControl.GaldefenControl;
 namespace BelreDor.Tests
 {
     /// <summary>
-    /// The controller stand-in with a light sensor on its own pty (COMn, COMn+1000) and loopback
-    /// TCP; the controller's pty is also linked as /dev/ttySn, where Mono's port list looks.
+    /// The controller stand-in (COMn) with a light sensor (COMn+1000) and the DMX main unit
+    /// (COMn+2000) on their own ptys, and loopback TCP; the controller's and the DMX unit's ptys are
+    /// also linked as /dev/ttySn, where Mono's port list looks.
     /// </summary>
     public class DeviceDialogsFixture : IDisposable
     {
@@ -29,6 +30,8 @@ namespace BelreDor.Tests
         public static readonly string Port = "COM" + Number;
         public static readonly string Dev = "/dev/ttyS" + Number;
         public static readonly string Sensor = "COM" + (Number + 1000);
+        public static readonly string Dmx = "COM" + (Number + 2000);
+        public static readonly string DmxDev = "/dev/ttyS" + (Number + 2000);
         public const int Lux = 300;
         public readonly string Log = Path.Combine(Path.GetTempPath(), "devicestub-" + Guid.NewGuid().ToString("N") + ".log");
         readonly Process m_process;
@@ -39,12 +42,13 @@ namespace BelreDor.Tests
             while (!File.Exists(Path.Combine(dir, "stubs", "device", "devicestub.py")))
                 dir = Path.GetDirectoryName(dir);
             ProcessStartInfo psi = new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs", "device", "devicestub.py") + "\" --mode sp --link " + Port
-                + " --sensor " + Sensor + " --lux " + Lux + " --net --log \"" + Log + "\"");
+                + " --sensor " + Sensor + " --dmx " + Dmx + " --lux " + Lux + " --net --log \"" + Log + "\"");
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             m_process = Process.Start(psi);
             Assert.Equal("ready", m_process.StandardOutput.ReadLine());
             Process.Start("ln", "-sf " + new FileInfo(Port).FullName + " " + Dev).WaitForExit();
+            Process.Start("ln", "-sf " + new FileInfo(Dmx).FullName + " " + DmxDev).WaitForExit();
         }
 
         public string[] Frames()
@@ -58,7 +62,9 @@ namespace BelreDor.Tests
             m_process.WaitForExit();
             File.Delete(Port);
             File.Delete(Sensor);
+            File.Delete(Dmx);
             File.Delete(Dev);
+            File.Delete(DmxDev);
             File.Delete(Log);
         }
     }
@@ -408,7 +414,7 @@ namespace BelreDor.Tests
                     DataGridView sensor = Ui.Field<DataGridView>(f, "dgvSensor");
                     sensor.Rows.Add(DeviceDialogsFixture.Sensor, DeviceDialogsFixture.Port, "0", "99", "30");
                     sensor.Rows.Add(DeviceDialogsFixture.Sensor, DeviceDialogsFixture.Port, "100", "999", "100");
-                    sensor.Rows.Add("COM" + (DeviceDialogsFixture.Number + 2000), DeviceDialogsFixture.Port, "0", "65535", "200");
+                    sensor.Rows.Add("COM" + (DeviceDialogsFixture.Number + 3000), DeviceDialogsFixture.Port, "0", "65535", "200");
                     f.AcceptButton.PerformClick();
                 });
                 Ui.Invoke(editor, "tsmiAutoLight_Click");
@@ -437,7 +443,7 @@ namespace BelreDor.Tests
                 UCSensor sensor = Ui.Field<UCSensor>(frm, "ucSensor");
                 Ui.Invoke(frm, "btnSearch_Click");
                 ComboBox screens = Ui.Field<ComboBox>(frm, "cboxScreen");
-                Assert.Equal(DeviceDialogsFixture.Dev, screens.SelectedItem);
+                Assert.Equal(DeviceDialogsFixture.DmxDev, screens.SelectedItem);
                 // the screen's current lux is read with its tables
                 Assert.Equal(DeviceDialogsFixture.Lux + "  Lux", Ui.Field<Label>(sensor, "lblLX").Text);
                 Assert.Empty(Ui.Field<ListView>(frm, "lvTiming").Items);
@@ -469,7 +475,7 @@ namespace BelreDor.Tests
                 Ui.Invoke(sensor, "btnSearch_Click");
                 Assert.Equal(DeviceDialogsFixture.Lux + "  Lux", Ui.Field<Label>(sensor, "lblLX").Text);
             }
-            Assert.Contains("serial 55 D1 33", m_device.Frames());
+            Assert.Contains("dmx 55 D1 33", m_device.Frames());
         }
 
         [Fact]
