@@ -586,6 +586,7 @@ namespace BelreDor
 
             // This runs once, after every child exists.
             InitReduImage();
+            RunReduMonitor();
         }
 
         bool Send(bool isOld)

@@ -607,6 +607,8 @@ namespace BelreDor
 
                 CMethodUINew mSetting = new CMethodUINew();
                 mSetting.TrunOnOffLine(CSPAbstract.SpSetting.PortName, m_bBrightDarkLine);
+                // 保存开关状态, 下次启动时由 ReadBrightDark 读回
+                LanguageOperate.WriteBrightDark(m_bBrightDarkLine);
             }
             catch (Exception) { }
         }

@@ -1072,6 +1072,7 @@ namespace BelreDor
                     return;
             }
             JudgeErrorNew();
+            RunReduMonitor();
         }
 
         private void p2ReduPort_Click(object sender, EventArgs e)
@@ -1104,6 +1105,7 @@ namespace BelreDor
                     return;
             }
             JudgeErrorNew();
+            RunReduMonitor();
         }
 
         private void p3ReduPort_Click(object sender, EventArgs e)
@@ -1136,6 +1138,7 @@ namespace BelreDor
                     return;
             }
             JudgeErrorNew();
+            RunReduMonitor();
         }
 
         private void p4ReduPort_Click(object sender, EventArgs e)
@@ -1168,6 +1171,7 @@ namespace BelreDor
                     return;
             }
             JudgeErrorNew();
+            RunReduMonitor();
         }
 
         private void relieveRedu_Click(object sender, EventArgs e)
@@ -1196,6 +1200,7 @@ namespace BelreDor
                     break;
             }
             this.JudgeErrorNew();
+            this.RunReduMonitor();
         }
 
         private void ChangeImage(int port)
@@ -1465,7 +1470,43 @@ namespace BelreDor
 
         private void backgroundWorkerRedu_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A failed check is sent again on the next tick.
+            // A backup port whose check went through shows the image of the port it backs up
+            // again; after a failed check it shows its own image until a later check succeeds.
+            if (e.Error == null && (bool)e.Result)
+            {
+                InitReduImage();
+                return;
+            }
+            if (mainPortData[0].IsRedu)
+            {
+                pbPort1.Image = Properties.Resources.p11;
+            }
+            if (mainPortData[1].IsRedu)
+            {
+                pbPort2.Image = Properties.Resources.p21;
+            }
+            if (mainPortData[2].IsRedu)
+            {
+                pbPort3.Image = Properties.Resources.p31;
+            }
+            if (mainPortData[3].IsRedu)
+            {
+                pbPort4.Image = Properties.Resources.p41;
+            }
+        }
+
+        /// <summary>
+        /// 冗余监测: the backup-port check runs every timer tick while some port has a backup port,
+        /// so it is started or stopped when a pairing is made, loaded or released.
+        /// </summary>
+        private void RunReduMonitor()
+        {
+            bool bRedu = false;
+            for (int i = 0; i < mainPortData.Length; i++)
+            {
+                bRedu |= mainPortData[i].haveRedu;
+            }
+            timerRedu.Enabled = bRedu;
         }
     }
 }

@@ -11,9 +11,11 @@
  *   the link; memory calls fail while no served port or address is selected.
  * - Return codes are the ones the callers test: 1 for the int calls, RET_SUCCESS (0) for the
  *   BaseCommu page calls (RET_Hand, 1, when nothing is selected).
- * - GALDEFEN_LOG=file appends one line per memory write or connect, for a person to check.
+ * - GALDEFEN_LOG=file appends one line per memory write or connect, and per capture-dialog
+ *   show (its x y width height) or hide, for a person to check.
  * Build: gcc -shared -fPIC -O2 -o libGaldefenControl.so GaldefenControl.c
  */
+#include <stdarg.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -40,6 +42,20 @@ static void note(const char *fn, unsigned addr, int len)
 	if (!path || !(f = fopen(path, "a")))
 		return;
 	fprintf(f, "%s %08X %d\n", fn, addr, len);
+	fclose(f);
+}
+
+static void note_text(const char *fmt, ...)
+{
+	const char *path = getenv("GALDEFEN_LOG");
+	FILE *f;
+	va_list ap;
+
+	if (!path || !(f = fopen(path, "a")))
+		return;
+	va_start(ap, fmt);
+	vfprintf(f, fmt, ap);
+	va_end(ap);
 	fclose(f);
 }
 
@@ -122,11 +138,24 @@ static int file_readable(const char *path)
 	return path && access(path, R_OK) == 0;
 }
 
-/* window handle, cancel and capture dialog: nothing to show here */
+/* window handle and cancel: nothing to do here */
 int LoadHwndEX(void *hwnd) { return 1; }
 int CancelCommand(void) { return 1; }
-int HideCaptureDialog(void) { return 1; }
-int ShowCaptureDialog(int x, int y, int width, int height) { return 1; }
+
+/* capture dialog: the frame around the screen area to capture (desktop pixels); there is no
+   frame to draw here, so showing and hiding it is logged (GALDEFEN_LOG) for a person to check */
+int HideCaptureDialog(void)
+{
+	note_text("HideCaptureDialog\n");
+	return 1;
+}
+
+int ShowCaptureDialog(int x, int y, int width, int height)
+{
+	note_text("ShowCaptureDialog %d %d %d %d\n", x, y, width, height);
+	return 1;
+}
+
 int SwitchPortEX(int a, int b, int c, int d) { return linked; }
 int SwitchDistributorPortEX(int mode, int index, int a, int b, int c, int d, int e, int f, int g, int h) { return linked; }
 
