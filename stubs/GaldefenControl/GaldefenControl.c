@@ -11,7 +11,8 @@
  *   the link; memory calls fail while no served port or address is selected.
  * - Return codes are the ones the callers test: 1 for the int calls, RET_SUCCESS (0) for the
  *   BaseCommu page calls (RET_Hand, 1, when nothing is selected).
- * - GALDEFEN_LOG=file appends one line per memory write or connect, for a person to check.
+ * - GALDEFEN_LOG=file appends one line per memory write or connect, and per capture-dialog
+ *   show (its x y width height) or hide, for a person to check.
  * - The interactive-display main board behind the scan card (SP.Protocol.CInteractiveProtocol):
  *   a frame 55 C6 cmd len data.. sum written to scan page 0x400 is logged ("board ..."); 01 puts
  *   the board's settings at scan page 0x500 as the program reads them ([2] fan temperature,
@@ -20,6 +21,7 @@
  *   count big-endian, then data; the last packet in order logs "board upgrade N packets").
  * Build: gcc -shared -fPIC -O2 -o libGaldefenControl.so GaldefenControl.c
  */
+#include <stdarg.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -46,6 +48,20 @@ static void note(const char *fn, unsigned addr, int len)
 	if (!path || !(f = fopen(path, "a")))
 		return;
 	fprintf(f, "%s %08X %d\n", fn, addr, len);
+	fclose(f);
+}
+
+static void note_text(const char *fmt, ...)
+{
+	const char *path = getenv("GALDEFEN_LOG");
+	FILE *f;
+	va_list ap;
+
+	if (!path || !(f = fopen(path, "a")))
+		return;
+	va_start(ap, fmt);
+	vfprintf(f, fmt, ap);
+	va_end(ap);
 	fclose(f);
 }
 
@@ -128,11 +144,24 @@ static int file_readable(const char *path)
 	return path && access(path, R_OK) == 0;
 }
 
-/* window handle, cancel and capture dialog: nothing to show here */
+/* window handle and cancel: nothing to do here */
 int LoadHwndEX(void *hwnd) { return 1; }
 int CancelCommand(void) { return 1; }
-int HideCaptureDialog(void) { return 1; }
-int ShowCaptureDialog(int x, int y, int width, int height) { return 1; }
+
+/* capture dialog: the frame around the screen area to capture (desktop pixels); there is no
+   frame to draw here, so showing and hiding it is logged (GALDEFEN_LOG) for a person to check */
+int HideCaptureDialog(void)
+{
+	note_text("HideCaptureDialog\n");
+	return 1;
+}
+
+int ShowCaptureDialog(int x, int y, int width, int height)
+{
+	note_text("ShowCaptureDialog %d %d %d %d\n", x, y, width, height);
+	return 1;
+}
+
 int SwitchPortEX(int a, int b, int c, int d) { return linked; }
 int SwitchDistributorPortEX(int mode, int index, int a, int b, int c, int d, int e, int f, int g, int h) { return linked; }
 
@@ -273,12 +302,8 @@ static void board_frame(const unsigned char *f)
 	case 0x05:
 		index = f[4] << 8 | f[5], count = f[6] << 8 | f[7];
 		board_next = index == 0 || index == board_next ? index + 1 : 0;
-		if (board_next == count) {
-			char done[40];
-
-			snprintf(done, sizeof done, "upgrade %d packets", count);
-			board_note(done, NULL, 0);
-		}
+		if (board_next == count)
+			note_text("board upgrade %d packets\n", count);
 		break;
 	}
 }
