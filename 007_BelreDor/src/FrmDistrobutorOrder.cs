@@ -133,7 +133,9 @@ namespace BelreDor
                 dataGridView1.Rows.Clear();
                 dataGridView1.Columns.Clear();
 
-                DataGridViewCellStyle s = new DataGridViewCellStyle();
+                // Mono paints a cell with its style's own font and colours (.NET fills the unset ones from
+                // the grid's), so the new style starts from the grid's.
+                DataGridViewCellStyle s = new DataGridViewCellStyle(this.dataGridView1.DefaultCellStyle);
                 s.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 s.WrapMode = DataGridViewTriState.True;
                 this.dataGridView1.DefaultCellStyle = s;

@@ -294,7 +294,9 @@ namespace BelreDor
             {
                 dataGridView1.Rows.Clear();
                 dataGridView1.Columns.Clear();
-                DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
+                // Mono paints a cell with its style's own font and colours (.NET fills the unset ones from
+                // the grid's), so the new style starts from the grid's.
+                DataGridViewCellStyle cellStyle = new DataGridViewCellStyle(this.dataGridView1.DefaultCellStyle);
 
                 cellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter; //列表居中
                 cellStyle.WrapMode = DataGridViewTriState.True;
