@@ -80,28 +80,12 @@ namespace BelreDor
         {
             if (e.Button == MouseButtons.Left)
             {
-                //新建窗口时,如果当前屏体还有其他窗口未删除,不能修改发送盒类型,只能删除所有窗口后修改.
-                bool isWindowNull = true;
-                // The four ports are scanned, and a null group counts as empty. The dialog uses
-                // the result to allow a change of sender type only when no window is left.
-                for (int i = 0; i < 4; i++)
-                {
-                    if (WinGroup[i] != null)
-                    {
-                        if (WinGroup[i].Count != 0)
-                        {
-                            isWindowNull = false;
-                            break;
-                        }
-                    }
-                }
-                if (new FrmDistrobutorModel(SPdata) { m_bWindowIsNull = isWindowNull }.ShowDialog() == DialogResult.OK)
+                // The colour editor's products are named cabinet sizes ("name ( W:x , H:y ) ", as
+                // ProductNameSet reads them), kept in SPdata.productName by FrmProductModel.
+                if (new FrmProductModel(SPdata).ShowDialog() == DialogResult.OK)
                 {
                     ProductNameSet();
                 }
-                // This is copied even when the dialog is cancelled. calDisConnectData wraps the
-                // distributor port at this value.
-                CConstant.m_nDisMaxPort = SPdata.m_nDisPortNum;
             }
         }
 
