@@ -46,7 +46,7 @@ namespace BelreDor
             m_nOldCount = m_listView.Count;
             this.Text = Application.ProductName;
             this.IsResize = true;
-            this.ClientSize = new Size(Math.Min(60 * param.Num_X + 60, 1000), Math.Min(50 * param.Num_Y + 90, 700));
+            this.ClientSize = new Size(Math.Max(Math.Min(60 * param.Num_X + 60, 1000), 280), Math.Min(50 * param.Num_Y + 90, 700));
             dgvUnit = new DataGridView() { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, AllowUserToResizeRows = false, MultiSelect = false, ForeColor = Color.Black };
             for (int i = 0; i < param.Num_X; i++)
             {
