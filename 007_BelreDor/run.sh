@@ -17,9 +17,16 @@ python3 "$here/../stubs/device/devicestub.py" --mode sp --link "$port" --net --l
 stub=$!
 for i in $(seq 50); do grep -q ready stub.out 2>/dev/null && break; sleep 0.1; done
 sed -i "s#<PortName>.*</PortName>#<PortName>$port</PortName>#" Config/sp.xml
+# Mono's SerialPort.GetPortNames lists /dev/ttyS*, so for the serial auto-find (communication
+# settings) the pty is also linked as /dev/ttySn while the program runs (when that name is free).
+dev=/dev/ttyS${port#COM}
+made=
+if [ ! -e "$dev" ] && ln -s "$(readlink "$port")" "$dev" 2>/dev/null; then made=1; fi
 MONO_IOMAP=all LD_PRELOAD="$PWD/libptyshim.so" mono BelreDor.exe "$@"
 status=$?
-# The language switch restarts the program as a new process; the stand-in stays while it runs.
-while [ -n "$(ps -eo args | grep '^mono .*BelreDor.exe' | grep -v grep)" ]; do sleep 1; done
+# The language switch restarts the program as a new process (Mono starts it by its full path); the
+# stand-in stays while it runs.
+while [ -n "$(ps -eo args | grep '^[^ ]*mono .*BelreDor.exe' | grep -v grep)" ]; do sleep 1; done
 kill "$stub"
+[ -n "$made" ] && rm -f "$dev"
 exit $status

@@ -13,7 +13,12 @@ namespace BelreDor
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new FrmGuideBase());
+            FrmGuideBase main = new FrmGuideBase();
+            // Under Mono, Application.Exit (and so Restart, for a new language or controller type)
+            // called in a dialog ends only that dialog's message loop: the process ends here once
+            // the start screen is gone.
+            main.Disposed += delegate { new Timer() { Interval = 1, Enabled = true }.Tick += delegate { Environment.Exit(0); }; };
+            Application.Run(main);
         }
     }
 }
