@@ -148,8 +148,8 @@ namespace BelreDor
             GetData get = new GetData();
             byte[] data = get.AutoTest();
             byte[] dataget = new ShowBox.LightSensor.SerialPort.CSP().Send(data, strPortName);
-            // True only when reply byte 3 is 0x06.
-            if (dataget[3] != 0x06)
+            // True only when reply byte 3 is 0x06; a sensor that does not answer gives null.
+            if (dataget == null || dataget[3] != 0x06)
                 return false;
 
             if (dataget[3] == 0x06)
@@ -547,7 +547,7 @@ namespace BelreDor
         private void tsmiDrawDot_Click(object sender, EventArgs e)
         {
             string sUrl = Environment.CurrentDirectory;
-            sUrl += @"\PriraVia\PriraVia.exe";
+            sUrl = Path.Combine(sUrl, "PriraVia", "PriraVia.exe");
             if (!File.Exists(sUrl))
             {
                 MessageBox.Show(_resources.GetString("String94"));
@@ -607,6 +607,8 @@ namespace BelreDor
 
                 CMethodUINew mSetting = new CMethodUINew();
                 mSetting.TrunOnOffLine(CSPAbstract.SpSetting.PortName, m_bBrightDarkLine);
+                // 保存开关状态, 下次启动时由 ReadBrightDark 读回
+                LanguageOperate.WriteBrightDark(m_bBrightDarkLine);
             }
             catch (Exception) { }
         }

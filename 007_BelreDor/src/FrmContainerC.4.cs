@@ -9,6 +9,7 @@ using ShowBox.LightSensor.UI;
 using SP;
 using SP.SerialPort;
 using SP.InternetPort;
+using SP.Protocol;
 using BelreDor.Properties;
 using BelreDor.Interface;
 using BelreDor.Tools;
@@ -1056,6 +1057,7 @@ namespace BelreDor
                     return;
             }
             JudgeErrorNew();
+            RunReduMonitor();
         }
 
         private void p2ReduPort_Click(object sender, EventArgs e)
@@ -1088,6 +1090,7 @@ namespace BelreDor
                     return;
             }
             JudgeErrorNew();
+            RunReduMonitor();
         }
 
         private void p3ReduPort_Click(object sender, EventArgs e)
@@ -1120,6 +1123,7 @@ namespace BelreDor
                     return;
             }
             JudgeErrorNew();
+            RunReduMonitor();
         }
 
         private void p4ReduPort_Click(object sender, EventArgs e)
@@ -1152,6 +1156,7 @@ namespace BelreDor
                     return;
             }
             JudgeErrorNew();
+            RunReduMonitor();
         }
 
         private void relieveRedu_Click(object sender, EventArgs e)
@@ -1180,6 +1185,7 @@ namespace BelreDor
                     break;
             }
             this.JudgeErrorNew();
+            this.RunReduMonitor();
         }
 
         private void ChangeImage(int port)
@@ -1371,36 +1377,37 @@ namespace BelreDor
 
         public bool CorrectionDataSend(List<D_C_CorrectionMain_UI> _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetSendData(_data));
         }
 
         public bool CorrectionUD(UIUpAndDownData _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetSendData(_data));
         }
 
         public void CorrectionCancel()
         {
+            FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetCancelData());
         }
 
         public bool CorrectionCheck(UpAndDownData _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetCheckData(_data));
         }
 
         public bool CorrectionSetting(DCorrectionSetting data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetSendData(data));
         }
 
         public bool DistributeAdd(UpAndDownData _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetAddData(_data));
         }
 
         public bool MultTest(D_S_Test_UI _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetSendData(_data));
         }
 
         /// <summary>
@@ -1449,7 +1456,43 @@ namespace BelreDor
 
         private void backgroundWorkerRedu_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A failed check is sent again on the next tick.
+            // A backup port whose check went through shows the image of the port it backs up
+            // again; after a failed check it shows its own image until a later check succeeds.
+            if (e.Error == null && (bool)e.Result)
+            {
+                InitReduImage();
+                return;
+            }
+            if (mainPortData[0].IsRedu)
+            {
+                pbPort1.Image = Properties.Resources.p11;
+            }
+            if (mainPortData[1].IsRedu)
+            {
+                pbPort2.Image = Properties.Resources.p21;
+            }
+            if (mainPortData[2].IsRedu)
+            {
+                pbPort3.Image = Properties.Resources.p31;
+            }
+            if (mainPortData[3].IsRedu)
+            {
+                pbPort4.Image = Properties.Resources.p41;
+            }
+        }
+
+        /// <summary>
+        /// 冗余监测: the backup-port check runs every timer tick while some port has a backup port,
+        /// so it is started or stopped when a pairing is made, loaded or released.
+        /// </summary>
+        private void RunReduMonitor()
+        {
+            bool bRedu = false;
+            for (int i = 0; i < mainPortData.Length; i++)
+            {
+                bRedu |= mainPortData[i].haveRedu;
+            }
+            timerRedu.Enabled = bRedu;
         }
     }
 }
