@@ -9,9 +9,9 @@
 # BELREDOR_PORT=COMn picks another name. Every frame the stand-in receives goes to device.log in
 # the output folder. The auto brightness's light sensor answers on COM6 (BELREDOR_SENSOR), its DMX
 # main unit on COM7 (BELREDOR_DMX). Mono's SerialPort.GetPortNames lists /dev/ttyS*, so for the
-# dialogs that pick a port from that list (device password, DMX auto brightness, the interactive
-# board search) the controller's and the DMX unit's ptys are also linked as /dev/ttySn while the
-# program runs (when that name is free and may be made).
+# dialogs that pick a port from that list (device password, DMX auto brightness, serial auto-find,
+# the interactive board search) the controller's and the DMX unit's ptys are also linked as
+# /dev/ttySn while the program runs (when that name is free and may be made).
 set -u
 here=$(cd "$(dirname "$0")" && pwd)
 cd "$here/bin/Debug/net48" || { echo "build 007_BelreDor first" >&2; exit 1; }
@@ -30,8 +30,9 @@ for p in "$port" "$dmx"; do
 done
 MONO_IOMAP=all LD_PRELOAD="$PWD/libptyshim.so" mono BelreDor.exe "$@"
 status=$?
-# The language switch restarts the program as a new process; the stand-in stays while it runs.
-while [ -n "$(ps -eo args | grep '^mono .*BelreDor.exe' | grep -v grep)" ]; do sleep 1; done
+# The language switch restarts the program as a new process (Mono starts it by its full path); the
+# stand-in stays while it runs.
+while [ -n "$(ps -eo args | grep '^[^ ]*mono .*BelreDor.exe' | grep -v grep)" ]; do sleep 1; done
 kill "$stub"
 [ -n "$made" ] && rm -f $made
 exit $status
