@@ -1506,7 +1506,8 @@ namespace BelreDor
             this.DataGridAdjust.Rows.Clear();
             this.DataGridAdjust.Columns.Clear();
 
-            DataGridViewCellStyle dgvCellStyleColSet = new DataGridViewCellStyle();
+            // Copied from the grid's style: under Mono a new style lacks the grid's font and colours.
+            DataGridViewCellStyle dgvCellStyleColSet = new DataGridViewCellStyle(this.DataGridAdjust.DefaultCellStyle);
             dgvCellStyleColSet.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dgvCellStyleColSet.WrapMode = DataGridViewTriState.True;
             this.DataGridAdjust.DefaultCellStyle = dgvCellStyleColSet;

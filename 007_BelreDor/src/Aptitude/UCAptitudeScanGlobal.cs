@@ -254,7 +254,8 @@ namespace BelreDor.Aptitude
             dataGridView1.Rows.Clear();
             dataGridView1.Columns.Clear();
             //设置默认格式，这里为居中
-            DataGridViewCellStyle dataGridCellStyle = new DataGridViewCellStyle();
+            // Copied from the grid's style: under Mono a new style lacks the grid's font and colours.
+            DataGridViewCellStyle dataGridCellStyle = new DataGridViewCellStyle(dataGridView1.DefaultCellStyle);
             dataGridCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridCellStyle.WrapMode = DataGridViewTriState.True;
             dataGridView1.DefaultCellStyle = dataGridCellStyle;

@@ -79,7 +79,8 @@ namespace BelreDor.Aptitude
             dataGridView1.Rows.Clear();
             dataGridView1.Columns.Clear();
 
-            DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
+            // Copied from the grid's style: under Mono a new style lacks the grid's font and colours.
+            DataGridViewCellStyle cellStyle = new DataGridViewCellStyle(dataGridView1.DefaultCellStyle);
             cellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             cellStyle.WrapMode = DataGridViewTriState.True;
             dataGridView1.DefaultCellStyle = cellStyle;

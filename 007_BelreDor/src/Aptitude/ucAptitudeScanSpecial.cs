@@ -121,7 +121,8 @@ namespace BelreDor.Aptitude
                 m_bInitEnd = false;
                 dataGridView1.Rows.Clear();
                 dataGridView1.Columns.Clear();
-                DataGridViewCellStyle style = new DataGridViewCellStyle();
+                // Copied from the grid's style: under Mono a new style lacks the grid's font and colours.
+                DataGridViewCellStyle style = new DataGridViewCellStyle(dataGridView1.DefaultCellStyle);
                 style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 style.WrapMode = DataGridViewTriState.True;
                 dataGridView1.DefaultCellStyle = style;
