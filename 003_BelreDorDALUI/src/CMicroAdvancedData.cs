@@ -31,7 +31,7 @@ namespace BelreDor.DAL.UI
         /// <summary>
         /// 微处理芯片ID，按界面芯片下拉框的顺序
         /// </summary>
-        public readonly byte[] m_byMicroType = new byte[] { 0x02, 0x04, 0x06, 0x08, 0x0A, 0x0C };
+        public readonly byte[] m_byMicroType = new byte[] { 0x02, 0x04, 0x06, 0x08, 0x0A, 0x0C, 0x0E };
         public int m_nMicroTypeIndex;
         public int m_nChipType;
         public int m_nSystemClock = 125000000;
