@@ -69,7 +69,8 @@ namespace BelreDor.VCS
 			this.m_bInitEnd = false;
 			this.dataGridView1.Rows.Clear();
 			this.dataGridView1.Columns.Clear();
-			this.dataGridView1.DefaultCellStyle = new DataGridViewCellStyle
+			// Copied from the grid's style: under Mono a new style lacks the grid's font and colours.
+			this.dataGridView1.DefaultCellStyle = new DataGridViewCellStyle(this.dataGridView1.DefaultCellStyle)
 			{
 				Alignment = DataGridViewContentAlignment.MiddleCenter,
 				WrapMode = DataGridViewTriState.True

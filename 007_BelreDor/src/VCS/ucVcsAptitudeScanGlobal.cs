@@ -226,8 +226,9 @@ namespace BelreDor.VCS
             dataGridView1.Rows.Clear();
             dataGridView1.Columns.Clear();
             //只绘制覆盖范围
+            // Copied from the grid's style: under Mono a new style lacks the grid's font and colours.
             var dataGridViewCellStyle2 =
-                new DataGridViewCellStyle();
+                new DataGridViewCellStyle(dataGridView1.DefaultCellStyle);
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle2.WrapMode = DataGridViewTriState.True;
             dataGridView1.DefaultCellStyle = dataGridViewCellStyle2;
