@@ -61,6 +61,7 @@ namespace BelreDor.VCS
             cbxReverse.Checked = data.m_nIsReverse;
             table.Controls.Add(cbxReverse);
             Controls.Add(table);
+            AutoSize = true;
         }
 
         private NumericUpDown AddNum(string text, int min, int max, int value)
