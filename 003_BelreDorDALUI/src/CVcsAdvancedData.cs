@@ -114,6 +114,7 @@ namespace BelreDor.DAL.UI
             m_nIsReverse = data.m_nIsReverse;
             m_nLoadX = data.m_nLoadX;
             m_nLoadY = data.m_nLoadY;
+            m_nRgbOrder = data.m_nRgbOrder;
             m_byPriraViaData = (byte[])data.m_byPriraViaData.Clone();
         }
 
@@ -127,9 +128,12 @@ namespace BelreDor.DAL.UI
             return lNeed <= lFrameClocks;
         }
 
+        /// <summary>
+        /// 256个16位值(0x200字节，低字节在前)，与CLookupTable_Protocol.GetGamma及回读的长度相同
+        /// </summary>
         public void GenDefaultGamma()
         {
-            int nCount = m_byGamaTable.Length / 2;
+            int nCount = 256;
             for (int i = 0; i < nCount; i++)
             {
                 int n = (int)Math.Round(Math.Pow((double)i / (nCount - 1), m_nGammaValue / 10.0) * 65535);
