@@ -44,6 +44,12 @@ namespace BelreDor.VCS
 			{
 				return;
 			}
+			// Mono reports a click twice, first with the old cell unselected (or both selected) and
+			// then with the new one alone; only that one is a click.
+			if (this.dataGridView1.SelectedCells.Count != 1)
+			{
+				return;
+			}
 			if (this.m_nIndex > this.m_cScanAdvancedData.m_nDataGroup)
 			{
 				return;

@@ -285,6 +285,9 @@ namespace BelreDor.VCS
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)
         {
             if (!m_bInitEnd) return;
+            // Mono reports a click twice, first with the old cell unselected (or both selected) and
+            // then with the new one alone; only that one is a click.
+            if (dataGridView1.SelectedCells.Count != 1) return;
             // In fast mode, a selection only marks the block for a preset pattern from the context
             // menu.
             if (cboxFast.Checked)
