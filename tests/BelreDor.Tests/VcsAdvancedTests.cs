@@ -376,5 +376,150 @@ namespace BelreDor.Tests
             }
             File.Delete(file);
         }
+    
+        /// <summary>
+        /// The whole-screen step: the dots of each group in the order picked (a gap kept in its
+        /// place, a shorter group padded), the groups' dots interleaved, addressed row by row.
+        /// </summary>
+        [Fact]
+        public void TheWholeScreenStepInterleavesTheGroupsDots()
+        {
+            using (FrmVcsAdvancedSettingNew frm = Open())
+            {
+                Ui.Answer(f =>
+                {
+                    ucVcsAptitudeParNew par = Ui.Field<ucVcsAptitudeParNew>(f, "m_ucAptitude1");
+                    foreach (var v in new[] { Tuple.Create("numLoadX", 8), Tuple.Create("numLoadY", 8), Tuple.Create("numDotX", 2), Tuple.Create("numDotY", 4), Tuple.Create("numDataGroup", 2) })
+                        Ui.Field<NumericUpDown>(par, v.Item1).Value = v.Item2;
+                    Ui.Invoke(f, "btnNext_Click");
+                    ucVcsAptitudeScanGlobal global = Ui.Field<ucVcsAptitudeScanGlobal>(f, "m_ucAptitude2_1");
+                    DataGridView grid = Ui.Field<DataGridView>(global, "dataGridView1");
+                    Wait(() => grid.RowCount == 8);
+                    grid.CurrentCell = grid[3, 1];
+                    grid.CurrentCell = grid[4, 1];
+                    Ui.Invoke(global, "btnBlank_Click");
+                    Ui.Field<ComboBox>(global, "cBoxGroup").SelectedIndex = 1;
+                    Ui.Invoke(global, "cBoxGroup_SelectionChangeCommitted");
+                    grid.CurrentCell = grid[0, 2];
+                    Ui.Invoke(f, "btnNext_Click");
+                    Ui.Invoke(f, "btnNext_Click");
+                }, Cards(false, 0, 0, 0));
+                Ui.Invoke(frm, "btnAptitude_Click");
+
+                // group 1: (3,1) (4,1) a gap; group 2: (0,2)
+                Assert.Equal(new ushort[] { 11, 16, 12, 65535, 65535, 65535, 65535 }, Words(Card(0x2000, 14)));
+                Assert.Equal(0, Data(frm).m_nPriraViaType);
+            }
+        }
+
+        /// <summary>
+        /// What the chip chosen opens: the gray bits of MY9221 (8..16, the refresh following them)
+        /// and MBI6023 (10, 16), the current gain up to 255 on MBI6033 and up to 15 on others,
+        /// the drive mode only on the chips that have one; a frame rate too short for the load
+        /// shows the warning; a 90 degree rotation swaps the load's width and height.
+        /// </summary>
+        [Fact]
+        public void TheChipFrameAndRotationSetWhatTheSettingsOffer()
+        {
+            using (FrmVcsAdvancedSettingNew frm = Open())
+            {
+                CVcsAdvancedData data = Data(frm);
+                ComboBox gray = Ui.Field<ComboBox>(frm, "cbxGraybit");
+                Pick(frm, "MY9221");
+                Assert.True(gray.Visible);
+                Assert.Equal(new[] { "8", "12", "14", "16" }, gray.Items.Cast<string>());
+                gray.SelectedItem = "12";
+                Assert.Equal(12, data.m_nGrayBit);
+                Assert.Equal("16000Hz", Ui.Field<Label>(frm, "lblRefreshRate").Text);
+                Pick(frm, "MBI6203");
+                Assert.Equal(33, data.m_nChipType);
+                Assert.Equal(new[] { "10", "16" }, gray.Items.Cast<string>());
+                Assert.False(Ui.Field<Button>(frm, "btnCurrentGain").Enabled);
+
+                decimal max = 0;
+                Pick(frm, "MBI6033");
+                Ui.Answer(f => { max = Ui.Field<NumericUpDown[]>(f, "m_num")[0].Maximum; f.DialogResult = DialogResult.Cancel; });
+                Ui.Invoke(frm, "btnCurrentGain_Click");
+                Assert.Equal(255, max);
+                Assert.False(gray.Visible);
+                Assert.False(Ui.Field<ComboBox>(frm, "cboxShowMode").Enabled);
+                Pick(frm, "UCS2909");
+                Assert.True(Ui.Field<ComboBox>(frm, "cboxShowMode").Enabled);
+                Choose(frm, "cboxShowMode", 1);
+                Assert.Equal(1, data.m_nDrivingMode);
+
+                // 64 x 16 dots at 24 clocks of 125 each fit 30 frames of 100 MHz, not 60
+                data.m_nLoadX = 64;
+                Choose(frm, "cboxFrame", 0);
+                Assert.True(Ui.Field<Label>(frm, "lblErrorTip").Visible);
+                Choose(frm, "cboxFrame", 2);
+                Assert.Equal(30, data.m_nFrameNum);
+                Assert.False(Ui.Field<Label>(frm, "lblErrorTip").Visible);
+
+                Choose(frm, "cBoxRotation", 5);
+                Assert.Equal(new[] { 16, 64 }, new[] { data.m_nLoadX, data.m_nLoadY });
+                Choose(frm, "cBoxRotation", 3);
+                Assert.Equal(new[] { 16, 64 }, new[] { data.m_nLoadX, data.m_nLoadY });
+                Choose(frm, "cBoxRotation", 4);
+                Assert.Equal(new[] { 64, 16 }, new[] { data.m_nLoadX, data.m_nLoadY });
+            }
+        }
+
+        /// <summary>
+        /// Refused input changes nothing: a file that is no .ycfg is not loaded, a cell larger
+        /// than the load and a wizard step without dots stop the wizard, a cancelled wizard sends
+        /// nothing, D E B U G broken by another key opens no debug window, and a send to a port
+        /// with no device behind it reports the failure.
+        /// </summary>
+        [Fact]
+        public void RefusedInputChangesNothing()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "vcs-" + Guid.NewGuid().ToString("N") + ".ycfg");
+            File.WriteAllText(file, "1,2,3");
+            using (FrmVcsAdvancedSettingNew frm = Open())
+            {
+                CVcsAdvancedData data = Data(frm);
+                Pick(frm, "UCS2903");
+                Ui.Answer(Ui.Pick(file), Ui.Ok);
+                Ui.Invoke(frm, "btnImport_Click");
+                Assert.Equal(3, data.m_nChipType);
+                Assert.Equal("无", Ui.Field<LinkLabel>(frm, "linkLblFileName").Text);
+
+                Galdefen.WriteScanMemorryEx(0, Galdefen.CommadType.CommadNone, 0, 0, 3, 0, 0x2000, 0, Enumerable.Repeat((byte)0x5A, 64).ToArray(), 64, IntPtr.Zero);
+                List<int> steps = new List<int>();
+                Ui.Answer(f =>
+                {
+                    Ui.Answer(Ui.Ok, Ui.Ok);
+                    Ui.Field<NumericUpDown>(Ui.Field<ucVcsAptitudeParNew>(f, "m_ucAptitude1"), "numDotX").Value = 40;
+                    Ui.Invoke(f, "btnNext_Click");
+                    steps.Add(Ui.Field<int>(f, "<m_nUCindex>k__BackingField"));
+                    Ui.Field<NumericUpDown>(Ui.Field<ucVcsAptitudeParNew>(f, "m_ucAptitude1"), "numDotX").Value = 4;
+                    Ui.Field<ComboBox>(Ui.Field<ucVcsAptitudeParNew>(f, "m_ucAptitude1"), "cBoxPriraViaMode").SelectedIndex = 1;
+                    Ui.Invoke(f, "btnNext_Click");
+                    Ui.Invoke(f, "btnNext_Click");
+                    steps.Add(Ui.Field<int>(f, "<m_nUCindex>k__BackingField"));
+                    Ui.Invoke(f, "btnCancel_Click");
+                });
+                Ui.Invoke(frm, "btnAptitude_Click");
+                Assert.Equal(new[] { 0, 1 }, steps);
+                Assert.Equal(new[] { 32, 16, 16, 0 }, new[] { data.m_nLoadX, data.m_nDotX, data.m_nDotY, data.m_nPriraViaType });
+                Assert.Equal(Enumerable.Repeat((byte)0x5A, 64), Card(0x2000, 64));
+
+                bool opened = false;
+                Ui.Answer(f => { opened = true; f.DialogResult = DialogResult.Cancel; });
+                MethodInfo key = typeof(FrmVcsAdvancedSettingNew).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (Keys k in new[] { Keys.D, Keys.E, Keys.X, Keys.B, Keys.U, Keys.G })
+                    key.Invoke(frm, new object[] { k });
+                Application.DoEvents();
+                Assert.False(opened);
+
+                CSPAbstract.SetProperty("COM9", 57600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
+                Ui.Answer(3, Cards(true, 0, 0, 0));
+                Ui.Invoke(frm, "btnSendScan_Click");
+            }
+            File.Delete(file);
+            Application.DoEvents();
+            Assert.Equal(new[] { "操作失败！" }, m_progress);
+        }
     }
 }
