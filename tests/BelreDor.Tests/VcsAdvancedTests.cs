@@ -61,6 +61,7 @@ namespace BelreDor.Tests
             CConstant.SPorNet = 0;
             CSPAbstract.SetProperty(DeviceStubFixture.Port, 57600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
             TcpSetting.Default.NetPorts = new List<string> { "127.0.0.1 (stand-in)" };
+            Directory.CreateDirectory(Path.GetDirectoryName(Setting("vcsConfig.ycfg")));
             File.Delete(Setting("vcsConfig.ycfg"));
             FrmVcsAdvancedSettingNew frm = new FrmVcsAdvancedSettingNew();
             frm.Show();
