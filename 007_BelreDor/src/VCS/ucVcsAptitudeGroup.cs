@@ -44,6 +44,12 @@ namespace BelreDor.VCS
 			{
 				return;
 			}
+			// Mono reports a click twice, first with the old cell unselected (or both selected) and
+			// then with the new one alone; only that one is a click.
+			if (this.dataGridView1.SelectedCells.Count != 1)
+			{
+				return;
+			}
 			if (this.m_nIndex > this.m_cScanAdvancedData.m_nDataGroup)
 			{
 				return;
@@ -69,7 +75,8 @@ namespace BelreDor.VCS
 			this.m_bInitEnd = false;
 			this.dataGridView1.Rows.Clear();
 			this.dataGridView1.Columns.Clear();
-			this.dataGridView1.DefaultCellStyle = new DataGridViewCellStyle
+			// Copied from the grid's style: under Mono a new style lacks the grid's font and colours.
+			this.dataGridView1.DefaultCellStyle = new DataGridViewCellStyle(this.dataGridView1.DefaultCellStyle)
 			{
 				Alignment = DataGridViewContentAlignment.MiddleCenter,
 				WrapMode = DataGridViewTriState.True
