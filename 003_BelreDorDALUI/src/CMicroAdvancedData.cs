@@ -274,9 +274,12 @@ namespace BelreDor.DAL.UI
         #endregion
 
         #region Gamma、灰度、PWM
+        /// <summary>
+        /// 256级输入的Gamma表(0x200字节，即卡中回读的长度)，同CLookupTable_Protocol.GetGamma
+        /// </summary>
         public void GenDefaultGamma()
         {
-            double[] values = new double[m_byGamaTable.Length / 2];
+            double[] values = new double[256];
             for (int i = 0; i < values.Length; i++)
             {
                 values[i] = Math.Pow((double)i / (values.Length - 1), m_nGammaValue / 10.0) * m_nGammaEnd;

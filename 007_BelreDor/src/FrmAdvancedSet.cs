@@ -142,7 +142,11 @@ namespace BelreDor
             //时钟参数,应该在设置芯片类型更改下拉列表后再执行
             this.cBoxClock.SelectedIndex = m_cScanAdvancedData.m_nClock;
             //duty
+            // Setting the list selects its first entry through cBoxDuty_SelectedValueChanged;
+            // the stored duty rate is put back.
+            int nDutyRate = m_cScanAdvancedData.m_nDutyRate;
             this.cBoxDuty.DataSource = m_cScanAdvancedData.GetDutyList();
+            m_cScanAdvancedData.m_nDutyRate = nDutyRate;
             // The duty rate is 1-based, and the combo index is rate - 1.
             this.cBoxDuty.SelectedIndex = m_cScanAdvancedData.m_nDutyRate - 1;
             //伽玛灰度等级                        
@@ -472,7 +476,11 @@ namespace BelreDor
             //时钟参数,应该在设置芯片类型更改下拉列表后再执行
             this.cBoxClock.SelectedIndex = m_cScanAdvancedData.m_nClock;
             //duty
+            // Setting the list selects its first entry through cBoxDuty_SelectedValueChanged;
+            // the stored duty rate is put back.
+            int nDutyRate = m_cScanAdvancedData.m_nDutyRate;
             this.cBoxDuty.DataSource = this.m_cScanAdvancedData.GetDutyList();
+            m_cScanAdvancedData.m_nDutyRate = nDutyRate;
             this.cBoxDuty.SelectedIndex = m_cScanAdvancedData.m_nDutyRate - 1;
             //伽玛灰度等级                        
             this.cBoxGrayLevel.SelectedIndex = 16 - Convert.ToInt32(Math.Log((double)m_cScanAdvancedData.m_nGrayLevel, 2));
@@ -745,7 +753,11 @@ namespace BelreDor
                                 }
                                 this.cBoxClock.SelectedIndex = m_cScanAdvancedData.m_nClock;
                                 //duty------注意不能使用时钟改变更新Duty了
+                                // Setting the list selects its first entry through cBoxDuty_SelectedValueChanged;
+                                // the stored duty rate is put back.
+                                int nDutyRate = m_cScanAdvancedData.m_nDutyRate;
                                 this.cBoxDuty.DataSource = this.m_cScanAdvancedData.GetDutyList();
+                                m_cScanAdvancedData.m_nDutyRate = nDutyRate;
                                 // The duty check is measured against the clock list count, not the
                                 // duty list.
                                 if (m_cScanAdvancedData.m_nDutyRate < 1 || m_cScanAdvancedData.m_nDutyRate >= cBoxClock.Items.Count)
@@ -1240,8 +1252,8 @@ namespace BelreDor
             m_stuSlectMicro = tmpForm.m_stuSlectMicro;
             if (!bwSendAdjust.IsBusy)
             {
-                // The send button passes false, and bwSendAdjust_DoWork acts only on true. A send
-                // therefore only clears the error list and reports the result.
+                // The send button passes false: bwSendAdjust_DoWork writes the cards' RAM, not their
+                // flash.
                 bwSendAdjust.RunWorkerAsync(false);
 
                 List<string> tmpProgress = new List<string>();
@@ -1298,7 +1310,7 @@ namespace BelreDor
                 errorList.Clear();
                 bool isSuccess = true;
                 bool isSave = (bool)e.Argument;
-                if (isSave)//处理保存
+                // Sending and saving write the same data, to the cards' RAM or to their flash.
                 {
                     //整体写
                     CMethodMicroAdvanced methodScanAdvanced = new CMethodMicroAdvanced();
@@ -1348,7 +1360,7 @@ namespace BelreDor
                                 {
                                     byte[] cmd = m_listBoxAdjustData[i].GetDataForSend(m_cScanAdvancedData, 8);
 
-                                    if (!methodScanAdvanced.SendAdjustToScan(m_cScanAdvancedData, cmd, (int)m_listBoxAdjustData[i].m_cMicroPostion.m_nMainPort, m_listBoxAdjustData[i].m_cMicroPostion.m_nDisIndex, m_listBoxAdjustData[i].m_cMicroPostion.m_nDisPort, m_listBoxAdjustData[i].m_cMicroPostion.m_nMicroIndex, true))
+                                    if (!methodScanAdvanced.SendAdjustToScan(m_cScanAdvancedData, cmd, (int)m_listBoxAdjustData[i].m_cMicroPostion.m_nMainPort, m_listBoxAdjustData[i].m_cMicroPostion.m_nDisIndex, m_listBoxAdjustData[i].m_cMicroPostion.m_nDisPort, m_listBoxAdjustData[i].m_cMicroPostion.m_nMicroIndex, isSave))
                                     {
                                         // A failed card is recorded and the loop goes on, so one
                                         // bad module does not stop the rest.
@@ -1393,7 +1405,7 @@ namespace BelreDor
 
                                 byte[] cmd = m_listBoxAdjustData[n].GetDataForSend(m_cScanAdvancedData, 8);
 
-                                if (!methodScanAdvanced.SendAdjustToScan(m_cScanAdvancedData, cmd, (int)m_listBoxAdjustData[n].m_cMicroPostion.m_nMainPort, m_listBoxAdjustData[n].m_cMicroPostion.m_nDisIndex, m_listBoxAdjustData[n].m_cMicroPostion.m_nDisPort, m_listBoxAdjustData[n].m_cMicroPostion.m_nMicroIndex, true))
+                                if (!methodScanAdvanced.SendAdjustToScan(m_cScanAdvancedData, cmd, (int)m_listBoxAdjustData[n].m_cMicroPostion.m_nMainPort, m_listBoxAdjustData[n].m_cMicroPostion.m_nDisIndex, m_listBoxAdjustData[n].m_cMicroPostion.m_nDisPort, m_listBoxAdjustData[n].m_cMicroPostion.m_nMicroIndex, isSave))
                                 {
                                     isSuccess = false;
                                     // Here the first failure stops the remaining selected modules,
@@ -1410,9 +1422,12 @@ namespace BelreDor
                        
                     // Registers are saved and the driver ICs initialised after the connection
                     // closes, even when a write failed.
-                    methodScanAdvanced.SaveScanCardReg(m_cScanAdvancedData);
-                    //初始化扫描卡驱动IC
-                    methodScanAdvanced.InitionScan(m_cScanAdvancedData);
+                    if (isSave)
+                    {
+                        methodScanAdvanced.SaveScanCardReg(m_cScanAdvancedData);
+                        //初始化扫描卡驱动IC
+                        methodScanAdvanced.InitionScan(m_cScanAdvancedData);
+                    }
                 }
                 e.Result = isSuccess;
             }

@@ -983,11 +983,14 @@ namespace BelreDor.Aptitude
                 int nBit = m_cScanAdvancedData.m_byGrayTable[i];
                 item.SubItems.Add(nBit.ToString());
                 this.listViewGrayBit.Items.Add(item);
-                // The PWM rows here follow the gray table's length, reading two bytes per row.
-                ListViewItem item1 = new ListViewItem(i.ToString());
-                nBit = m_cScanAdvancedData.m_byPWMTable[i * 2] + m_cScanAdvancedData.m_byPWMTable[i * 2 + 1] * 256;
-                item1.SubItems.Add(nBit.ToString());
-                this.listViewPWM.Items.Add(item1);
+                // The PWM table has 256 rows of two bytes, as Load and the gray calculation list it.
+                if (i < 256)
+                {
+                    ListViewItem item1 = new ListViewItem(i.ToString());
+                    nBit = m_cScanAdvancedData.m_byPWMTable[i * 2] + m_cScanAdvancedData.m_byPWMTable[i * 2 + 1] * 256;
+                    item1.SubItems.Add(nBit.ToString());
+                    this.listViewPWM.Items.Add(item1);
+                }
             }
         }
 

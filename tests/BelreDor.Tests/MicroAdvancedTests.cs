@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using BelreDor.DAL.UI;
+using SP.SerialPort;
+using Xunit;
+using Galdefen = SP.GaldefenControl.GaldefenControl;
+using Timer = System.Windows.Forms.Timer;
+
+namespace BelreDor.Tests
+{
+    /// <summary>
+    /// The micro advanced settings (job 33): FrmAdvancedSet as the micro editor opens it from its
+    /// menu, with the cards' memory in the GaldefenControl stand-in and the serial frames in the
+    /// device stand-in's log. Forms need a display (xvfb-run).
+    /// </summary>
+    public class MicroAdvancedTests : IClassFixture<DeviceStubFixture>, IDisposable
+    {
+        readonly DeviceStubFixture m_device;
+        readonly CultureInfo m_culture = Thread.CurrentThread.CurrentUICulture;
+        static readonly string Config = Path.Combine(Application.StartupPath, "SetData", "config.ycfg");
+        readonly string m_dir = Path.Combine(Path.GetTempPath(), "i15-" + Guid.NewGuid().ToString("N"));
+        FrmContainerM m_editor;
+        bool m_project;
+
+        public MicroAdvancedTests(DeviceStubFixture device)
+        {
+            m_device = device;
+            CConstant.SPorNet = 0;
+            CSPAbstract.SetProperty(DeviceStubFixture.Port, 57600, Parity.None, 8, StopBits.One);
+            Directory.CreateDirectory(m_dir);
+            File.Delete(Config);
+        }
+
+        public void Dispose()
+        {
+            Ui.Cleanup();
+            Thread.CurrentThread.CurrentUICulture = m_culture;
+            Directory.Delete(m_dir, true);
+        }
+
+        /// <summary>
+        /// A new C5M project of 2x1 cabinets in the micro editor, whose menu opens FrmAdvancedSet;
+        /// body runs on the shown form, which then closes; steps answer the dialogs body opens.
+        /// </summary>
+        void Advanced(Action<FrmAdvancedSet> body, params Action<Form>[] steps)
+        {
+            if (!m_project)
+                Ui.NewProject(2, 2, 1);
+            m_project = true;
+            using (m_editor = new FrmContainerM())
+            {
+                m_editor.Show();
+                Application.DoEvents();
+                Exception error = null;
+                Queue<Action<Form>> left = null;
+                Ui.Answer(90, f =>
+                {
+                    Timer inner = Inner(f, steps, out left);
+                    try { body((FrmAdvancedSet)f); }
+                    catch (Exception e) { error = e; }
+                    inner.Dispose();
+                    f.Close();
+                });
+                Ui.Invoke(m_editor, "tsmiAdvancedSetting_Click");
+                if (error != null)
+                    ExceptionDispatchInfo.Capture(error).Throw();
+                Assert.NotNull(left);
+                Assert.Empty(left);
+            }
+        }
+
+        /// <summary>
+        /// Ui.Answer for the dialogs a handler of a shown dialog opens (the steps of Ui.Answer are
+        /// taken in one of its ticks, where it does not tick again): the owner is never answered.
+        /// </summary>
+        static Timer Inner(Form owner, Action<Form>[] steps, out Queue<Action<Form>> left)
+        {
+            Queue<Action<Form>> queue = left = new Queue<Action<Form>>(steps);
+            HashSet<Form> answered = new HashSet<Form> { owner };
+            Form shown = null;
+            DateTime deadline = DateTime.Now.AddSeconds(60);
+            Timer timer = new Timer() { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible
+                    && !(f is FrmWorkProgress) && !answered.Contains(f));
+                if (DateTime.Now > deadline && dialog != null)
+                    dialog.DialogResult = DialogResult.Cancel;
+                if (dialog == null || dialog != shown)
+                {
+                    shown = dialog;
+                    return;
+                }
+                answered.Add(dialog);
+                if (queue.Count == 0) dialog.DialogResult = DialogResult.Cancel;
+                else queue.Dequeue()(dialog);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Picks a combo item as the user does: the index, then its commit handler.</summary>
+        static void Pick(FrmAdvancedSet adv, string combo, int index, string handler)
+        {
+            Ui.Field<ComboBox>(adv, combo).SelectedIndex = index;
+            Ui.Invoke(adv, handler);
+        }
+
+        /// <summary>FrmSelectMicro answered: every micro card, or one card on a distributor port.</summary>
+        static Action<Form> Micro(int card = -1)
+        {
+            return f =>
+            {
+                if (card < 0)
+                    Ui.Field<RadioButton>(f, "rbtnAll").Checked = true;
+                else
+                {
+                    Ui.Field<RadioButton>(f, "rbtnSelect").Checked = true;
+                    Ui.Field<NumericUpDown>(f, "numStart").Value = card;
+                    Ui.Field<NumericUpDown>(f, "numEnd").Value = card;
+                }
+                ((Button)f.AcceptButton).PerformClick();
+            };
+        }
+
+        /// <summary>Scan-card memory as the stand-in holds it.</summary>
+        static byte[] Card(uint addr, int length)
+        {
+            byte[] data = new byte[length];
+            Galdefen.SetSerialPorts(new[] { Galdefen.GetNumber(DeviceStubFixture.Port) }, 1);
+            Assert.Equal(1, Galdefen.ReadScanMemorryWithDisEX(0, 0, 0, 2, 0, addr, 1, data, length, IntPtr.Zero));
+            return data;
+        }
+
+        [Fact]
+        public void ConfigFileIsImportedSavedAndKeptAsTheDefault()
+        {
+            CMicroAdvancedData made = new CMicroAdvancedData();
+            made.m_nClock = 4;
+            made.m_nDutyRate = 2;
+            made.m_nGrayLevel = 16384;
+            made.m_nRgbOrder = 3;
+            made.m_nLoadX = 128;
+            made.m_nLoadY = 16;
+            string input = Path.Combine(m_dir, "in.ycfg"), output = Path.Combine(m_dir, "out.ycfg");
+            made.SaveFile(input);
+
+            Advanced(adv =>
+            {
+                Ui.Invoke(adv, "btnImport_Click");
+                Assert.Equal("in.ycfg", Ui.Field<LinkLabel>(adv, "linkLblFileName").Text);
+                Assert.Equal("20.83M", Ui.Field<ComboBox>(adv, "cBoxClock").Text);
+                Assert.Equal("2/6", Ui.Field<ComboBox>(adv, "cBoxDuty").Text);
+                Assert.Equal("16384", Ui.Field<ComboBox>(adv, "cBoxGrayLevel").Text);
+                Assert.Equal(128, (int)Ui.Field<NumericUpDown>(adv, "numLoadX").Value);
+                Pick(adv, "cBoxRGB", 5, "cBoxRGB_SelectionChangeCommitted");
+                Ui.Invoke(adv, "btnSaveFile_Click");
+            }, Ui.Pick(input), Ui.Pick(output));
+
+            CMicroAdvancedData saved = new CMicroAdvancedData();
+            Assert.Equal(CMicroAdvancedData.LOADFILE.enumLOADFILE_SUCCESS, saved.LoadFile(output));
+            Assert.Equal(new[] { 5, 4, 2, 16384, 128, 16 }, new[] { saved.m_nRgbOrder, saved.m_nClock, saved.m_nDutyRate, saved.m_nGrayLevel, saved.m_nLoadX, saved.m_nLoadY });
+            // Closing keeps the settings in SetData\config.ycfg, which the next opening shows.
+            Assert.Equal(File.ReadAllText(output), File.ReadAllText(Config));
+            Advanced(adv =>
+            {
+                Assert.Equal("config.ycfg", Ui.Field<LinkLabel>(adv, "linkLblFileName").Text);
+                Assert.Equal("BGR", Ui.Field<ComboBox>(adv, "cBoxRGB").Text);
+                Assert.StartsWith("通用芯片 ", Ui.Field<Label>(adv, "lblConfigInfo").Text);
+            });
+        }
+    }
+}
