@@ -59,21 +59,42 @@ namespace BelreDor.Tests
                 m_editor.Show();
                 Application.DoEvents();
                 Exception error = null;
-                Queue<Action<Form>> left = null;
                 Ui.Answer(90, f =>
                 {
-                    Timer inner = Inner(f, steps, out left);
-                    try { body((FrmAdvancedSet)f); }
+                    try { Run(f, () => body((FrmAdvancedSet)f), steps); }
                     catch (Exception e) { error = e; }
-                    inner.Dispose();
                     f.Close();
                 });
                 Ui.Invoke(m_editor, "tsmiAdvancedSetting_Click");
                 if (error != null)
                     ExceptionDispatchInfo.Capture(error).Throw();
-                Assert.NotNull(left);
-                Assert.Empty(left);
             }
+        }
+
+        /// <summary>
+        /// Runs body on a shown dialog (within a tick of the timer that answered it, which does not
+        /// tick again meanwhile), the steps answering the dialogs body opens, as Ui.Answer does.
+        /// </summary>
+        static void Run(Form owner, Action body, params Action<Form>[] steps)
+        {
+            Queue<Action<Form>> left;
+            using (Inner(owner, steps, out left))
+                body();
+            Assert.Empty(left);
+        }
+
+        /// <summary>The button of a form (or its controls) with the given text.</summary>
+        static Button Button(Control root, string text)
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is Button && c.Text == text)
+                    return (Button)c;
+                Button b = Button(c, text);
+                if (b != null)
+                    return b;
+            }
+            return null;
         }
 
         /// <summary>
@@ -175,6 +196,81 @@ namespace BelreDor.Tests
                 Assert.Equal("BGR", Ui.Field<ComboBox>(adv, "cBoxRGB").Text);
                 Assert.StartsWith("通用芯片 ", Ui.Field<Label>(adv, "lblConfigInfo").Text);
             });
+        }
+
+        [Fact]
+        public void CombosGainAndGammaReachTheCards()
+        {
+            Advanced(adv =>
+            {
+                Pick(adv, "cBoxClock", 5, "cBoxClock_SelectionChangeCommitted");
+                Ui.Field<ComboBox>(adv, "cBoxDuty").SelectedIndex = 3;
+                Pick(adv, "cBoxGrayLevel", 2, "cBoxGraySeries_SelectionChangeCommitted");
+                Pick(adv, "cBoxLowAsh", 1, "cBoxLowAsh_SelectionChangeCommitted");
+                Pick(adv, "cBoxBlankLevel", 2, "cBoxBlankLevel_SelectionChangeCommitted");
+                Pick(adv, "cBoxOECompensate", 2, "cBoxOECompensate_SelectionChangeCommitted");
+                Pick(adv, "cBoxInlinePeriod", 2, "cBoxInlinePeriod_SelectionChangeCommitted");
+                // A rotation by 90 degrees swaps the load per chip, 64 x 32, before X is set.
+                Pick(adv, "cBoxRotation", 3, "cBoxRotation_SelectionChangeCommitted");
+                Ui.Field<NumericUpDown>(adv, "numLoadX").Value = 48;
+                Ui.Invoke(adv, "numLoadX_ValueChanged");
+                Assert.Equal("1906Hz", Ui.Field<Label>(adv, "lblFramesRate").Text);
+                Ui.Invoke(adv, "btnGain_Click");
+                Ui.Invoke(adv, "btnGamma_Click");
+                Ui.Invoke(adv, "btnSendScan_Click");
+            }, f =>
+            {
+                NumericUpDown[] gain = Ui.Field<NumericUpDown[]>(f, "m_num");
+                gain[0].Value = 100; gain[1].Value = 90; gain[2].Value = 80;
+                ((Button)f.AcceptButton).PerformClick();
+            }, f =>
+            {
+                Ui.Field<NumericUpDown>(f, "numGamma").Value = 2.6M;
+                Ui.Field<NumericUpDown>(f, "numEnd").Value = 4000;
+                Run(f, () => Button(f, "固化").PerformClick(), Ui.Ok);
+                f.Close();
+            }, Micro());
+
+            byte[] reg = Card(0x00000000, 256);
+            // clock divider 8 and half of it, gray pulses 2^(14 - 1), line period 7, OE
+            // compensation 2, load 48 x 64, gains shifted by 7 (100 -> 0x3200)
+            Assert.Equal(new byte[] { 8, 4, 0x20, 0x00, 7, 2, 48, 64, 0x32, 0x00, 0x2D, 0x00, 0x28, 0x00 },
+                new[] { reg[0x30], reg[0x31], reg[0x2C], reg[0x2D], reg[0x3F], reg[0x48], reg[0x44], reg[0x45], reg[0x4D], reg[0x4E], reg[0x4F], reg[0x50], reg[0x51], reg[0x52] });
+            // gamma 2.6 up to 4000, saved on the cards and sent with the settings
+            byte[] gamma = Card(0x808C1000, 0x200);
+            Assert.Equal(gamma, Card(0x00001000, 0x200));
+            Assert.Equal(4000, gamma[510] + gamma[511] * 256);
+            Assert.Equal((int)Math.Round(Math.Pow(128 / 255.0, 2.6) * 4000), gamma[256] + gamma[257] * 256);
+        }
+
+        [Fact]
+        public void SettingsSavedOnAMicroCardAreReadBack()
+        {
+            byte[] gray = null;
+            Advanced(adv =>
+            {
+                Pick(adv, "cBoxClock", 6, "cBoxClock_SelectionChangeCommitted");
+                Ui.Field<ComboBox>(adv, "cBoxDuty").SelectedIndex = 1;
+                Pick(adv, "cBoxGrayLevel", 2, "cBoxGraySeries_SelectionChangeCommitted");
+                Pick(adv, "cBoxLowAsh", 2, "cBoxLowAsh_SelectionChangeCommitted");
+                Pick(adv, "cBoxRotation", 1, "cBoxRotation_SelectionChangeCommitted");
+                Pick(adv, "cBoxNoSign", 1, "cBoxNoSign_SelectionChangeCommitted");
+                Pick(adv, "cBoxRGB", 4, "cBoxRGB_SelectionChangeCommitted");
+                Ui.Invoke(adv, "btnSaveScan_Click");
+                gray = (byte[])Ui.Field<CMicroAdvancedData>(adv, "m_cScanAdvancedData").m_byGrayTable.Clone();
+                // Settings changed on screen only, then the card's are read back.
+                Pick(adv, "cBoxClock", 2, "cBoxClock_SelectionChangeCommitted");
+                Pick(adv, "cBoxGrayLevel", 0, "cBoxGraySeries_SelectionChangeCommitted");
+                Pick(adv, "cBoxRGB", 0, "cBoxRGB_SelectionChangeCommitted");
+                Ui.Invoke(adv, "btnBackRead_Click");
+                Assert.Equal("config.ycfg", Ui.Field<LinkLabel>(adv, "linkLblFileName").Text);
+                Assert.Equal(new[] { "12.50M", "2/10", "16384", "2级", "水平镜像", "保持最后画面", "BRG" },
+                    new[] { "cBoxClock", "cBoxDuty", "cBoxGrayLevel", "cBoxLowAsh", "cBoxRotation", "cBoxNoSign", "cBoxRGB" }.Select(c => Ui.Field<ComboBox>(adv, c).Text));
+            }, Micro(1), Micro(1));
+
+            CMicroAdvancedData read = new CMicroAdvancedData();
+            Assert.Equal(CMicroAdvancedData.LOADFILE.enumLOADFILE_SUCCESS, read.LoadFile(Config));
+            Assert.Equal(gray, read.m_byGrayTable);
         }
     }
 }
