@@ -272,5 +272,65 @@ namespace BelreDor.Tests
             Assert.Equal(CMicroAdvancedData.LOADFILE.enumLOADFILE_SUCCESS, read.LoadFile(Config));
             Assert.Equal(gray, read.m_byGrayTable);
         }
+
+        /// <summary>12-bit value i of a brightness record list (nine bytes per pixel, B1 first).</summary>
+        static int Brightness(byte[] data, int pixel)
+        {
+            return (data[pixel * 9] << 4) | (data[pixel * 9 + 1] >> 4);
+        }
+
+        [Fact]
+        public void CorrectionDataIsLoadedEditedSentAndSaved()
+        {
+            // .txt rows: row, column (1-based), then the 3x3 colour matrix; the left cabinet at
+            // half brightness, the right one at a quarter.
+            string file = Path.Combine(m_dir, "screen.txt");
+            File.WriteAllLines(file, Enumerable.Range(0, 32 * 64).Select(i => string.Format("{0},{1},{2},0,0,0,1,0,0,0,1",
+                i / 64 + 1, i % 64 + 1, i % 64 < 32 ? "0.5" : "0.25")));
+            byte[] adjustEn = null;
+            List<CBoxAdjustData> boxes = null;
+            Advanced(adv =>
+            {
+                Ui.Field<TabControl>(adv, "tabTools").SelectedIndex = 1;
+                CheckBox on = Ui.Field<CheckBox>(adv, "checkAdjust");
+                on.Checked = true;
+                Ui.Invoke(adv, "checkAdjust_MouseUp_1", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                adjustEn = Card(0, 2);
+                Ui.Invoke(adv, "btnLoadAdjust_Click");
+                Assert.Equal("screen.txt", Ui.Field<LinkLabel>(adv, "lblAdjustName").Text);
+                Assert.Equal("X:64,Y:32", Ui.Field<Label>(adv, "lblAdjustInfo").Text);
+                DataGridView grid = Ui.Field<DataGridView>(adv, "DataGridAdjust");
+                Assert.Equal(new object[] { 2047, 2047 }, new[] { grid[0, 0].Value, grid[31, 31].Value });
+                grid.CurrentCell = grid[1, 0];
+                grid[1, 0].Value = 3000;
+                grid.ClearSelection();
+                grid[2, 0].Selected = true;
+                grid[3, 0].Selected = true;
+                ToolStripMenuItem area = Ui.Field<ToolStripMenuItem>(adv, "tsmiArea");
+                adv.GetType().GetMethod("tsmiAllRow_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(adv, new object[] { area, EventArgs.Empty });
+                Assert.Equal(1000, grid[3, 0].Value);
+                Ui.Invoke(adv, "btnSendAdjust_Click");
+                Ui.Invoke(adv, "btnSaveAdjust_Click");
+                Assert.False(Ui.Field<ComboBox>(adv, "cbxerror").Visible);
+                boxes = Ui.Field<List<CBoxAdjustData>>(adv, "m_listBoxAdjustData");
+            }, f => Ui.Invoke(f, "btnEnsure_Click"), Ui.Pick(file), f =>
+            {
+                Ui.Field<NumericUpDown>(f, "numValue").Value = 1000;
+                ((Button)f.AcceptButton).PerformClick();
+            }, Micro(0), Micro());
+
+            // correction switched on at once, 8-bit precision
+            Assert.Equal(new byte[] { 0x49, 0x03 }, adjustEn);
+            // The edited left cabinet went to the RAM of micro card 0; both cabinets were saved,
+            // the right one last.
+            byte[] sent = Card(0x00020000, 9 * 1024);
+            Assert.Equal(new[] { 2047, 3000, 1000, 1000, 2047 }, Enumerable.Range(0, 5).Select(i => Brightness(sent, i)));
+            Assert.Equal(boxes[0].GetDataForSend(new CMicroAdvancedData(), 8), sent);
+            byte[] saved = Card(0x808D0000, 9 * 1024);
+            Assert.Equal(1023, Brightness(saved, 0));
+            Assert.Equal(boxes[1].GetDataForSend(new CMicroAdvancedData(), 8), saved);
+            Assert.Equal(0x03, Card(0x808C0000, 256)[0x49] & 0x03);
+        }
     }
 }
