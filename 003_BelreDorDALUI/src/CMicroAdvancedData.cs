@@ -37,9 +37,9 @@ namespace BelreDor.DAL.UI
         public int m_nSystemClock = 125000000;
         public int m_nFrameNum = 60;
         /// <summary>
-        /// 移位时钟分频表，m_nClock为其下标
+        /// 移位时钟分频表，m_nClock为其下标(智能设置取下标10，12分频)
         /// </summary>
-        public byte[] m_byCountCycleArray = new byte[] { 2, 3, 4, 5, 6, 8, 10, 12, 16, 20 };
+        public byte[] m_byCountCycleArray = new byte[] { 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 20, 24, 32 };
         public int m_nClock = 2;
         /// <summary>
         /// 占空比，从1开始

@@ -78,8 +78,11 @@ namespace BelreDor.Tests
         static void Run(Form owner, Action body, params Action<Form>[] steps)
         {
             Queue<Action<Form>> left;
-            using (Inner(owner, steps, out left))
+            List<Exception> errors = new List<Exception>();
+            using (Inner(owner, steps, errors, out left))
                 body();
+            if (errors.Count > 0)
+                ExceptionDispatchInfo.Capture(errors[0]).Throw();
             Assert.Empty(left);
         }
 
@@ -101,7 +104,7 @@ namespace BelreDor.Tests
         /// Ui.Answer for the dialogs a handler of a shown dialog opens (the steps of Ui.Answer are
         /// taken in one of its ticks, where it does not tick again): the owner is never answered.
         /// </summary>
-        static Timer Inner(Form owner, Action<Form>[] steps, out Queue<Action<Form>> left)
+        static Timer Inner(Form owner, Action<Form>[] steps, List<Exception> errors, out Queue<Action<Form>> left)
         {
             Queue<Action<Form>> queue = left = new Queue<Action<Form>>(steps);
             HashSet<Form> answered = new HashSet<Form> { owner };
@@ -121,7 +124,12 @@ namespace BelreDor.Tests
                 }
                 answered.Add(dialog);
                 if (queue.Count == 0) dialog.DialogResult = DialogResult.Cancel;
-                else queue.Dequeue()(dialog);
+                else
+                {
+                    // A failed step ends its dialog, so the test reports it instead of waiting.
+                    try { queue.Dequeue()(dialog); }
+                    catch (Exception error) { errors.Add(error); dialog.DialogResult = DialogResult.Cancel; }
+                }
             };
             timer.Start();
             return timer;
@@ -158,6 +166,27 @@ namespace BelreDor.Tests
             Galdefen.SetSerialPorts(new[] { Galdefen.GetNumber(DeviceStubFixture.Port) }, 1);
             Assert.Equal(1, Galdefen.ReadScanMemorryWithDisEX(0, 0, 0, 2, 0, addr, 1, data, length, IntPtr.Zero));
             return data;
+        }
+
+        /// <summary>A mouse click on a grid cell, as the grid takes it.</summary>
+        static void Click(DataGridView grid, int column, int row)
+        {
+            System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { e });
+            Application.DoEvents();
+        }
+
+        /// <summary>Lets the message loop run until the condition holds (a few seconds at most).</summary>
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(30);
+            }
+            Assert.True(done());
         }
 
         [Fact]
@@ -203,7 +232,7 @@ namespace BelreDor.Tests
         {
             Advanced(adv =>
             {
-                Pick(adv, "cBoxClock", 5, "cBoxClock_SelectionChangeCommitted");
+                Pick(adv, "cBoxClock", 6, "cBoxClock_SelectionChangeCommitted");
                 Ui.Field<ComboBox>(adv, "cBoxDuty").SelectedIndex = 3;
                 Pick(adv, "cBoxGrayLevel", 2, "cBoxGraySeries_SelectionChangeCommitted");
                 Pick(adv, "cBoxLowAsh", 1, "cBoxLowAsh_SelectionChangeCommitted");
@@ -264,7 +293,7 @@ namespace BelreDor.Tests
                 Pick(adv, "cBoxRGB", 0, "cBoxRGB_SelectionChangeCommitted");
                 Ui.Invoke(adv, "btnBackRead_Click");
                 Assert.Equal("config.ycfg", Ui.Field<LinkLabel>(adv, "linkLblFileName").Text);
-                Assert.Equal(new[] { "12.50M", "2/10", "16384", "2级", "水平镜像", "保持最后画面", "BRG" },
+                Assert.Equal(new[] { "15.63M", "2/8", "16384", "2级", "水平镜像", "保持最后画面", "BRG" },
                     new[] { "cBoxClock", "cBoxDuty", "cBoxGrayLevel", "cBoxLowAsh", "cBoxRotation", "cBoxNoSign", "cBoxRGB" }.Select(c => Ui.Field<ComboBox>(adv, c).Text));
             }, Micro(1), Micro(1));
 
@@ -331,6 +360,62 @@ namespace BelreDor.Tests
             Assert.Equal(1023, Brightness(saved, 0));
             Assert.Equal(boxes[1].GetDataForSend(new CMicroAdvancedData(), 8), saved);
             Assert.Equal(0x03, Card(0x808C0000, 256)[0x49] & 0x03);
+        }
+
+        [Fact]
+        public void SmartSettingWizardOrdersTheDotsAndSetsTheDistributorMode()
+        {
+            int frames = m_device.Frames().Length;
+            System.Drawing.Color[] lit = null;
+            CMicroAdvancedData data = null;
+            Advanced(adv =>
+            {
+                Ui.Invoke(adv, "btnAptitude_Click");
+                data = Ui.Field<CMicroAdvancedData>(adv, "m_cScanAdvancedData");
+            }, f =>
+            {
+                Aptitude.FrmAptitudeBase wizard = (Aptitude.FrmAptitudeBase)f;
+                // Module: one 4 x 2 unit per group, one group, static, dots given one by one.
+                Aptitude.UCAptitudePar par = Ui.Field<Aptitude.UCAptitudePar>(wizard, "m_ucAptitude1");
+                Ui.Field<NumericUpDown>(par, "numDotX").Value = 4;
+                Ui.Field<NumericUpDown>(par, "numDotY").Value = 2;
+                Ui.Field<ComboBox>(par, "cBoxPriraViaMode").SelectedIndex = 1;
+                Ui.Invoke(wizard, "btnNext_Click");
+                Assert.Equal("下一步", Ui.Field<Button>(wizard, "btnNext").Text);
+                // OE polarity: the two states as the screen shows them.
+                Ui.Invoke(wizard, "btnNext_Click");
+                DataGridView dots = Ui.Field<DataGridView>(Ui.Field<Aptitude.UCAptitudeScanSingle>(wizard, "m_ucAptitude3"), "dataGridView1");
+                Until(() => dots.RowCount == 2 && dots.ColumnCount == 4);
+                // The dots lit in turn by the helper window, clicked where the screen shows them:
+                // a snake through the unit.
+                foreach (System.Drawing.Point p in new[] { new System.Drawing.Point(0, 0), new System.Drawing.Point(1, 0), new System.Drawing.Point(2, 0), new System.Drawing.Point(3, 0),
+                    new System.Drawing.Point(3, 1), new System.Drawing.Point(2, 1), new System.Drawing.Point(1, 1), new System.Drawing.Point(0, 1) })
+                    Click(dots, p.X, p.Y);
+                Assert.Equal("8", dots[0, 1].Value.ToString());
+                Ui.Invoke(wizard, "btnNext_Click");
+                Click(Ui.Field<DataGridView>(Ui.Field<Aptitude.UCAptitudeGroup>(wizard, "m_ucAptitude4"), "dataGridView1"), 0, 0);
+                // The helper window at the screen's top left lit every dot given.
+                using (System.Drawing.Bitmap screen = new System.Drawing.Bitmap(4, 2))
+                {
+                    using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(screen))
+                        g.CopyFromScreen(0, 0, 0, 0, screen.Size);
+                    lit = Enumerable.Range(0, 8).Select(i => screen.GetPixel(i % 4, i / 4)).ToArray();
+                }
+                Ui.Invoke(wizard, "btnNext_Click");
+                Assert.Equal("完成", Ui.Field<Button>(wizard, "btnNext").Text);
+                Ui.Invoke(wizard, "btnNext_Click");
+            }, Micro());
+
+            Assert.All(lit, c => Assert.Equal(System.Drawing.Color.White.ToArgb(), c.ToArgb()));
+            // The dots' addresses in the 64-wide load, in the order given, the rest empty.
+            ushort[] order = { 0, 1, 2, 3, 67, 66, 65, 64, 0xFFFF };
+            byte[] sent = Card(0x00002000, 18);
+            Assert.Equal(order, Enumerable.Range(0, 9).Select(i => (ushort)(sent[i * 2] + sent[i * 2 + 1] * 256)));
+            Assert.Equal(sent, data.m_byPriraViaData.Take(18));
+            Assert.Equal(new[] { 4, 2, 1 }, new[] { data.m_nDotX, data.m_nDotY, data.m_nPriraViaType });
+            // The wizard put the distributors in the 256-wide mode for its test pattern.
+            Assert.Equal(3, Ui.Field<BelreDor.DAL.UI.ProtocolPatameter.CParaLow_Data>(m_editor, "SPdata").DswtPhyAddr);
+            Assert.True(m_device.Frames().Length > frames);
         }
     }
 }

@@ -22,6 +22,9 @@ namespace BelreDor.Aptitude
         public FrmAptitudeAssist(CMicroAdvancedData data)
         {
             this.InitializeComponent();
+            // Mono gives a form without its icon a dialog frame, even a borderless one; this
+            // window's client area has to start at the screen's origin.
+            this.ShowIcon = true;
             // Fields of data are read again on each step and tick; only the walk bounds are copied
             // into m_nMaxX and m_nMaxY.
             m_cScanAdvanceData = data;

@@ -69,6 +69,12 @@ namespace BelreDor.Aptitude
             {
                 return;
             }
+            // Mono reports a click twice, first with the old cell unselected (or both selected) and
+            // then with the new one alone; only that one is a click.
+            if (dataGridView1.SelectedCells.Count != 1)
+            {
+                return;
+            }
             // At most m_nDataGroup cells can be numbered.
             if (m_nIndex > m_cScanAdvancedData.m_nDataGroup)
             {

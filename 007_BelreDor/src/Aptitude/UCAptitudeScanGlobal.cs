@@ -312,6 +312,12 @@ namespace BelreDor.Aptitude
             {
                 return;
             }
+            // Mono reports a click twice, first with the old cell unselected (or both selected) and
+            // then with the new one alone; only that one is a click.
+            if (dataGridView1.SelectedCells.Count != 1)
+            {
+                return;
+            }
 
             // Type 0 stops at the total dot count; the other types stop once every grid cell could
             // be numbered.

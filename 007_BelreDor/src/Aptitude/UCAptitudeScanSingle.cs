@@ -221,6 +221,12 @@ namespace BelreDor.Aptitude
             {
                 return;
             }
+            // Mono reports a click twice, first with the old cell unselected (or both selected) and
+            // then with the new one alone; only that one is a click.
+            if (dataGridView1.SelectedCells.Count != 1)
+            {
+                return;
+            }
 
             DataGridViewCell cell = dataGridView1.CurrentCell;
 

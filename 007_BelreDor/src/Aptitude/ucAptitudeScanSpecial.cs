@@ -452,6 +452,12 @@ namespace BelreDor.Aptitude
             {
                 return;
             }
+            // Mono reports a click twice, first with the old cell unselected (or both selected) and
+            // then with the new one alone; only that one is a click.
+            if (dataGridView1.SelectedCells.Count != 1)
+            {
+                return;
+            }
             //设置的扫描区域不能超过最大允许的点数阵及IC的芯片数
             if (m_nIndex[m_nSelGroup][m_nSelScan] > (m_cScanAdvancedData.m_nDotX * m_cScanAdvancedData.m_nDotY) ||
                 m_nIndex[m_nSelGroup][m_nSelScan] > (m_nICNumPerGroup[m_nSelGroup] * m_cScanAdvancedData.m_nChipChannel))
