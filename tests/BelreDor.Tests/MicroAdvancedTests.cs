@@ -189,6 +189,24 @@ namespace BelreDor.Tests
             Assert.True(done());
         }
 
+        /// <summary>Keys typed on a form, as its ProcessDialogKey gets them.</summary>
+        static void Type(Form f, params Keys[] keys)
+        {
+            foreach (Keys key in keys)
+                f.GetType().GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { key });
+        }
+
+        /// <summary>A table row of the debug window edited in place: its cell clicked, text typed, Enter.</summary>
+        static void Edit(Form f, string list, string editor, int row, int column, string text)
+        {
+            ListView view = Ui.Field<ListView>(f, list);
+            System.Reflection.MethodInfo clicked = f.GetType().GetMethod(list + "_SubItemClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            clicked.Invoke(f, new object[] { view, Activator.CreateInstance(clicked.GetParameters()[1].ParameterType, view.Items[row], column) });
+            Ui.Field<TextBox>(f, editor).Text = text;
+            view.GetType().GetMethod("EndEditing").Invoke(view, new object[] { true });
+            Assert.Equal(text, view.Items[row].SubItems[column].Text);
+        }
+
         [Fact]
         public void ConfigFileIsImportedSavedAndKeptAsTheDefault()
         {
@@ -416,6 +434,64 @@ namespace BelreDor.Tests
             // The wizard put the distributors in the 256-wide mode for its test pattern.
             Assert.Equal(3, Ui.Field<BelreDor.DAL.UI.ProtocolPatameter.CParaLow_Data>(m_editor, "SPdata").DswtPhyAddr);
             Assert.True(m_device.Frames().Length > frames);
+        }
+
+        [Fact]
+        public void DebugTablesAreLoadedEditedAndSent()
+        {
+            CMicroAdvancedData made = new CMicroAdvancedData();
+            made.m_byGamaTable[20] = 0xE1; made.m_byGamaTable[21] = 0x10;
+            string gamma = Path.Combine(m_dir, "gamma.ycfg"), gray = Path.Combine(m_dir, "gray.coe"), dots = Path.Combine(m_dir, "dots.txt");
+            made.SaveFile(gamma);
+            File.WriteAllText(gray, "memory_initialization_radix=10;\nmemory_initialization_vector=3,2,1;\n");
+            File.WriteAllText(dots, "5,6\r\n7,");
+            int rgb = -1;
+            Advanced(adv =>
+            {
+                Type(adv, Keys.D, Keys.E, Keys.B, Keys.U, Keys.G);
+                rgb = Ui.Field<ComboBox>(adv, "cBoxRGB").SelectedIndex;
+            }, f => Run(f, () =>
+            {
+                // The same keys show the gamma, gray, PWM, dot and pin tables beside the registers.
+                Type(f, Keys.D, Keys.E, Keys.B, Keys.U, Keys.G);
+                Assert.Equal(6, Ui.Field<TabControl>(f, "tabControl1").TabCount);
+                Ui.Invoke(f, "btnLoadGamma_Click");
+                Assert.Equal("4321", Ui.Field<ListView>(f, "listViewGamma").Items[10].SubItems[1].Text);
+                Ui.Invoke(f, "btnLoadGray_Click");
+                Ui.Invoke(f, "btnImport_Click");
+                Assert.Equal(new[] { "5", "6", "7", "65535" }, Enumerable.Range(0, 4).Select(i => Ui.Field<ListView>(f, "listViewPriraVia").Items[i].SubItems[1].Text));
+                // RGBSEL (register 07) to 03, sent with the rows ticked
+                Edit(f, "listViewReg", "tBoxNewValue", 0, 2, "03");
+                Ui.Field<ListView>(f, "listViewReg").Items[0].Checked = true;
+                Ui.Invoke(f, "btnSend_Click");
+                Edit(f, "listViewGamma", "tBoxNewGamma", 255, 1, "1234");
+                Ui.Invoke(f, "btnSendGamma_Click");
+                Edit(f, "listViewGrayBit", "tBoxGray", 3, 1, "9");
+                Ui.Invoke(f, "btnSendGray_Click");
+                Ui.Invoke(f, "btnCalPWM_Click");
+                Edit(f, "listViewPWM", "tBoxNewPwm", 1, 1, "777");
+                Ui.Invoke(f, "btnSendPwm_Click");
+                Edit(f, "listViewPriraVia", "tBoxDotNew", 3, 1, "100");
+                Ui.Invoke(f, "btnPriraVia_Click");
+                Ui.Invoke(f, "btnPinDefault_Click");
+                Edit(f, "listViewPin", "tBoxPinChange", 0, 1, "10");
+                Ui.Invoke(f, "btnSendPin_Click");
+                Ui.Invoke(f, "btnOK_Click");
+            }, Ui.Pick(gamma), Ui.Pick(gray), Ui.Pick(dots), Ui.Ok, Ui.Ok, Ui.Ok, Ui.Ok, Ui.Ok));
+
+            Assert.Equal(new byte[] { 0x07, 0x03 }, Card(0, 2));
+            byte[] table = Card(0x1000, 0x200);
+            Assert.Equal(new[] { 4321, 1234 }, new[] { table[20] + table[21] * 256, table[510] + table[511] * 256 });
+            // the gray table loaded, then row 3 edited
+            Assert.Equal(new byte[] { 3, 2, 1, 9 }, Card(0x11000, 4));
+            table = Card(0x11400, 4);
+            Assert.Equal(777, table[2] + table[3] * 256);
+            table = Card(0x2000, 8);
+            Assert.Equal(new[] { 5, 6, 7, 100 }, Enumerable.Range(0, 4).Select(i => table[i * 2] + table[i * 2 + 1] * 256));
+            // pin row 0 set to binary 10, the next three at their default 01
+            Assert.Equal(0x95, Card(0x11800, 1)[0]);
+            // OK takes the registers into the settings on screen.
+            Assert.Equal(3, rgb);
         }
     }
 }

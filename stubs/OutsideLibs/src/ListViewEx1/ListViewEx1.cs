@@ -29,7 +29,44 @@ namespace ListViewEx1
         private ListViewItem _editItem;
         private int _editSubItem;
 
+        private bool _deferred;
+
         public event SubItemEventHandler SubItemClicked;
+
+        /// <summary>
+        /// The rows. Mono lays the whole list out again for each row added, so a table of
+        /// thousands of rows took minutes to fill: while rows change the layout waits, and is done
+        /// once the current message has been handled, or the list is shown (or before a row is hit
+        /// or edited).
+        /// </summary>
+        public new ListViewItemCollection Items
+        {
+            get
+            {
+                if (!_deferred)
+                {
+                    _deferred = true;
+                    BeginUpdate();
+                    if (IsHandleCreated)
+                        BeginInvoke((MethodInvoker)LayOut);
+                }
+                return base.Items;
+            }
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            LayOut();
+        }
+
+        private void LayOut()
+        {
+            if (!_deferred || IsDisposed)
+                return;
+            _deferred = false;
+            EndUpdate();
+        }
 
         /// <summary>True: a double click starts editing; false: a single click does.</summary>
         public bool DoubleClickActivation { get; set; }
@@ -56,6 +93,7 @@ namespace ListViewEx1
 
         private void EditAt(Point p)
         {
+            LayOut();
             ListViewItem item = GetItemAt(p.X, p.Y);
             if (item == null)
                 return;
@@ -101,6 +139,7 @@ namespace ListViewEx1
         public void StartEditing(Control c, ListViewItem item, int subItem)
         {
             EndEditing(true);
+            LayOut();
             Rectangle r = SubItemBounds(item, subItem);
             if (r.IsEmpty)
                 return;
