@@ -7,6 +7,7 @@ using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using BelreDor.BLL.GUI;
 using BelreDor.DAL.UI;
 using SP.SerialPort;
 using Xunit;
@@ -205,6 +206,41 @@ namespace BelreDor.Tests
             Ui.Field<TextBox>(f, editor).Text = text;
             view.GetType().GetMethod("EndEditing").Invoke(view, new object[] { true });
             Assert.Equal(text, view.Items[row].SubItems[column].Text);
+        }
+
+        /// <summary>
+        /// The smart-setting wizard on the given settings, walked by walk while it shows (steps
+        /// answer the dialogs it opens); returns how it closed.
+        /// </summary>
+        static DialogResult Wizard(CMicroAdvancedData data, Action<Aptitude.FrmAptitudeBase> walk, params Action<Form>[] steps)
+        {
+            using (Aptitude.FrmAptitudeBase wizard = new Aptitude.FrmAptitudeBase(data))
+            {
+                Exception error = null;
+                Ui.Answer(60, f =>
+                {
+                    try { Run(f, () => walk((Aptitude.FrmAptitudeBase)f), steps); }
+                    catch (Exception e) { error = e; f.DialogResult = DialogResult.Abort; }
+                });
+                DialogResult result = wizard.ShowDialog();
+                if (error != null)
+                    ExceptionDispatchInfo.Capture(error).Throw();
+                return result;
+            }
+        }
+
+        /// <summary>The wizard page shown, by its type.</summary>
+        static Control Page(Form wizard)
+        {
+            return Ui.Field<Panel>(wizard, "plChild").Controls[0];
+        }
+
+        /// <summary>A combo of a wizard page set as the user does, with its commit handler when it has one.</summary>
+        static void Choose(Control page, string combo, int index, string handler = null)
+        {
+            Ui.Field<ComboBox>(page, combo).SelectedIndex = index;
+            if (handler != null)
+                Ui.Invoke(page, handler);
         }
 
         [Fact]
@@ -492,6 +528,159 @@ namespace BelreDor.Tests
             Assert.Equal(0x95, Card(0x11800, 1)[0]);
             // OK takes the registers into the settings on screen.
             Assert.Equal(3, rgb);
+        }
+
+        [Fact]
+        public void WizardGlobalDotsFollowTheClicksBlanksAndClockOrder()
+        {
+            CMicroAdvancedData data = new CMicroAdvancedData();
+            int[] order = null;
+            Assert.Equal(DialogResult.OK, Wizard(data, w =>
+            {
+                Control par = Page(w);
+                Choose(par, "cBoxPriraViaMode", 0);
+                Choose(par, "cboxClockExtend", 1);
+                Ui.Field<CheckBox>(par, "cboxOffLine").Checked = true;
+                Ui.Invoke(w, "btnNext_Click");
+                Ui.Invoke(w, "btnNext_Click");
+                Assert.IsType<Aptitude.UCAptitudeScanGlobal>(Page(w));
+                DataGridView grid = Ui.Field<DataGridView>(Page(w), "dataGridView1");
+                Until(() => grid.RowCount == 32 && grid.ColumnCount == 64);
+                Click(grid, 0, 0);
+                Click(grid, 1, 0);
+                Ui.Invoke(Page(w), "btnBlank_Click");
+                Click(grid, 5, 3);
+                Assert.Equal("1", Ui.Field<Label>(Page(w), "lblBlankCount").Text);
+                Ui.Invoke(w, "btnNext_Click");
+                // two clock steps: clicked in the order the helper window shows them
+                Assert.IsType<Aptitude.UCAptitudeClock>(Page(w));
+                DataGridView clock = Ui.Field<DataGridView>(Page(w), "dataGridView1");
+                Assert.Equal(2, clock.RowCount);
+                Click(clock, 0, 1);
+                Click(clock, 0, 0);
+                Ui.Invoke(w, "btnNext_Click");
+                // the colours seen: green, red, blue
+                Choose(Page(w), "cBoxShow1", 1);
+                Choose(Page(w), "cBoxShow2", 0);
+                Ui.Invoke(w, "btnNext_Click");
+                order = w.GetPriraVia();
+            }));
+            Assert.Equal(new[] { 0, 1, 0xFFFF, 3 * 64 + 5, 0xFFFF }, order.Take(5));
+            Assert.Equal(3, data.m_nRgbOrder);
+            Assert.True(data.m_bClockExtendEn);
+        }
+
+        [Fact]
+        public void WizardSpecialDotsPerGroupAndGroupOrder()
+        {
+            CMicroAdvancedData data = new CMicroAdvancedData();
+            List<int> regroup = null;
+            int[] order = null;
+            Assert.Equal(DialogResult.OK, Wizard(data, w =>
+            {
+                Control par = Page(w);
+                Choose(par, "cBoxDataGroupNum", 1, "cBoxDataGroupNum_SelectionChangeCommitted");
+                Choose(par, "cBoxPriraViaMode", 2);
+                Ui.Field<CheckBox>(par, "cboxOffLine").Checked = true;
+                Ui.Invoke(w, "btnNext_Click");
+                Ui.Invoke(w, "btnNext_Click");
+                Control special = Page(w);
+                DataGridView grid = Ui.Field<DataGridView>(special, "dataGridView1");
+                Until(() => grid.RowCount == 32);
+                Click(grid, 0, 0);
+                Click(grid, 1, 0);
+                Choose(special, "cBoxGroupIndex", 1, "cBoxGroupIndex_SelectionChangeCommitted");
+                Click(grid, 0, 1);
+                Assert.Equal("2-1-1", grid[0, 1].Value);
+                Ui.Invoke(special, "btnGroupIndex_Click");
+                Ui.Invoke(w, "btnNext_Click");
+                Ui.Invoke(w, "btnNext_Click");
+                order = w.GetPriraVia();
+            }, f =>
+            {
+                // The groups swapped; a repeated number is refused first.
+                Edit(f, "listViewGroup", "tBoxNewGamma", 1, 1, "1");
+                Run(f, () => Ui.Invoke(f, "btnOK_Click"), Ui.Ok);
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                Edit(f, "listViewGroup", "tBoxNewGamma", 0, 1, "2");
+                Ui.Invoke(f, "btnOK_Click");
+                regroup = ((Aptitude.FrmGroupIndex)f).m_listNewGroup;
+            }));
+            Assert.Equal(new[] { 2, 1 }, regroup);
+            // dots of the two groups interleaved, the first group's first
+            Assert.Equal(new[] { 0, 64, 1 }, order.Take(3));
+        }
+
+        [Fact]
+        public void WizardRefusesBadStepsGoesBackAndCancelRestoresTheDistributorMode()
+        {
+            CMicroAdvancedData data = null;
+            int[] tested = null;
+            Advanced(adv =>
+            {
+                data = Ui.Field<CMicroAdvancedData>(adv, "m_cScanAdvancedData");
+                Ui.Invoke(adv, "btnAptitude_Click");
+            }, f => Run(f, () =>
+            {
+                Form w = f;
+                Control par = Page(w);
+                // dots wider than the 64-dot load are refused
+                Ui.Field<NumericUpDown>(par, "numDotX").Value = 100;
+                Ui.Invoke(w, "btnNext_Click");
+                Assert.Same(par, Page(w));
+                Ui.Field<NumericUpDown>(par, "numDotX").Value = 2;
+                Ui.Field<NumericUpDown>(par, "numDotY").Value = 1;
+                Choose(par, "cBoxPriraViaMode", 1);
+                Ui.Field<CheckBox>(par, "cboxOffLine").Checked = true;
+                Ui.Invoke(w, "btnNext_Click");
+                // both OE states seen alike are refused
+                Choose(Page(w), "cBoxShowState2", 2);
+                Ui.Invoke(w, "btnNext_Click");
+                Assert.IsType<Aptitude.UCAptitudeOE>(Page(w));
+                Choose(Page(w), "cBoxShowState2", 1);
+                Ui.Invoke(w, "btnNext_Click");
+                // no dot given is refused; back and forth keeps the steps
+                Ui.Invoke(w, "btnNext_Click");
+                Assert.IsType<Aptitude.UCAptitudeScanSingle>(Page(w));
+                Ui.Invoke(w, "btnLast_Click");
+                Assert.IsType<Aptitude.UCAptitudeOE>(Page(w));
+                Assert.Equal("下一步", Ui.Field<Button>(w, "btnNext").Text);
+                Ui.Invoke(w, "btnNext_Click");
+                DataGridView dots = Ui.Field<DataGridView>(Page(w), "dataGridView1");
+                Until(() => dots.RowCount == 1 && dots.ColumnCount == 2);
+                Click(dots, 1, 0);
+                Click(dots, 0, 0);
+                Ui.Invoke(w, "btnNext_Click");
+                Click(Ui.Field<DataGridView>(Page(w), "dataGridView1"), 0, 0);
+                // Test works the dot order out from the steps so far.
+                Ui.Invoke(w, "PriraViaTest");
+                tested = ((Aptitude.FrmAptitudeBase)w).GetPriraVia();
+                Ui.Invoke(w, "btnCancel_Click");
+            }, Ui.Ok, Ui.Ok, Ui.Ok));
+
+            Assert.Equal(new[] { 1, 0, 0xFFFF }, tested.Take(3));
+            // Nothing of the cancelled wizard is kept; the distributors are back in the project's mode.
+            Assert.Equal(new[] { 16, 16, 0 }, new[] { data.m_nDotX, data.m_nDotY, data.m_nPriraViaType });
+            Assert.Equal(new C_MethodUI().Mode2Byte(CConstant.DisPortMode.Width, true),
+                Ui.Field<BelreDor.DAL.UI.ProtocolPatameter.CParaLow_Data>(m_editor, "SPdata").DswtPhyAddr);
+        }
+
+        [Fact]
+        public void ConfigFileThatIsNoneIsRefused()
+        {
+            string bad = Path.Combine(m_dir, "bad.ycfg");
+            File.WriteAllText(bad, "not a configuration");
+            Advanced(adv =>
+            {
+                Ui.Invoke(adv, "btnImport_Click");
+                Assert.Equal("无", Ui.Field<LinkLabel>(adv, "linkLblFileName").Text);
+                Assert.Equal("65536", Ui.Field<ComboBox>(adv, "cBoxGrayLevel").Text);
+            }, Ui.Pick(bad), f =>
+            {
+                // String171 "文件加载失败！" under the caption String55
+                Assert.Equal("提示", f.Text);
+                Ui.Ok(f);
+            });
         }
     }
 }
