@@ -44,12 +44,12 @@ namespace BelreDor.DAL.UI
             C5MMDEA3 = MAIN_C5MMDEA3, Mdea3M = MAIN_C5MMDEA3, MainTypeSoundBroadcast = MAIN_C5MMDEA3, V_Recede = MAIN_C5MMDEA3
         }
         /// <summary>
-        /// SPorNet的取值
+        /// SPorNet的取值：0串口，1网口
         /// </summary>
         public enum EnumConnect
         {
-            enumNetConnect = 0,
-            enumCOMConnect = 1
+            enumCOMConnect = 0,
+            enumNetConnect = 1
         }
         /// <summary>
         /// 端口/操作开关

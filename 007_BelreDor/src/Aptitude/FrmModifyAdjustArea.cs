@@ -17,7 +17,7 @@ namespace BelreDor.Aptitude
             Text = Application.ProductName;
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            FlowLayoutPanel main = new FlowLayoutPanel { AutoSize = true, Padding = new Padding(10) };
+            FlowLayoutPanel main = new FlowLayoutPanel { AutoSize = true, Padding = new Padding(10), WrapContents = false };
             Button btnOK = new Button { Text = "确定", DialogResult = DialogResult.OK };
             Button btnCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
             btnOK.Click += delegate { m_nValue = (int)numValue.Value; };

@@ -36,12 +36,12 @@ namespace BelreDor.VCS
             Button btnOK = new Button { Text = "确定", DialogResult = DialogResult.OK };
             Button btnCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
             btnOK.Click += btnOK_Click;
-            FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true };
+            FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
             buttons.Controls.Add(btnOK);
             buttons.Controls.Add(btnCancel);
             AcceptButton = btnOK;
             CancelButton = btnCancel;
-            FlowLayoutPanel main = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true };
+            FlowLayoutPanel main = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, WrapContents = false };
             main.Controls.Add(table);
             main.Controls.Add(buttons);
             Controls.Add(main);

@@ -13,7 +13,7 @@ namespace BelreDor.VCS
     {
         protected NumericUpDown numGamma = new NumericUpDown { Minimum = 1, Maximum = 5, DecimalPlaces = 1, Increment = 0.1M };
         protected TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Padding = new Padding(10) };
-        protected FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true };
+        protected FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
         private Action<int> m_gen;
         private Func<bool, bool> m_send;
 
@@ -40,7 +40,7 @@ namespace BelreDor.VCS
             AddButton("发送", delegate { Send(false); });
             AddButton("固化", delegate { Send(true); });
             AddButton("关闭", delegate { Close(); });
-            FlowLayoutPanel main = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true };
+            FlowLayoutPanel main = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, WrapContents = false };
             main.Controls.Add(table);
             main.Controls.Add(buttons);
             Controls.Add(main);
