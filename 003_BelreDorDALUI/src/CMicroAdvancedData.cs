@@ -37,9 +37,9 @@ namespace BelreDor.DAL.UI
         public int m_nSystemClock = 125000000;
         public int m_nFrameNum = 60;
         /// <summary>
-        /// 移位时钟分频表，m_nClock为其下标
+        /// 移位时钟分频表，m_nClock为其下标(智能设置取下标10，12分频)
         /// </summary>
-        public byte[] m_byCountCycleArray = new byte[] { 2, 3, 4, 5, 6, 8, 10, 12, 16, 20 };
+        public byte[] m_byCountCycleArray = new byte[] { 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 20, 24, 32 };
         public int m_nClock = 2;
         /// <summary>
         /// 占空比，从1开始
@@ -274,9 +274,12 @@ namespace BelreDor.DAL.UI
         #endregion
 
         #region Gamma、灰度、PWM
+        /// <summary>
+        /// 256级输入的Gamma表(0x200字节，即卡中回读的长度)，同CLookupTable_Protocol.GetGamma
+        /// </summary>
         public void GenDefaultGamma()
         {
-            double[] values = new double[m_byGamaTable.Length / 2];
+            double[] values = new double[256];
             for (int i = 0; i < values.Length; i++)
             {
                 values[i] = Math.Pow((double)i / (values.Length - 1), m_nGammaValue / 10.0) * m_nGammaEnd;
