@@ -781,6 +781,9 @@ namespace BelreDor
 
         private void tsmiExit_Click(object sender, EventArgs e)
         {
+            // Closed first, so FormClosed saves the working file: Mono's Application.Exit closes
+            // the forms without raising it.
+            this.Close();
             Application.Exit();
         }
 

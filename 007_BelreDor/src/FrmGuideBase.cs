@@ -124,7 +124,11 @@ namespace BelreDor
                     this.UpdataLastList();
 
                 }
-                this.Visible = true;
+                // File -> Exit in the editor (Application.Exit) has already disposed this form.
+                if (!this.IsDisposed)
+                {
+                    this.Visible = true;
+                }
             }
         }
 
