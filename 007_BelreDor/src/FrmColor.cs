@@ -498,6 +498,17 @@ namespace BelreDor
         /// </summary>
         private bool SendMode(int index)
         {
+            // A product whose light modes were never set (the new-project wizard adds none) gets
+            // the four default modes, as FrmProductModel fills them.
+            while (SPdata.lightmode.Count <= SPdata.SelectIndex)
+            {
+                BelreDor.DAL.UI.CLightMode[] array = new BelreDor.DAL.UI.CLightMode[4];
+                for (int j = 0; j < 4; j++)
+                {
+                    array[j] = new BelreDor.DAL.UI.CLightMode();
+                }
+                SPdata.lightmode.Add(array);
+            }
 
             tBarRed.Value = SPdata.lightmode[SPdata.SelectIndex][index].electricR;
             tBarGreen.Value = SPdata.lightmode[SPdata.SelectIndex][index].electricG;
