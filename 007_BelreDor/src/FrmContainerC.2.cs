@@ -732,7 +732,8 @@ namespace BelreDor
                 { // 鼠标当前位置在窗体内
                     // Wheel scrolling applies only while the pointer is over plParent. Changing
                     // Value also fires the vertical reposition handler.
-                    vScrollBarEx1.Value = vScrollBarEx1.Value - e.Delta / 12;
+                    // Kept inside the bar's range, as in the micro editor.
+                    vScrollBarEx1.Value = Math.Max(vScrollBarEx1.Minimum, Math.Min(vScrollBarEx1.Maximum, vScrollBarEx1.Value - e.Delta / 12));
                 }
             }
         }

@@ -186,7 +186,12 @@ namespace BelreDor
                 pa.PhyAddress = cC5CMainDataInfo.mainPortData[i].pCabinetPhy;
                 pa.ViewAddress = cC5CMainDataInfo.mainPortData[i].pCabinetView;
 
-                m_cParaData.ScreenPara[i].SetParameter(pa);
+                // A port the layout leaves unused gets no window: one of no cabinets has no size,
+                // and the editors' grid drawing steps by the cabinet size.
+                if (pa.Num_X * pa.Num_Y > 0)
+                {
+                    m_cParaData.ScreenPara[i].SetParameter(pa);
+                }
                 // IndexOrder holds the cabinet count of the port; 10 by 10 cabinets give 100.
                 m_cParaData.ScreenPara[i].IndexOrder = pa.Num_X * pa.Num_Y;
                 m_cParaData.ScreenPara[i].LoadMode = cC5CMainDataInfo.mainPortMode;
