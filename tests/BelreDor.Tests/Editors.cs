@@ -16,8 +16,10 @@ namespace BelreDor.Tests
     /// </summary>
     static class Editors
     {
-        public const int Colour = 0;   // wizard type C5C, opens FrmContainerC
-        public const int Micro = 2;    // wizard type C5M, opens FrmContainerM
+        public const int Colour = 0;       // wizard type C5C, opens FrmContainerC
+        public const int ColourMdea = 1;   // C5C-Mdea (video source menu), FrmContainerC
+        public const int Micro = 2;        // wizard type C5M, opens FrmContainerM
+        public const int MicroMdea = 3;    // C5M-Mdea (video source menu), FrmContainerM
 
         public static readonly string Device = Path.Combine(Application.StartupPath, "SetData", "Device.xml");
 
@@ -47,7 +49,7 @@ namespace BelreDor.Tests
             Ui.NewProject(type, 4, 3);
             // the start screen's recent list, which Save adds to
             CConstant.m_listLastFiles = new System.Collections.Generic.List<string>();
-            Form editor = type == Micro ? (Form)new FrmContainerM() : new FrmContainerC();
+            Form editor = type == Micro || type == MicroMdea ? (Form)new FrmContainerM() : new FrmContainerC();
             editor.Show();
             Application.DoEvents();
             return editor;
