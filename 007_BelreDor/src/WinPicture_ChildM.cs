@@ -641,6 +641,11 @@ namespace BelreDor
                 // The shared counter is decremented whichever window numbered last.
                 mainportdata.IndexOrder--;
 
+                // The undone cell's own distributor slot is freed, and numbering goes on from it;
+                // a pattern (calDisConnectData) leaves the counters on the next free slot, a click
+                // (SetDisData) on the slot it took.
+                int nDisIndex = listDisIndex[count - 1];
+                int nDisPort = listDisPort[count - 1];
                 listDisPort.RemoveAt(count - 1);
                 listDisIndex.RemoveAt(count - 1);
                 parameter.m_DisIndex = listDisIndex.ToArray();
@@ -650,25 +655,9 @@ namespace BelreDor
                     parameter.m_DisIndex = null;
                     parameter.m_nDisPort = null;
                 }
-
-                // Undo relies on the port-value-equals-position rule kept by SetDisData. Removing
-                // at m_disPortOrder drops the last port.
-                int nDisPortOrder = mainportdata.m_disPortOrder;
-                nDisPortOrder--;
-                // If the undone port was 0, that distributor becomes empty. Numbering steps back
-                // to the previous distributor and resumes from its last port.
-                if (nDisPortOrder == -1)
-                {
-                    mainportdata.m_pDisInfo[mainportdata.m_disIndexOrder].DisPortList.Clear();
-                    mainportdata.m_disIndexOrder--;
-                    mainportdata.m_disPortOrder = mainportdata.m_pDisInfo[mainportdata.m_disIndexOrder].
-                        DisPortList[mainportdata.m_pDisInfo[mainportdata.m_disIndexOrder].DisPortList.Count - 1];
-                }
-                else
-                {
-                    mainportdata.m_pDisInfo[mainportdata.m_disIndexOrder].DisPortList.RemoveAt(mainportdata.m_disPortOrder);
-                    mainportdata.m_disPortOrder = nDisPortOrder;
-                }
+                mainportdata.m_pDisInfo[nDisIndex].DisPortList.Remove(nDisPort);
+                mainportdata.m_disIndexOrder = nDisIndex;
+                mainportdata.m_disPortOrder = nDisPort;
 
                 //窗体自绘
                 Refresh();

@@ -34,13 +34,13 @@ namespace BelreDor.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Add window, then a click on the panel at (x, y); returns the new window's data.</summary>
+        /// <summary>Add window, then a click on the panel at (x, y); returns the new window's data (on the selected port).</summary>
         static CWIN_Parameter Add(Form editor, int x, int y)
         {
             Editors.Click(editor, "pbAdd_MouseDown");
             Editors.Click(editor, "plWindow_MouseDown", null, MouseButtons.Left, x, y);
             Editors.Click(editor, "plWindow_MouseUp", null, MouseButtons.Left, x, y);
-            return Editors.Port(editor, 0).GetParameter().Last();
+            return Editors.Port(editor, Ui.Field<int>(editor, "mainPort")).GetParameter().Last();
         }
 
         [Theory]
@@ -115,6 +115,43 @@ namespace BelreDor.Tests
                 Editors.Click(editor, "tsmClearConnect_Click");
                 Assert.All(Editors.Port(editor, 0).GetParameter(), w => Assert.Null(w.ViewAddress));
                 Assert.Equal(0, Editors.Port(editor, 0).IndexOrder);
+            }
+        }
+
+        /// <summary>
+        /// Undo after a pattern takes its cabinets back one by one from the last; in the micro
+        /// editor each frees its distributor port, which the next numbering takes again.
+        /// </summary>
+        [Theory]
+        [InlineData(Editors.Colour)]
+        [InlineData(Editors.Micro)]
+        public void UndoAfterAPatternFreesTheLastCabinets(int type)
+        {
+            using (Form editor = Editors.Open(type))
+            {
+                Editors.Click(editor, "pbPort1_Click", "pbPort2");
+                CWIN_Parameter win = Add(editor, 600, 300);
+                Editors.Click(editor, "pBoxConnect_MouseDown", "pBoxConnect1");
+                Assert.Equal(new[] { 0, 1, 2, 3 }, win.PhyAddress);
+                Editors.Click(editor, "pbUndo_MouseDown");
+                Assert.Equal(new[] { 0, 1, 2 }, win.PhyAddress);
+                Assert.Equal(3, Editors.Port(editor, 1).IndexOrder);
+                if (type == Editors.Micro)
+                {
+                    Assert.Equal(new[] { 0, 1, 2 }, Editors.Port(editor, 1).m_pDisInfo[0].DisPortList);
+                    Assert.Equal(new[] { 0, 1, 2 }, win.m_nDisPort);
+                }
+                for (int i = 0; i < 3; i++)
+                {
+                    Editors.Click(editor, "pbUndo_MouseDown");
+                }
+                Assert.Null(win.ViewAddress);
+                Editors.Click(editor, "pBoxConnect_MouseDown", "pBoxConnect1");
+                Assert.Equal(new[] { 0, 1, 2, 3 }, win.PhyAddress);
+                if (type == Editors.Micro)
+                {
+                    Assert.Equal(new[] { 0, 1, 2, 3 }, win.m_nDisPort);
+                }
             }
         }
 
