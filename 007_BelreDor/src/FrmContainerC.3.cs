@@ -903,6 +903,8 @@ namespace BelreDor
                 inNum[m_nReduPort] += mainPortData[m_nReduPort].GetParameter()[i].Num_X * mainPortData[m_nReduPort].GetParameter()[i].Num_Y;
                 index[m_nReduPort]++;
             }
+            // The port's load and percentage show the pasted windows, as in the micro editor.
+            JudgeErrorNew();
         }
 
         //负载均衡
