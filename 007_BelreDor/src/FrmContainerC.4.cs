@@ -9,6 +9,7 @@ using ShowBox.LightSensor.UI;
 using SP;
 using SP.SerialPort;
 using SP.InternetPort;
+using SP.Protocol;
 using BelreDor.Properties;
 using BelreDor.Interface;
 using BelreDor.Tools;
@@ -80,28 +81,12 @@ namespace BelreDor
         {
             if (e.Button == MouseButtons.Left)
             {
-                //新建窗口时,如果当前屏体还有其他窗口未删除,不能修改发送盒类型,只能删除所有窗口后修改.
-                bool isWindowNull = true;
-                // The four ports are scanned, and a null group counts as empty. The dialog uses
-                // the result to allow a change of sender type only when no window is left.
-                for (int i = 0; i < 4; i++)
-                {
-                    if (WinGroup[i] != null)
-                    {
-                        if (WinGroup[i].Count != 0)
-                        {
-                            isWindowNull = false;
-                            break;
-                        }
-                    }
-                }
-                if (new FrmDistrobutorModel(SPdata) { m_bWindowIsNull = isWindowNull }.ShowDialog() == DialogResult.OK)
+                // The colour editor's products are named cabinet sizes ("name ( W:x , H:y ) ", as
+                // ProductNameSet reads them), kept in SPdata.productName by FrmProductModel.
+                if (new FrmProductModel(SPdata).ShowDialog() == DialogResult.OK)
                 {
                     ProductNameSet();
                 }
-                // This is copied even when the dialog is cancelled. calDisConnectData wraps the
-                // distributor port at this value.
-                CConstant.m_nDisMaxPort = SPdata.m_nDisPortNum;
             }
         }
 
@@ -1075,6 +1060,7 @@ namespace BelreDor
                     return;
             }
             JudgeErrorNew();
+            RunReduMonitor();
         }
 
         private void p2ReduPort_Click(object sender, EventArgs e)
@@ -1107,6 +1093,7 @@ namespace BelreDor
                     return;
             }
             JudgeErrorNew();
+            RunReduMonitor();
         }
 
         private void p3ReduPort_Click(object sender, EventArgs e)
@@ -1139,6 +1126,7 @@ namespace BelreDor
                     return;
             }
             JudgeErrorNew();
+            RunReduMonitor();
         }
 
         private void p4ReduPort_Click(object sender, EventArgs e)
@@ -1171,6 +1159,7 @@ namespace BelreDor
                     return;
             }
             JudgeErrorNew();
+            RunReduMonitor();
         }
 
         private void relieveRedu_Click(object sender, EventArgs e)
@@ -1199,6 +1188,7 @@ namespace BelreDor
                     break;
             }
             this.JudgeErrorNew();
+            this.RunReduMonitor();
         }
 
         private void ChangeImage(int port)
@@ -1390,45 +1380,47 @@ namespace BelreDor
 
         public bool CorrectionDataSend(List<D_C_CorrectionMain_UI> _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetSendData(_data));
         }
 
         public bool CorrectionUD(UIUpAndDownData _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetSendData(_data));
         }
 
         public void CorrectionCancel()
         {
+            FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetCancelData());
         }
 
         public bool CorrectionCheck(UpAndDownData _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetCheckData(_data));
         }
 
         public bool CorrectionSetting(DCorrectionSetting data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetSendData(data));
         }
 
         public bool DistributeAdd(UpAndDownData _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetAddData(_data));
         }
 
         public bool MultTest(D_S_Test_UI _data)
         {
-            return false;
+            return FrmContainerM.CorrectionSend(new CCorrection_Protocol().GetSendData(_data));
         }
 
         /// <summary>
         /// The interactive windows pass in sender whether the editor is shown (true) or hidden
-        /// (false) while they run.
+        /// (false) while they run. The editor is the start screen's modal dialog, and hiding a
+        /// modal dialog ends it (Mono also closes it, and with it the player): it is minimized.
         /// </summary>
         private void SetVisibleForm(object sender, EventArgs e)
         {
-            this.Visible = (bool)sender;
+            this.WindowState = (bool)sender ? FormWindowState.Normal : FormWindowState.Minimized;
         }
 
         private void tsmiInteractiveDisplays_Click(object sender, EventArgs e)
@@ -1468,7 +1460,43 @@ namespace BelreDor
 
         private void backgroundWorkerRedu_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A failed check is sent again on the next tick.
+            // A backup port whose check went through shows the image of the port it backs up
+            // again; after a failed check it shows its own image until a later check succeeds.
+            if (e.Error == null && (bool)e.Result)
+            {
+                InitReduImage();
+                return;
+            }
+            if (mainPortData[0].IsRedu)
+            {
+                pbPort1.Image = Properties.Resources.p11;
+            }
+            if (mainPortData[1].IsRedu)
+            {
+                pbPort2.Image = Properties.Resources.p21;
+            }
+            if (mainPortData[2].IsRedu)
+            {
+                pbPort3.Image = Properties.Resources.p31;
+            }
+            if (mainPortData[3].IsRedu)
+            {
+                pbPort4.Image = Properties.Resources.p41;
+            }
+        }
+
+        /// <summary>
+        /// 冗余监测: the backup-port check runs every timer tick while some port has a backup port,
+        /// so it is started or stopped when a pairing is made, loaded or released.
+        /// </summary>
+        private void RunReduMonitor()
+        {
+            bool bRedu = false;
+            for (int i = 0; i < mainPortData.Length; i++)
+            {
+                bRedu |= mainPortData[i].haveRedu;
+            }
+            timerRedu.Enabled = bRedu;
         }
     }
 }

@@ -11,9 +11,17 @@
  *   the link; memory calls fail while no served port or address is selected.
  * - Return codes are the ones the callers test: 1 for the int calls, RET_SUCCESS (0) for the
  *   BaseCommu page calls (RET_Hand, 1, when nothing is selected).
- * - GALDEFEN_LOG=file appends one line per memory write or connect, for a person to check.
+ * - GALDEFEN_LOG=file appends one line per memory write or connect, and per capture-dialog
+ *   show (its x y width height) or hide, for a person to check.
+ * - The interactive-display main board behind the scan card (SP.Protocol.CInteractiveProtocol):
+ *   a frame 55 C6 cmd len data.. sum written to scan page 0x400 is logged ("board ..."); 01 puts
+ *   the board's settings at scan page 0x500 as the program reads them ([2] fan temperature,
+ *   [3] fan mode, [10] work mode, [11] sensor count code), 02 sets work mode and sensor count,
+ *   03 the fan, 04 takes one channel's sensor configuration, 05 one upgrade packet (index and
+ *   count big-endian, then data; the last packet in order logs "board upgrade N packets").
  * Build: gcc -shared -fPIC -O2 -o libGaldefenControl.so GaldefenControl.c
  */
+#include <stdarg.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -40,6 +48,20 @@ static void note(const char *fn, unsigned addr, int len)
 	if (!path || !(f = fopen(path, "a")))
 		return;
 	fprintf(f, "%s %08X %d\n", fn, addr, len);
+	fclose(f);
+}
+
+static void note_text(const char *fmt, ...)
+{
+	const char *path = getenv("GALDEFEN_LOG");
+	FILE *f;
+	va_list ap;
+
+	if (!path || !(f = fopen(path, "a")))
+		return;
+	va_start(ap, fmt);
+	vfprintf(f, fmt, ap);
+	va_end(ap);
 	fclose(f);
 }
 
@@ -122,11 +144,24 @@ static int file_readable(const char *path)
 	return path && access(path, R_OK) == 0;
 }
 
-/* window handle, cancel and capture dialog: nothing to show here */
+/* window handle and cancel: nothing to do here */
 int LoadHwndEX(void *hwnd) { return 1; }
 int CancelCommand(void) { return 1; }
-int HideCaptureDialog(void) { return 1; }
-int ShowCaptureDialog(int x, int y, int width, int height) { return 1; }
+
+/* capture dialog: the frame around the screen area to capture (desktop pixels); there is no
+   frame to draw here, so showing and hiding it is logged (GALDEFEN_LOG) for a person to check */
+int HideCaptureDialog(void)
+{
+	note_text("HideCaptureDialog\n");
+	return 1;
+}
+
+int ShowCaptureDialog(int x, int y, int width, int height)
+{
+	note_text("ShowCaptureDialog %d %d %d %d\n", x, y, width, height);
+	return 1;
+}
+
 int SwitchPortEX(int a, int b, int c, int d) { return linked; }
 int SwitchDistributorPortEX(int mode, int index, int a, int b, int c, int d, int e, int f, int g, int h) { return linked; }
 
@@ -223,6 +258,56 @@ int WriteMainRegEX(unsigned char *addr, unsigned char *data)
 int WritMainPageEX(unsigned addr, unsigned char *data) { return page_result(mem_write("WritMainPageEX", MAIN, addr, data, PAGE)); }
 int ReadMainPageEX(unsigned addr, unsigned char *data) { return page_result(mem_read(MAIN, addr, data, PAGE)); }
 
+static unsigned char board[PAGE];	/* the interactive board's settings, read back at 0x500 */
+static int board_next;			/* the upgrade packet it waits for */
+
+static void board_note(const char *what, const unsigned char *f, int n)
+{
+	const char *path = getenv("GALDEFEN_LOG");
+	FILE *fp;
+	int i;
+
+	if (!path || !(fp = fopen(path, "a")))
+		return;
+	fprintf(fp, "board%s%s", *what ? " " : "", what);
+	for (i = 0; i < n; i++)
+		fprintf(fp, " %02X", f[i]);
+	fprintf(fp, "\n");
+	fclose(fp);
+}
+
+static void board_frame(const unsigned char *f)
+{
+	int len = f[3], i, index, count;
+	unsigned char sum = 0;
+
+	if (f[0] != 0x55 || f[1] != 0xC6 || 4 + len >= PAGE)
+		return;
+	for (i = 2; i < 4 + len; i++)
+		sum += f[i];
+	board_note(sum == f[4 + len] ? "" : "bad sum", f, 5 + len);
+	if (sum != f[4 + len])
+		return;
+	switch (f[2]) {
+	case 0x01:
+		board[0] = 0x55, board[1] = 0xC6;
+		mem_io(SCAN, 0x500, board, PAGE, 1);
+		break;
+	case 0x02:
+		board[10] = f[4], board[11] = f[5];
+		break;
+	case 0x03:
+		board[2] = f[4], board[3] = f[5];
+		break;
+	case 0x05:
+		index = f[4] << 8 | f[5], count = f[6] << 8 | f[7];
+		board_next = index == 0 || index == board_next ? index + 1 : 0;
+		if (board_next == count)
+			note_text("board upgrade %d packets\n", count);
+		break;
+	}
+}
+
 int ReadScanPageMemEX(int port, int index, unsigned char ext, unsigned char ext1, unsigned addr, int flash, unsigned char *data)
 {
 	return page_result(mem_read(SCAN, addr, data, PAGE));
@@ -230,7 +315,11 @@ int ReadScanPageMemEX(int port, int index, unsigned char ext, unsigned char ext1
 
 int WriteScanPageMemEX(int mode, int index, unsigned char ext, unsigned char ext1, unsigned addr, int flash, unsigned char *data)
 {
-	return page_result(mem_write("WriteScanPageMemEX", SCAN, addr, data, PAGE));
+	int ok = mem_write("WriteScanPageMemEX", SCAN, addr, data, PAGE);
+
+	if (ok && addr == 0x400)
+		board_frame(data);
+	return page_result(ok);
 }
 
 int ReadScanPageMemWithDisEX(int port, int disindex, unsigned char micro, int index, unsigned addr, int flash, unsigned char *data)
