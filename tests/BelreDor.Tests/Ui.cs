@@ -101,9 +101,21 @@ namespace BelreDor.Tests
             s_answers.ForEach(t => t.Dispose());
             s_answers.Clear();
             foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
-                left.Dispose();
+                Dispose(left);
             GC.Collect();
             GC.WaitForPendingFinalizers();
+        }
+
+        /// <summary>
+        /// Disposes a form with the dialogs it owned: Mono makes a form shown by ShowDialog() the
+        /// active form's own, and one closed but left undisposed would be finalized after its owner,
+        /// laying out the disposed owner on the finalizer thread, which ends the run.
+        /// </summary>
+        static void Dispose(Form form)
+        {
+            foreach (Form owned in form.OwnedForms)
+                Dispose(owned);
+            form.Dispose();
         }
 
         /// <summary>
