@@ -19,6 +19,7 @@ namespace BelreDor.Tests
     static class Ui
     {
         static readonly List<Timer> s_answers = new List<Timer>();
+        static readonly HashSet<Form> s_seen = new HashSet<Form>();
 
         public static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
         public static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes;
@@ -54,6 +55,7 @@ namespace BelreDor.Tests
             s_answers.Add(timer);
             timer.Tick += (s, e) =>
             {
+                s_seen.UnionWith(Application.OpenForms.Cast<Form>());
                 if (DateTime.Now > deadline)
                 {
                     foreach (Form stuck in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
@@ -92,24 +94,27 @@ namespace BelreDor.Tests
         }
 
         /// <summary>
-        /// Ends a test that showed forms: stops its answers, disposes the forms left open, and
-        /// collects them here (forms left for the finalizer would free their GDI+ objects on its
-        /// thread, which can deadlock Mono's drawing on the main thread).
+        /// Ends a test that showed forms: stops its answers, disposes the forms left open and the
+        /// dialogs seen while answering that the code closed but did not dispose, and collects
+        /// them here (forms left for the finalizer would free their GDI+ objects on its thread,
+        /// which can deadlock Mono's drawing on the main thread, or lay out an owner whose fonts
+        /// are already freed, which ends the run).
         /// </summary>
         public static void Cleanup()
         {
             s_answers.ForEach(t => t.Dispose());
             s_answers.Clear();
-            foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
-                Dispose(left);
+            foreach (Form left in Application.OpenForms.Cast<Form>().Concat(s_seen).Distinct().ToList())
+                if (!left.IsDisposed)
+                    Dispose(left);
+            s_seen.Clear();
             GC.Collect();
             GC.WaitForPendingFinalizers();
         }
 
         /// <summary>
-        /// Disposes a form with the dialogs it owned: Mono makes a form shown by ShowDialog() the
-        /// active form's own, and one closed but left undisposed would be finalized after its owner,
-        /// laying out the disposed owner on the finalizer thread, which ends the run.
+        /// Disposes a form with the dialogs it owns (Mono makes a dialog shown by ShowDialog() the
+        /// active form's own), the owned first, while the owner can still lay itself out.
         /// </summary>
         static void Dispose(Form form)
         {
