@@ -13,6 +13,8 @@ namespace BelreDor
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // the start screen and the wizard in the language of Config\Language.ini, as the editors
+            new BLL.GUI.FileRead.SLanguage();
             FrmGuideBase main = new FrmGuideBase();
             // Under Mono, Application.Exit (and so Restart, for a new language or controller type)
             // called in a dialog ends only that dialog's message loop: the process ends here once
