@@ -40,7 +40,7 @@ namespace BelreDor.Tests
             string project = Path.Combine(Path.GetTempPath(), "job13-" + type + ".CON");
             File.Delete(project);
             List<int> starts = new List<int>();
-            Editors.Settings();
+            Ui.Settings();
             FrmGuideBase guide = new FrmGuideBase();
             guide.Show();
             // New -> wizard -> editor, as the start screen runs them; in the editor: toolbar Save,

@@ -30,16 +30,6 @@ namespace BelreDor.Tests
             CSPAbstract.SetProperty(DeviceStubFixture.Port, 57600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
         }
 
-        /// <summary>The program's shipped Config\Language.ini (language, start type, serial link, recent list).</summary>
-        public static void Settings()
-        {
-            string root = Path.GetDirectoryName(typeof(Editors).Assembly.Location);
-            while (!File.Exists(Path.Combine(root, "007_BelreDor", "Config", "Language.ini")))
-                root = Path.GetDirectoryName(root);
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Config"));
-            File.Copy(Path.Combine(root, "007_BelreDor", "Config", "Language.ini"), Path.Combine(Application.StartupPath, "Config", "Language.ini"), true);
-        }
-
         /// <summary>
         /// A new project of 4 x 3 cabinets of 32 x 32 made by the wizard, opened in the editor
         /// FrmGuideBase opens for its type.

@@ -123,6 +123,16 @@ namespace BelreDor.Tests
             form.Dispose();
         }
 
+        /// <summary>The program's shipped Config\Language.ini (language, start type, serial link, recent list).</summary>
+        public static void Settings()
+        {
+            string root = Path.GetDirectoryName(typeof(Ui).Assembly.Location);
+            while (!File.Exists(Path.Combine(root, "007_BelreDor", "Config", "Language.ini")))
+                root = Path.GetDirectoryName(root);
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Config"));
+            File.Copy(Path.Combine(root, "007_BelreDor", "Config", "Language.ini"), Path.Combine(Application.StartupPath, "Config", "Language.ini"), true);
+        }
+
         /// <summary>
         /// A new project as FrmGuideBase.lblNew_Click makes it: the wizard with the given main
         /// type (cBoxMainType index: 0 C5C, 2 C5M, ...) and, where given, cabinet count; OK computes the
@@ -131,11 +141,7 @@ namespace BelreDor.Tests
         /// </summary>
         public static void NewProject(int mainType, int cabinetsX = 0, int cabinetsY = 0)
         {
-            string root = Path.GetDirectoryName(typeof(Ui).Assembly.Location);
-            while (!File.Exists(Path.Combine(root, "007_BelreDor", "Config", "Language.ini")))
-                root = Path.GetDirectoryName(root);
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Config"));
-            File.Copy(Path.Combine(root, "007_BelreDor", "Config", "Language.ini"), Path.Combine(Application.StartupPath, "Config", "Language.ini"), true);
+            Settings();
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "SetData"));
             CParaLow_Data para = new CParaLow_Data();
             para.ScreenPara = Enumerable.Range(0, 4).Select(i => new CMainPortData()).ToArray();
