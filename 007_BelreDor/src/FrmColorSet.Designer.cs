@@ -279,6 +279,7 @@ namespace BelreDor
             this.tbarLight.Maximum = 255;
             this.tbarLight.Name = "tbarLight";
             this.tbarLight.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.tbarLight.MouseUp += new System.Windows.Forms.MouseEventHandler(this.tbarLight_MouseUp);
             // 
             // txtLight
             // 

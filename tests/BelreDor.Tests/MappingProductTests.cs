@@ -302,9 +302,10 @@ namespace BelreDor.Tests
                     }));
                 }, f =>
                 {
-                    // light mode 1: current gain, linked red / green / blue, to 200 (sent at once)
-                    Ui.Field<TrackBar>(f, "barRed").Value = 200;
-                    Ui.Invoke(f, "barRed_MouseUp", Left);
+                    // light mode 1: brightness to 150, then current gain, linked red / green / blue,
+                    // to 200 (each sent on release)
+                    Release(Ui.Field<TrackBar>(f, "tbarLight"), 150);
+                    Release(Ui.Field<TrackBar>(f, "barRed"), 200);
                     Ui.Invoke(f, "btnEnsure_Click");
                 }));
                 Ui.Invoke(editor, "lblProduct_MouseDown", Left);
@@ -313,9 +314,18 @@ namespace BelreDor.Tests
                 CParaLow_Data para = Ui.Field<CParaLow_Data>(editor, "SPdata");
                 Assert.Equal("P5 ( W:160 , H:160 ) ", para.productName[para.SelectIndex]);
                 Assert.Equal(200, para.lightmode[para.SelectIndex][0].electricB);
+                Assert.Equal(150, para.lightmode[para.SelectIndex][0].light);
+                Assert.Equal(2, m_device.Frames().Skip(sent).Count(f => f.StartsWith("serial 55 CA A1")));
                 Assert.Equal(160, Ui.Field<int>(editor, "Size_X"));
                 Assert.Contains(m_device.Frames().Skip(sent), f => f.StartsWith("serial 55 CA A1 01 C8"));
             }
+        }
+
+        /// <summary>A bar moved to value and released, as the mouse does it.</summary>
+        static void Release(TrackBar bar, int value)
+        {
+            bar.Value = value;
+            typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(bar, new object[] { Left });
         }
 
         [Fact]

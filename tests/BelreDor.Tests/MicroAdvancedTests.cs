@@ -154,7 +154,10 @@ namespace BelreDor.Tests
                 {
                     Ui.Field<RadioButton>(f, "rbtnSelect").Checked = true;
                     Ui.Field<NumericUpDown>(f, "numStart").Value = card;
-                    Ui.Field<NumericUpDown>(f, "numEnd").Value = card;
+                    // a read back takes the first card only: its last one cannot be typed
+                    NumericUpDown end = Ui.Field<NumericUpDown>(f, "numEnd");
+                    if (end.Enabled)
+                        end.Value = card;
                 }
                 ((Button)f.AcceptButton).PerformClick();
             };

@@ -186,7 +186,13 @@ namespace BelreDor.Tests
                 Choose(frm, "cBoxRotation", 3);
                 Choose(frm, "cBoxNoSign", 1);
 
-                Ui.Answer(Cards(false, 1, 1, 3));
+                // a range that ends before it starts is refused and the dialog stays for a correction
+                Ui.Answer(f =>
+                {
+                    // the message, then the dialog itself once it shows again
+                    Ui.Answer(Ui.Ok, Cards(false, 1, 1, 3));
+                    Cards(false, 1, 3, 1)(f);
+                });
                 Ui.Invoke(frm, "btnSendScan_Click");
                 Assert.Equal(data.GenRegDataForSend(false), Card(0, 256));
                 Assert.Equal(data.m_byGamaTable, Card(0x1000, 0x400));

@@ -86,12 +86,12 @@ namespace BelreDor.DAL.UI.CorrectionData
             int address = 0;
             int i = 0;
             // Takes the first entry of each board row (every ColCount-th entry) and sums its
-            // Width, not its Height, up to row+1 rows.
+            // Height, up to row+1 rows.
             foreach (Size size in addData.PixelList)
             {
                 if ((address % addData.ColCount) == 0)
                 {
-                    sum = sum + size.Width;
+                    sum = sum + size.Height;
                     if (i == row)
                     {
                         break;

@@ -33,7 +33,7 @@ namespace BelreDor.VCS
             rbtnAll.Enabled = !bRead;
             numEnd.Enabled = !bRead;
             rbtnAll.CheckedChanged += delegate { numStart.Enabled = rbtnSelect.Checked; numEnd.Enabled = rbtnSelect.Checked && !m_bRead; };
-            Button btnOK = new Button { Text = "确定", DialogResult = DialogResult.OK };
+            Button btnOK = new Button { Text = "确定" };
             Button btnCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
             btnOK.Click += btnOK_Click;
             FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
@@ -69,8 +69,11 @@ namespace BelreDor.VCS
             if (rbtnSelect.Checked && numEnd.Value < numStart.Value)
             {
                 MessageBox.Show("结束序号不能小于起始序号", Application.ProductName);
-                DialogResult = DialogResult.None;
+                return;
             }
+            // 确定 has no DialogResult of its own: Mono closes the dialog for one before this
+            // handler runs, so the form closes only once the checks above pass.
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>
