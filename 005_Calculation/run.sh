@@ -9,7 +9,7 @@
 # output folder. Mono's SerialPort.GetPortNames lists /dev/ttyS*, so for the auto-find the pty is
 # also linked as /dev/ttySn while the program runs (when that name is free and may be made).
 set -u
-here=$(cd "$(dirname "$0")" && pwd)
+here=$(cd "$(dirname "$0")" && pwd -P)
 cd "$here/bin/Debug/net48" || { echo "build 005_Calculation first" >&2; exit 1; }
 port=${CALC_PORT:-COM5}
 rm -f stub.out
@@ -20,10 +20,11 @@ sed -i "s#<PortName>.*</PortName>#<PortName>$port</PortName>#" Config/sp.xml
 dev=/dev/ttyS${port#COM}
 made=
 if [ ! -e "$dev" ] && ln -s "$(readlink "$port")" "$dev" 2>/dev/null; then made=1; fi
-MONO_IOMAP=all LD_PRELOAD="$PWD/libptyshim.so" mono Calculation.exe "$@"
+MONO_IOMAP=all LD_PRELOAD="$PWD/libptyshim.so" mono "$PWD/Calculation.exe" "$@"
 status=$?
-# The language switch restarts the program as a new process; the stand-in stays while it runs.
-while [ -n "$(ps -eo args | grep '^mono .*Calculation.exe' | grep -v grep)" ]; do sleep 1; done
+# The language switch restarts the program as a new process (Mono starts it by the full paths of
+# mono and the exe); the stand-in stays while this folder's exe runs.
+while ps -eo args | awk -v exe="$PWD/Calculation.exe" '$2 == exe { found = 1 } END { exit !found }'; do sleep 1; done
 kill "$stub"
 [ -n "$made" ] && rm -f "$dev"
 exit $status
