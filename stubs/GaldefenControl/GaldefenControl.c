@@ -12,7 +12,8 @@
  * - Return codes are the ones the callers test: 1 for the int calls, RET_SUCCESS (0) for the
  *   BaseCommu page calls (RET_Hand, 1, when nothing is selected).
  * - GALDEFEN_LOG=file appends one line per memory write or connect, and per capture-dialog
- *   show (its x y width height) or hide, for a person to check.
+ *   show (its x y width height) or hide, for a person to check; a scan-card write or read
+ *   ends with the card index it was passed ("card n").
  * - The interactive-display main board behind the scan card (SP.Protocol.CInteractiveProtocol):
  *   a frame 55 C6 cmd len data.. sum written to scan page 0x400 is logged ("board ..."); 01 puts
  *   the board's settings at scan page 0x500 as the program reads them ([2] fan temperature,
@@ -40,14 +41,18 @@ static struct page *pages;
 static int npages;
 static int linked;	/* a served serial port or network address is selected */
 
-static void note(const char *fn, unsigned addr, int len)
+/* card < 0: the call names no scan card */
+static void note(const char *fn, unsigned addr, int len, int card)
 {
 	const char *path = getenv("GALDEFEN_LOG");
 	FILE *f;
 
 	if (!path || !(f = fopen(path, "a")))
 		return;
-	fprintf(f, "%s %08X %d\n", fn, addr, len);
+	fprintf(f, "%s %08X %d", fn, addr, len);
+	if (card >= 0)
+		fprintf(f, " card %d", card);
+	fprintf(f, "\n");
 	fclose(f);
 }
 
@@ -98,20 +103,23 @@ static void mem_io(int space, unsigned addr, unsigned char *buf, int len, int wr
 	}
 }
 
-static int mem_write(const char *fn, int space, unsigned addr, unsigned char *buf, int len)
+static int mem_write(const char *fn, int space, int card, unsigned addr, unsigned char *buf, int len)
 {
 	if (!linked || !buf || len < 0)
 		return 0;
 	mem_io(space, addr, buf, len, 1);
-	note(fn, addr, len);
+	note(fn, addr, len, card);
 	return 1;
 }
 
-static int mem_read(int space, unsigned addr, unsigned char *buf, int len)
+/* fn: the scan-card read to log (NULL: not logged) */
+static int mem_read(const char *fn, int space, int card, unsigned addr, unsigned char *buf, int len)
 {
 	if (!linked || !buf || len < 0)
 		return 0;
 	mem_io(space, addr, buf, len, 0);
+	if (fn)
+		note(fn, addr, len, card);
 	return 1;
 }
 
@@ -172,21 +180,21 @@ int SetSerialPorts(int *ports, int count)
 	linked = 0;
 	for (i = 0; ports && i < count; i++)
 		linked |= port_served(ports[i]);
-	note("SetSerialPorts", count > 0 && ports ? ports[0] : 0, count);
+	note("SetSerialPorts", count > 0 && ports ? ports[0] : 0, count, -1);
 	return linked;
 }
 
 int ConnectMainEX(int port)
 {
 	linked = port_served(port);
-	note("ConnectMainEX", port, linked);
+	note("ConnectMainEX", port, linked, -1);
 	return linked;
 }
 
 int ConnectMainNet(const char *ip)
 {
 	linked = net_served(ip);
-	note("ConnectMainNet", 0, linked);
+	note("ConnectMainNet", 0, linked, -1);
 	return linked;
 }
 
@@ -206,38 +214,38 @@ int OnlineDateFileNet(const char *ip, const char *file, void *hwnd)
 /* scan card memory, directly or through a distributor */
 int WriteScanMemorryEx(int port, int mode, int erase, int index, unsigned char ext, unsigned char ext1, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
 {
-	return mem_write("WriteScanMemorryEx", SCAN, addr, data, len);
+	return mem_write("WriteScanMemorryEx", SCAN, index, addr, data, len);
 }
 
 int ReadScanMemorryEx(int port, int index, unsigned char ext, unsigned char ext1, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
 {
-	return mem_read(SCAN, addr, data, len);
+	return mem_read("ReadScanMemorryEx", SCAN, index, addr, data, len);
 }
 
 int WirteScanMemorryWithDisEX(int port, int mode, int erase, int dismode, int disindex, int disport, unsigned char micro, int index, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
 {
-	return mem_write("WirteScanMemorryWithDisEX", SCAN, addr, data, len);
+	return mem_write("WirteScanMemorryWithDisEX", SCAN, index, addr, data, len);
 }
 
 int WirteScanMemorryWithDisEXNew(int port, int mode, int erase, int dismode, int disindex, int disport, unsigned char micro, int index, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
 {
-	return mem_write("WirteScanMemorryWithDisEXNew", SCAN, addr, data, len);
+	return mem_write("WirteScanMemorryWithDisEXNew", SCAN, index, addr, data, len);
 }
 
 int ReadScanMemorryWithDisEX(int port, int disport, int disindex, unsigned char micro, int index, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
 {
-	return mem_read(SCAN, addr, data, len);
+	return mem_read("ReadScanMemorryWithDisEX", SCAN, index, addr, data, len);
 }
 
 /* distributor memory */
 int WirteDistributorMemorryEx(int port, int mode, int erase, int index, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
 {
-	return mem_write("WirteDistributorMemorryEx", DIS, addr, data, len);
+	return mem_write("WirteDistributorMemorryEx", DIS, -1, addr, data, len);
 }
 
 int ReadDistributorMemorryEx(int port, int index, unsigned addr, int flash, unsigned char *data, int len, void *hwnd)
 {
-	return mem_read(DIS, addr, data, len);
+	return mem_read(NULL, DIS, -1, addr, data, len);
 }
 
 /* page calls: one 256-byte page, BaseCommu result */
@@ -251,12 +259,12 @@ int WriteMainRegEX(unsigned char *addr, unsigned char *data)
 		return RET_Hand;
 	for (i = 0; i < PAGE / 2; i++)
 		mem_io(MAIN, addr[i], &data[i], 1, 1);
-	note("WriteMainRegEX", addr[0], PAGE / 2);
+	note("WriteMainRegEX", addr[0], PAGE / 2, -1);
 	return RET_SUCCESS;
 }
 
-int WritMainPageEX(unsigned addr, unsigned char *data) { return page_result(mem_write("WritMainPageEX", MAIN, addr, data, PAGE)); }
-int ReadMainPageEX(unsigned addr, unsigned char *data) { return page_result(mem_read(MAIN, addr, data, PAGE)); }
+int WritMainPageEX(unsigned addr, unsigned char *data) { return page_result(mem_write("WritMainPageEX", MAIN, -1, addr, data, PAGE)); }
+int ReadMainPageEX(unsigned addr, unsigned char *data) { return page_result(mem_read(NULL, MAIN, -1, addr, data, PAGE)); }
 
 static unsigned char board[PAGE];	/* the interactive board's settings, read back at 0x500 */
 static int board_next;			/* the upgrade packet it waits for */
@@ -310,12 +318,12 @@ static void board_frame(const unsigned char *f)
 
 int ReadScanPageMemEX(int port, int index, unsigned char ext, unsigned char ext1, unsigned addr, int flash, unsigned char *data)
 {
-	return page_result(mem_read(SCAN, addr, data, PAGE));
+	return page_result(mem_read("ReadScanPageMemEX", SCAN, index, addr, data, PAGE));
 }
 
 int WriteScanPageMemEX(int mode, int index, unsigned char ext, unsigned char ext1, unsigned addr, int flash, unsigned char *data)
 {
-	int ok = mem_write("WriteScanPageMemEX", SCAN, addr, data, PAGE);
+	int ok = mem_write("WriteScanPageMemEX", SCAN, index, addr, data, PAGE);
 
 	if (ok && addr == 0x400)
 		board_frame(data);
@@ -324,20 +332,20 @@ int WriteScanPageMemEX(int mode, int index, unsigned char ext, unsigned char ext
 
 int ReadScanPageMemWithDisEX(int port, int disindex, unsigned char micro, int index, unsigned addr, int flash, unsigned char *data)
 {
-	return page_result(mem_read(SCAN, addr, data, PAGE));
+	return page_result(mem_read("ReadScanPageMemWithDisEX", SCAN, index, addr, data, PAGE));
 }
 
 int WriteScanPageMemWithDisEX(int mode, int disindex, unsigned char micro, int index, unsigned addr, int flash, unsigned char *data)
 {
-	return page_result(mem_write("WriteScanPageMemWithDisEX", SCAN, addr, data, PAGE));
+	return page_result(mem_write("WriteScanPageMemWithDisEX", SCAN, index, addr, data, PAGE));
 }
 
 int ReadDistributorPageMemEX(int port, int index, unsigned addr, int flash, unsigned char *data)
 {
-	return page_result(mem_read(DIS, addr, data, PAGE));
+	return page_result(mem_read(NULL, DIS, -1, addr, data, PAGE));
 }
 
 int WriteDistributorPageMemEX(int mode, int index, unsigned addr, int flash, unsigned char *data)
 {
-	return page_result(mem_write("WriteDistributorPageMemEX", DIS, addr, data, PAGE));
+	return page_result(mem_write("WriteDistributorPageMemEX", DIS, -1, addr, data, PAGE));
 }

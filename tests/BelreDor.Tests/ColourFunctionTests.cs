@@ -116,7 +116,8 @@ namespace BelreDor.Tests
             Assert.Equal(new[] { "设置成功!", "设置成功!" }, shown);
             // '"' 00 sets the responder on the chosen card, '"' 07 resets them all.
             Assert.Equal(new[] { new byte[] { 0x22, 0x00 }, new byte[] { 0x22, 0x07 } }, card);
-            Assert.Equal(2, Log().Count(l => l == "WriteScanPageMemEX 00000000 256"));
+            // card 3 is index 2; the reset names none (0)
+            Assert.Equal(new[] { "WriteScanPageMemEX 00000000 256 card 2", "WriteScanPageMemEX 00000000 256 card 0" }, Log().Where(l => l.StartsWith("WriteScanPageMemEX")));
         }
 
         [Fact]
@@ -181,9 +182,9 @@ namespace BelreDor.Tests
             Assert.Equal(12, assistCards);
             string[] log = Log();
             // the gamma table to scan targets 3 and 4, the selected card sent, all 12 saved
-            Assert.Equal(2, log.Count(l => l == "WriteScanMemorryEx 000C1000 1536"));
-            Assert.Equal(1, log.Count(l => l == "WriteScanMemorryEx 00010000 256"));
-            Assert.Equal(12, log.Count(l => l == "WriteScanMemorryEx 808D0000 256"));
+            Assert.Equal(2, log.Count(l => l == "WriteScanMemorryEx 000C1000 1536 card 0"));
+            Assert.Equal(1, log.Count(l => l.StartsWith("WriteScanMemorryEx 00010000 256 card ")));
+            Assert.Equal(12, log.Count(l => l.StartsWith("WriteScanMemorryEx 808D0000 256 card ")));
             // 1.02 * 128 rounds to 0x83; the other edges stay at 1.0 (0x80)
             Assert.Equal(new byte[] { 0x83, 0x80, 0x80, 0x80, 0x80 }, Memory(true, 0x00010000).Take(5).ToArray());
             List<CBrigntDarkLineScanData> values = (List<CBrigntDarkLineScanData>)BelreDor.BLL.GUI.CUtilities.LoadFromXml(saved, typeof(List<CBrigntDarkLineScanData>));

@@ -188,10 +188,10 @@ namespace BelreDor.Tests
             Assert.Equal(2, frames.Count(f => f.StartsWith("serial F1 FF F2 21")));
         }
 
-        /// <summary>A pixel of a correction file with 2x2 boards 8 wide and 4 high as the display-check panel hands it.</summary>
+        /// <summary>A pixel of a correction file with 3x3 boards 8 wide and 4 high as the display-check panel hands it.</summary>
         static D_C_CorrectionMain_UI Pixel(int col, int row, float value, int accuracy)
         {
-            D_C_Address_UI boards = new D_C_Address_UI { ColCount = 2, RowCount = 2, PixelList = Enumerable.Repeat(new Size(8, 4), 4).ToList() };
+            D_C_Address_UI boards = new D_C_Address_UI { ColCount = 3, RowCount = 3, PixelList = Enumerable.Repeat(new Size(8, 4), 9).ToList() };
             D_C_ExternalData ex = new D_C_ExternalData { PixelCol = col, PixelRow = row, RR = value, GG = value, BB = value };
             return new D_C_CorrectionMain_UI { ControlerPort = 3, DistributorPort = 1, Accuracy = accuracy, AddData = boards, ExData = ex };
         }
@@ -201,14 +201,14 @@ namespace BelreDor.Tests
         {
             List<byte[]> frames = new SP.Protocol.CCorrection_Protocol().GetSendData(new List<D_C_CorrectionMain_UI>
             {
-                Pixel(9, 6, 0.5f, 12),   // board 3 (row 1, column 1), pixel 1,2; 0.5 of 4095
+                Pixel(17, 9, 0.5f, 12),  // board 8 (row 2, column 2), pixel 1,1; 0.5 of 4095
                 Pixel(0, 0, 1f, 16),     // board 0; 1.0 at 16 bits
-                Pixel(16, 0, 1f, 8),     // right of the last board: not sent
+                Pixel(24, 0, 1f, 8),     // right of the last board: not sent
             });
 
             Assert.Equal(new[]
             {
-                "F1 FF F2 21 20 03 01 00 03 00 01 00 02 07 FF 00 00 00 00 00 00 07 FF 00 00 00 00 00 00 07 FF 00",
+                "F1 FF F2 21 20 03 01 00 08 00 01 00 01 07 FF 00 00 00 00 00 00 07 FF 00 00 00 00 00 00 07 FF 00",
                 "F1 FF F2 21 20 03 01 00 00 00 00 00 00 FF FF 00 00 00 00 00 00 FF FF 00 00 00 00 00 00 FF FF 00",
             }, frames.Select(f => BitConverter.ToString(f).Replace('-', ' ')));
         }
@@ -221,7 +221,7 @@ namespace BelreDor.Tests
             {
                 int before = m_device.Frames().Length;
                 // a file with no pixel on the boards, an empty scan range
-                Assert.False(editor.CorrectionDataSend(new List<D_C_CorrectionMain_UI> { Pixel(9, 9, 1f, 8) }));
+                Assert.False(editor.CorrectionDataSend(new List<D_C_CorrectionMain_UI> { Pixel(9, 12, 1f, 8) }));
                 UpAndDownData range = new UpAndDownData { ControlPort = 0, PyStartAddress = 5, PyStopAddress = 4 };
                 Assert.False(editor.CorrectionCheck(range));
                 Assert.False(editor.DistributeAdd(range));

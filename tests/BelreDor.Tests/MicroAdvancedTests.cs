@@ -153,11 +153,11 @@ namespace BelreDor.Tests
                 else
                 {
                     Ui.Field<RadioButton>(f, "rbtnSelect").Checked = true;
-                    Ui.Field<NumericUpDown>(f, "numStart").Value = card;
+                    Ui.Type(Ui.Field<NumericUpDown>(f, "numStart"), card);
                     // a read back takes the first card only: its last one cannot be typed
                     NumericUpDown end = Ui.Field<NumericUpDown>(f, "numEnd");
                     if (end.Enabled)
-                        end.Value = card;
+                        Ui.Type(end, card);
                 }
                 ((Button)f.AcceptButton).PerformClick();
             };
@@ -333,7 +333,7 @@ namespace BelreDor.Tests
         public void SettingsSavedOnAMicroCardAreReadBack()
         {
             byte[] gray = null;
-            Advanced(adv =>
+            string[] log = Ui.GaldefenLog(() => Advanced(adv =>
             {
                 Pick(adv, "cBoxClock", 6, "cBoxClock_SelectionChangeCommitted");
                 Ui.Field<ComboBox>(adv, "cBoxDuty").SelectedIndex = 1;
@@ -352,8 +352,11 @@ namespace BelreDor.Tests
                 Assert.Equal("config.ycfg", Ui.Field<LinkLabel>(adv, "linkLblFileName").Text);
                 Assert.Equal(new[] { "15.63M", "2/8", "16384", "2级", "水平镜像", "保持最后画面", "BRG" },
                     new[] { "cBoxClock", "cBoxDuty", "cBoxGrayLevel", "cBoxLowAsh", "cBoxRotation", "cBoxNoSign", "cBoxRGB" }.Select(c => Ui.Field<ComboBox>(adv, c).Text));
-            }, Micro(1), Micro(1));
+            }, Micro(1), Micro(1)));
 
+            // the card typed, 1, saved and read back
+            Assert.Contains(log, l => l.StartsWith("WirteScanMemorryWithDisEX 808C0000 ") && l.EndsWith(" card 1"));
+            Assert.Contains(log, l => l.StartsWith("ReadScanMemorryWithDisEX 808C0000 ") && l.EndsWith(" card 1"));
             CMicroAdvancedData read = new CMicroAdvancedData();
             Assert.Equal(CMicroAdvancedData.LOADFILE.enumLOADFILE_SUCCESS, read.LoadFile(Config));
             Assert.Equal(gray, read.m_byGrayTable);

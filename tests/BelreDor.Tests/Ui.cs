@@ -92,6 +92,24 @@ namespace BelreDor.Tests
                 ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
             };
         }
+        /// <summary>Types into a number box's text as a user does, leaving its Value to the box (Mono takes it on Enter in the box).</summary>
+        public static void Type(NumericUpDown num, int value)
+        {
+            num.Controls.OfType<TextBox>().Single().Text = value.ToString();
+        }
+
+        /// <summary>The lines the GaldefenControl stand-in logs (GALDEFEN_LOG) while body runs.</summary>
+        public static string[] GaldefenLog(Action body)
+        {
+            string log = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("GALDEFEN_LOG", log);
+            try { body(); }
+            finally { Environment.SetEnvironmentVariable("GALDEFEN_LOG", null); }
+            string[] lines = File.ReadAllLines(log);
+            File.Delete(log);
+            return lines;
+        }
+
 
         /// <summary>
         /// Ends a test that showed forms: stops its answers, disposes the forms left open and the

@@ -92,8 +92,8 @@ namespace BelreDor.Tests
                 Assert.IsType<FrmSelectScanCard1>(f);
                 Ui.Field<RadioButton>(f, all ? "rbtnAll" : "rbtnSelect").Checked = true;
                 Ui.Field<ComboBox>(f, "cboxPort").SelectedIndex = port;
-                Ui.Field<NumericUpDown>(f, "numStart").Value = start;
-                Ui.Field<NumericUpDown>(f, "numEnd").Value = end;
+                Ui.Type(Ui.Field<NumericUpDown>(f, "numStart"), start);
+                Ui.Type(Ui.Field<NumericUpDown>(f, "numEnd"), end);
                 ((Button)f.AcceptButton).PerformClick();
             };
         }
@@ -193,7 +193,9 @@ namespace BelreDor.Tests
                     Ui.Answer(Ui.Ok, Cards(false, 1, 1, 3));
                     Cards(false, 1, 3, 1)(f);
                 });
-                Ui.Invoke(frm, "btnSendScan_Click");
+                string[] log = Ui.GaldefenLog(() => Ui.Invoke(frm, "btnSendScan_Click"));
+                // the cards typed, 1..3, each get the registers
+                Assert.Equal(new[] { "card 1", "card 2", "card 3" }, log.Where(l => l.StartsWith("WriteScanMemorryEx 00000000 ")).Select(l => l.Substring(l.IndexOf("card"))));
                 Assert.Equal(data.GenRegDataForSend(false), Card(0, 256));
                 Assert.Equal(data.m_byGamaTable, Card(0x1000, 0x400));
                 Assert.Equal(data.m_byPriraViaData, Card(0x2000, 0x2000));
@@ -209,8 +211,12 @@ namespace BelreDor.Tests
                 Pick(frm, "GW6202b");
                 Choose(frm, "cboxFrame", 0);
                 Ui.Answer(Cards(false, 0, 2, 2));
-                Ui.Invoke(frm, "btnBackRead_Click");
-                Wait(() => Ui.Field<LinkLabel>(frm, "linkLblFileName").Text == "vcscConfig.ycfg");
+                log = Ui.GaldefenLog(() =>
+                {
+                    Ui.Invoke(frm, "btnBackRead_Click");
+                    Wait(() => Ui.Field<LinkLabel>(frm, "linkLblFileName").Text == "vcscConfig.ycfg");
+                });
+                Assert.Contains("ReadScanMemorryEx 808C0000 4096 card 2", log);
                 Assert.Equal("vcscConfig.ycfg", Ui.Field<LinkLabel>(frm, "linkLblFileName").Text);
                 Assert.Equal("UCS1909B", Ui.Field<Label>(frm, "lblICType").Text);
                 Assert.Equal(new[] { 2, 1, 3, 1 }, new[] { "cboxRgbOrder", "cboxFrame", "cBoxRotation", "cBoxNoSign" }.Select(c => Ui.Field<ComboBox>(frm, c).SelectedIndex));

@@ -26,18 +26,18 @@ namespace BelreDor.DAL.UI.CorrectionData
                 {
                     withSum = GetWith(addData, i);//宽度相加
                     rightSum = GetHeight(addData, j);//高度相加
-                    // Only the far edges are tested, so the near-edge subtraction below gives the
-                    // offset inside the board.
+                    // Only the far edges are tested; the near edge subtracted below is the sum of
+                    // the widths (heights) of the boards before this one, which gives the offset
+                    // inside the board.
                     if (pos.X < withSum && pos.Y < rightSum)
                     {
                         logicAdd = new D_C_Address_Logic();
                         // Boards are numbered row-major: with 4 columns, row 1 column 2 is address
                         // 6.
                         logicAdd.ScanAddress = addData.ColCount * j + i;
-                        // For column 0, GetWith(-1) is clamped to column 0, so the offset is pos.X
-                        // itself.
-                        logicAdd.PixelAddressCol = pos.X - (withSum - GetWith(addData, i - 1));
-                        logicAdd.PixelAddressRow = pos.Y - (rightSum - GetHeight(addData, j - 1));
+                        // Column 0 (row 0) starts at the edge, so the offset is pos.X (pos.Y) itself.
+                        logicAdd.PixelAddressCol = pos.X - (i > 0 ? GetWith(addData, i - 1) : 0);
+                        logicAdd.PixelAddressRow = pos.Y - (j > 0 ? GetHeight(addData, j - 1) : 0);
                         return logicAdd;
                     }
                 }

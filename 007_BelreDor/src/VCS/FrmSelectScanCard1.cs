@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using BelreDor.UControl.BaseForm;
 
@@ -62,6 +63,16 @@ namespace BelreDor.VCS
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            // Mono's NumericUpDown takes typed text only on Enter in the box itself (Enter goes to
+            // 确定 here first), so what the number boxes show is taken before it is checked.
+            foreach (NumericUpDown num in table.Controls.OfType<NumericUpDown>())
+            {
+                decimal typed;
+                if (decimal.TryParse(num.Text, out typed))
+                {
+                    num.Value = Math.Max(num.Minimum, Math.Min(num.Maximum, typed));
+                }
+            }
             if (m_bRead)
             {
                 numEnd.Value = numStart.Value;
