@@ -46,9 +46,8 @@ namespace BelreDor.BLL.GUI
                 
                 if (isAutoRun)
                 {
-                    // The stored command appends the argument " Auto". The path is not quoted, so
-                    // a path containing spaces will not launch as intended.
-                    reg.SetValue(name, fileName + " Auto");
+                    // The stored command quotes the path and appends the argument " Auto".
+                    reg.SetValue(name, "\"" + fileName + "\" Auto");
                     result = "1";
                 }
                 else
@@ -58,9 +57,10 @@ namespace BelreDor.BLL.GUI
                     reg.DeleteValue(name, false);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                CLogHelper.WriteLog(typeof(C_InteractiveDisplaysInterface), "自动启动");
+                CLogHelper.WriteLog(typeof(C_InteractiveDisplaysInterface), "自动启动: " + ex.ToString());
+                result = ex.Message;
             }
             finally
             {

@@ -104,7 +104,7 @@ namespace BelreDor.Tests
                 Click(editor, "tsmiStart", "tsmiStart_Click");
                 Assert.Contains("AutoStart=true", File.ReadAllText(Ini));
                 using (RegistryKey run = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run\"))
-                    Assert.Equal(path + " Auto", run.GetValue(name));
+                    Assert.Equal("\"" + path + "\" Auto", run.GetValue(name));
 
                 Click(editor, "tsmiStart", "tsmiStart_Click");
                 Assert.Contains("AutoStart=false", File.ReadAllText(Ini));
