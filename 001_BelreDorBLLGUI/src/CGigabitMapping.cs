@@ -184,7 +184,7 @@ namespace BelreDor.BLL.GUI
                 {
                     return false;
                 }
-                int nMinNum = 1;
+                int nMinNum = 0;
                 // Cabinet counts already reachable by the previous, narrower mode are skipped, so
                 // each column count is tried under the smallest mode that holds it.
                 if (nModeIndex - 1 >= 0)
@@ -206,10 +206,10 @@ namespace BelreDor.BLL.GUI
                 {
                     return false;
                 }
-                int nMinNum = 1;
-                if (nModeIndex - 1 >= 0)
+                int nMinNum = 0;
+                if (nModeIndex + 1 < m_AllMainMode.Count)
                 {
-                    nMinNum = m_AllMainMode[nModeIndex - 1].Height / m_mappingPar.nRvcardHeight;
+                    nMinNum = m_AllMainMode[nModeIndex + 1].Height / m_mappingPar.nRvcardHeight;
                 }
                 for (int i = nMinNum + 1; i <= nMaxNum; i++)
                 {
