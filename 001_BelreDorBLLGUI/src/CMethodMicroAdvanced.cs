@@ -329,11 +329,11 @@ namespace BelreDor.BLL.GUI
         }
         public bool SendDebugGamma(CMicroAdvancedData scanData, byte[] data,bool isSave)
         {
-            // The port number and the IP list are read before the mode is chosen. ReadIPs must
-            // return at least one entry even in serial mode, or strIPs[0] throws.
+            // The port number and the IP list are read before the mode is chosen. The first
+            // address is taken from the list only in network mode.
             int nMianPort = GaldefenControl.GetNumber(CSPAbstract.SpSetting.PortName);
             List<string> strIPs = NetDataLocal.ReadIPs();
-            string strIP = CDataChange.GetStringArray(strIPs[0])[0].Trim();
+            string strIP = CConstant.SPorNet == 0 ? null : CDataChange.GetStringArray(strIPs[0])[0].Trim();
             // When saving, the whole table is written in one call to the flash gamma area
             // 0x808C1000, which is the same address SaveToScan and the read-back use. The
             // temporary path below writes 256-byte pages instead.
