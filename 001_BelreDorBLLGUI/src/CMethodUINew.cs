@@ -1098,7 +1098,7 @@ namespace BelreDor.BLL.GUI
 
         public bool SendSpecialPar_VCS(byte [] data, int nWirteMode, int nMainPort, int nIndex, bool isSave)
         {
-            bool boolSuccess = true;
+            bool boolSuccess = false;
 
             if (CConstant.SPorNet == 0)
             {
@@ -1126,6 +1126,7 @@ namespace BelreDor.BLL.GUI
                     3, 0, 0x00000000, 0, data, data.Length, IntPtr.Zero);
             }
 
+            int retFirst = ret;
             if(isSave)
             {
                 ret = GaldefenControl.WriteScanMemorryEx(nMainPort, (GaldefenControl.CommadType)nWirteMode, 0, nIndex,
@@ -1137,7 +1138,7 @@ namespace BelreDor.BLL.GUI
                    0, 5, 0x00000000, 0, data, data.Length, IntPtr.Zero);
             }
 
-            if (ret == 1)
+            if (retFirst == 1 && ret == 1)
             {
                 boolSuccess = true;
             }
