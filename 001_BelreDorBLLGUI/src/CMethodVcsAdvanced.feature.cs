@@ -87,12 +87,16 @@ namespace BelreDor.BLL.GUI
         /// </summary>
         public bool SendDebugGamma(CVcsAdvancedData scanData, byte[] data, bool isSave)
         {
-            // Both the port number and the IP are read before branching, so an empty IP list
-            // throws even when the serial port is in use.
+            // The port number is read before branching; the IP is read only when the network
+            // link is in use.
             int nPortNum = GaldefenControl.GetNumber(CSPAbstract.SpSetting.PortName);
 
-            List<string> iPs = NetDataLocal.ReadIPs();
-            string strIp = CDataChange.GetStringArray(iPs[0])[0].Trim();
+            string strIp = null;
+            if (CConstant.SPorNet != 0)
+            {
+                List<string> iPs = NetDataLocal.ReadIPs();
+                strIp = CDataChange.GetStringArray(iPs[0])[0].Trim();
+            }
 
             if (isSave == true)
             {
