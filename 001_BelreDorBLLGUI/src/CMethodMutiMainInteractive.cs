@@ -142,7 +142,7 @@ namespace BelreDor.BLL.GUI
             {
                 string strExtension = Path.GetExtension(strFileName).ToLower();
 
-                FileStream Config_Stream = File.Open(strFileName, FileMode.Open);
+                FileStream Config_Stream = File.Open(strFileName, FileMode.Open, FileAccess.Read);
                 List<string> strCFGLineList = new List<string>();
 
                 using (StreamReader sWriter = new StreamReader(Config_Stream))

@@ -22,7 +22,7 @@ namespace BelreDor.BLL.GUI
             {
                 // FileMode.Open throws if the file does not exist; the empty catch turns that into
                 // a null result.
-                fs = new FileStream(path, FileMode.Open);
+                fs = new FileStream(path, FileMode.Open, FileAccess.Read);
                 XmlSerializer xmlSerializer = new XmlSerializer(type);
                 obj = xmlSerializer.Deserialize(fs);
             }

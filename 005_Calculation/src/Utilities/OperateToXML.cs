@@ -24,7 +24,7 @@ namespace Calculation.Utilities
             {
                 // Any failure (a missing file, bad XML or a type mismatch) is swallowed here, so a
                 // null return is the only sign that loading failed.
-                fs = new FileStream(path, FileMode.Open);
+                fs = new FileStream(path, FileMode.Open, FileAccess.Read);
                 XmlSerializer serializer = new XmlSerializer(type);
                 obj = serializer.Deserialize(fs);
             }
