@@ -404,7 +404,13 @@ namespace BelreDor.BLL.GUI
             }
 
             // Calls GenUpgrade again just to count the chunks.
-            return sensor.GenUpgrade().Count;
+            List<byte[]> dataList = sensor.GenUpgrade();
+            if (dataList == null)
+            {
+                return 0;
+            }
+
+            return dataList.Count;
         }
     }
 
