@@ -277,11 +277,11 @@ namespace BelreDor.BLL.GUI.FileRead
             }
         }
         /// <summary>
-        /// Columns are keyed by Tag, not Name, so every column needs a non-null Tag or this throws.
+        /// Columns are keyed by Tag, not Name; a column with no Tag keeps its text.
         /// </summary>
         private static void GetSubControls(ColumnHeader col, Hashtable table)
         {
-            if (table.Contains(col.Tag.ToString().ToLower()))
+            if (col.Tag != null && table.Contains(col.Tag.ToString().ToLower()))
             {
                 col.Text = (string)table[col.Tag.ToString().ToLower()];
             }

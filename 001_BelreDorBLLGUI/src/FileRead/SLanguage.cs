@@ -240,8 +240,9 @@ namespace BelreDor.BLL.GUI.FileRead
                 ListView lv = obj as ListView;
                 foreach (ColumnHeader col in lv.Columns)
                 {
-                    // Column resources are keyed by Tag, which must be set for every column.
-                    res.ApplyResources(col, col.Tag.ToString());
+                    // Column resources are keyed by Tag; a column with no Tag keeps its text.
+                    if (col.Tag != null)
+                        res.ApplyResources(col, col.Tag.ToString());
                 }
             }
             else if (typeof(Control).IsInstanceOfType(obj))

@@ -261,9 +261,10 @@ namespace Calculation.Language
 
                 foreach (ColumnHeader ch in lv.Columns)
                 {
-                    // Columns are looked up by their Tag, so every column needs a non-null Tag
-                    // that matches its resource name.
-                    res.ApplyResources(ch, ch.Tag.ToString());
+                    // Columns are looked up by their Tag, which matches their resource name; a
+                    // column with no Tag keeps its text.
+                    if (ch.Tag != null)
+                        res.ApplyResources(ch, ch.Tag.ToString());
                 }
             }
             else if (typeof(Control).IsInstanceOfType(obj))

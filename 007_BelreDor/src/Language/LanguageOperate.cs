@@ -339,7 +339,7 @@ namespace BelreDor.Language
 
         private static void GetSubControls(ColumnHeader col, Hashtable table)
         {
-            if (table.Contains(col.Tag.ToString().ToLower()))
+            if (col.Tag != null && table.Contains(col.Tag.ToString().ToLower()))
             {
                 col.Text = (string)table[col.Tag.ToString().ToLower()];
             }

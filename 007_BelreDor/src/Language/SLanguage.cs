@@ -276,9 +276,10 @@ namespace BelreDor.Language
                     ListView lv = obj as ListView;
                     foreach (ColumnHeader item in lv.Columns)
                     {
-                        // Column resources are keyed by Tag, which must be set to the designer
-                        // name of the column.
-                        res.ApplyResources(item, item.Tag.ToString());
+                        // Column resources are keyed by Tag, the designer name of the column; a
+                        // column with no Tag keeps its text.
+                        if (item.Tag != null)
+                            res.ApplyResources(item, item.Tag.ToString());
                     }
                 }
                 else if(typeof(Control).IsInstanceOfType(obj))
