@@ -147,7 +147,7 @@ namespace BelreDor.BLL.GUI.FileRead
                 if (typeof(MenuStrip).IsInstanceOfType(item))
                 {
                     MenuStrip tsitem = item as MenuStrip;
-                    foreach (ToolStripMenuItem it in tsitem.Items)
+                    foreach (ToolStripItem it in tsitem.Items)
                     {
                         res.ApplyResources(it, it.Name);
                         ApplyResourceChildControl(res, it);

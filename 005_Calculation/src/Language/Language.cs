@@ -164,7 +164,7 @@ namespace Calculation.Language
                 if (typeof(MenuStrip).IsInstanceOfType(c))
                 {
                     MenuStrip mc = (c as MenuStrip);
-                    foreach (ToolStripMenuItem tsmi in mc.Items)
+                    foreach (ToolStripItem tsmi in mc.Items)
                     {
                         resources.ApplyResources(tsmi, tsmi.Name);
                         ApplyResourceChildControl(resources, tsmi);

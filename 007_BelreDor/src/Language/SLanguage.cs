@@ -178,9 +178,9 @@ namespace BelreDor.Language
                 {
                     MenuStrip ms = c as MenuStrip;
 
-                    // This cast assumes every top-level MenuStrip item is a ToolStripMenuItem. A
-                    // separator there throws InvalidCastException.
-                    foreach (ToolStripMenuItem tsitem in ms.Items)
+                    // Every top-level item is taken as a ToolStripItem, so a separator there is
+                    // applied too.
+                    foreach (ToolStripItem tsitem in ms.Items)
                     {
                         resources.ApplyResources(tsitem, tsitem.Name);
                         ApplyResourceChildControl(resources, tsitem);
