@@ -327,6 +327,7 @@ namespace BelreDor.BLL.Test
             // _blackColor is whatever the last Gray, Grid or Unit call left, but the bars cover it
             // anyway.
             g.Clear(_blackColor);
+            int start = _color;
             
             int windWidth = _ctrl.Size.Width;  //取窗口的宽度
             int windHeight = _ctrl.Size.Height;  //取窗口的高度            
@@ -352,9 +353,10 @@ namespace BelreDor.BLL.Test
                     Point p1 = new Point(i, 0);
                     Point p2 = new Point(i, _ctrl.Size.Height);
                     g.DrawLine(pen, p1, p2);
-                    // _color keeps counting past the paint, so each repaint without a key or
-                    // resize shifts the start by the width; key handlers and resize reset it
-                    // before painting.
+                    pen.Dispose();
+                    // _color counts up across the columns and is put back to its starting value
+                    // after the paint, so a repaint without a key or resize draws the same
+                    // gradient.
                     _color++;
                 }
             }
@@ -367,6 +369,7 @@ namespace BelreDor.BLL.Test
                     Point p1 = new Point(i, 0);
                     Point p2 = new Point(i, _ctrl.Size.Height);
                     g.DrawLine(pen, p1, p2);
+                    pen.Dispose();
                     _color++;
                 }
             }
@@ -379,6 +382,7 @@ namespace BelreDor.BLL.Test
                     Point p1 = new Point(i, 0);
                     Point p2 = new Point(i, _ctrl.Size.Height);
                     g.DrawLine(pen, p1, p2);
+                    pen.Dispose();
                     _color++;
                 }
             }
@@ -391,9 +395,12 @@ namespace BelreDor.BLL.Test
                     Point p1 = new Point(i, 0);
                     Point p2 = new Point(i, _ctrl.Size.Height);
                     g.DrawLine(pen, p1, p2);
+                    pen.Dispose();
                     _color++;
                 }
             }
+
+            _color = start;
 
             //显示
             if (visible)
