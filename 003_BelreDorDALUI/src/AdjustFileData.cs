@@ -434,8 +434,8 @@ namespace BelreDor.DAL.UI
                         byte[] adj = new byte[9];
                         // Returns nine bytes per pixel of the cabinet, scanning row by row from
                         // pt.
-                        int nOffset = (pt.Y + i) * (m_ptEnd.X) + pt.X + j;
-                        if ((pt.Y + i) < m_ptEnd.Y && ((pt.X + j) < m_ptEnd.X))
+                        int nOffset = (pt.Y + i) * (m_ptEnd.X + 1) + pt.X + j;
+                        if ((pt.Y + i) <= m_ptEnd.Y && ((pt.X + j) <= m_ptEnd.X))
                         {
                             for (int nk = 0; nk < 9; nk++)
                             {
@@ -448,10 +448,10 @@ namespace BelreDor.DAL.UI
                         }
                         else
                         {
-                            // Pixels outside the range get a diagonal of 1 rather than 255.
-                            adj[0] = 1;
-                            adj[4] = 1;
-                            adj[8] = 1;
+                            // Pixels outside the range get a diagonal of 255, the identity at full scale.
+                            adj[0] = 255;
+                            adj[4] = 255;
+                            adj[8] = 255;
                         }
                         listData.AddRange(adj);
                     }
