@@ -311,7 +311,7 @@ namespace BelreDor.DAL.UI
                         _sensorPar[sensorIndex].nStartY = _nBoxHeigh / 4 * m;
                         // Integer division truncates. For example, a height of 82 gives 82/4 = 20,
                         // so the grid can fall short of the box edge.
-                        _sensorPar[sensorIndex].nWidth = _nBoxHeigh / 4;
+                        _sensorPar[sensorIndex].nWidth = _nBoxWidth / 4;
                         _sensorPar[sensorIndex].nHeigh = _nBoxHeigh / 4;
                     }
                 }
@@ -327,7 +327,7 @@ namespace BelreDor.DAL.UI
                         int sensorIndex = m * 4 + n;
                         _sensorPar[sensorIndex].nStartX = _nBoxWidth / 2 * n;
                         _sensorPar[sensorIndex].nStartY = _nBoxHeigh / 2 * m;
-                        _sensorPar[sensorIndex].nWidth = _nBoxHeigh / 2;
+                        _sensorPar[sensorIndex].nWidth = _nBoxWidth / 2;
                         _sensorPar[sensorIndex].nHeigh = _nBoxHeigh / 2;
                     }
                 }
@@ -352,7 +352,7 @@ namespace BelreDor.DAL.UI
                         int sensorIndex = m * 4 + n;
                         _sensorPar[sensorIndex].nStartX = _nBoxWidth / 8 * n;
                         _sensorPar[sensorIndex].nStartY = _nBoxHeigh / 8 * m;
-                        _sensorPar[sensorIndex].nWidth = _nBoxHeigh / 8;
+                        _sensorPar[sensorIndex].nWidth = _nBoxWidth / 8;
                         _sensorPar[sensorIndex].nHeigh = _nBoxHeigh / 8;
                     }
                 }
@@ -633,7 +633,7 @@ namespace BelreDor.DAL.UI
                         int sensorIndex = m * 4 + n;
                         m_sensorPar[sensorIndex].nStartX = m_nBoxWidth / 4 * n;
                         m_sensorPar[sensorIndex].nStartY = m_nBoxHeight / 4 * m;
-                        m_sensorPar[sensorIndex].nWidth = m_nBoxHeight / 4;
+                        m_sensorPar[sensorIndex].nWidth = m_nBoxWidth / 4;
                         m_sensorPar[sensorIndex].nHeigh = m_nBoxHeight / 4;
                     }
                 }
@@ -647,7 +647,7 @@ namespace BelreDor.DAL.UI
                         int sensorIndex = m * 4 + n;
                         m_sensorPar[sensorIndex].nStartX = m_nBoxWidth / 2 * n;
                         m_sensorPar[sensorIndex].nStartY = m_nBoxHeight / 2 * m;
-                        m_sensorPar[sensorIndex].nWidth = m_nBoxHeight / 2;
+                        m_sensorPar[sensorIndex].nWidth = m_nBoxWidth / 2;
                         m_sensorPar[sensorIndex].nHeigh = m_nBoxHeight / 2;
                     }
                 }
@@ -672,7 +672,7 @@ namespace BelreDor.DAL.UI
                         int sensorIndex = m * 4 + n;
                         m_sensorPar[sensorIndex].nStartX = m_nBoxWidth / 8 * n;
                         m_sensorPar[sensorIndex].nStartY = m_nBoxHeight / 8 * m;
-                        m_sensorPar[sensorIndex].nWidth = m_nBoxHeight / 8;
+                        m_sensorPar[sensorIndex].nWidth = m_nBoxWidth / 8;
                         m_sensorPar[sensorIndex].nHeigh = m_nBoxHeight / 8;
                     }
                 }
