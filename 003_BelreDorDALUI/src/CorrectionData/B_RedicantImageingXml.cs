@@ -19,7 +19,7 @@ namespace BelreDor.DAL.UI.CorrectionData
             try
             {
                 string strTemp = string.Empty;
-                using (FileStream fs = new FileStream(filePath, FileMode.Open))
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     using (XmlReader reader = XmlReader.Create(fs, new XmlReaderSettings()))
                     {

@@ -18,7 +18,7 @@ namespace BelreDor.DAL.UI.CorrectionData
             try
             {
                 string strTemp = string.Empty;
-                using (FileStream fs = new FileStream(filePath, FileMode.Open))
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     StreamReader sr = new StreamReader(fs);
                     while ((strTemp = sr.ReadLine()) != null)
