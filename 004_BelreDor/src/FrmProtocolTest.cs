@@ -177,12 +177,11 @@ namespace BelreDor
             if (cloudHead)
             {
                 byte[] dataTmp = new byte[protocolHead.PrimaryLength];
-                // A loaded main or sub file takes precedence over the typed input. The copy relies
-                // on the length set by the file loader (256 or 269) being at least
-                // _fileData.Length.
+                // A loaded main or sub file takes precedence over the typed input. The copy stops
+                // at whichever of PrimaryLength and _fileData.Length is shorter.
                 if ((_strMainFileName != null && _strMainFileName.Length != 0) || (_strSubFileName != null && _strSubFileName.Length != 0))
                 {
-                    for (int i = 0; i < _fileData.Length; i++)
+                    for (int i = 0; i < _fileData.Length && i < dataTmp.Length; i++)
                     {
                         dataTmp[i] = _fileData[i];
                     }
@@ -287,6 +286,9 @@ namespace BelreDor
                     catch (Exception ex)
                     {
                         comm = new SerialPort();
+                        comm.NewLine = "\r\n";
+                        comm.RtsEnable = true;
+                        comm.DataReceived += new SerialDataReceivedEventHandler(comm_DataReceived);
                         MessageBox.Show(ex.Message);
                     }
                 }
@@ -357,7 +359,7 @@ namespace BelreDor
                 fileStream.Close();
                 int n = 256;
                 _fileData = new byte[256];
-                n = array.Count;
+                n = Math.Min(array.Count, _fileData.Length);
                 // Each line is one hex byte, so "1F" becomes 0x1F, stored in order. A file with
                 // fewer than 256 lines leaves the remaining bytes zero.
                 for (int i = 0; i < n; i++)
@@ -414,7 +416,7 @@ namespace BelreDor
                 fileStream.Close();
                 int n = 256;
                 _fileData = new byte[256];
-                n = array.Count;
+                n = Math.Min(array.Count, _fileData.Length);
                 for (int i = 0; i < n; i++)
                 {
                     _fileData[i] = Convert.ToByte(array[i], 16);
