@@ -212,7 +212,7 @@ namespace Calculation
 
         private void btnCanel_Click(object sender, EventArgs e)
         {
-            if (this.backgroundWorker1.IsBusy)//if the detection is running
+            if (this.backgroundWorker1.IsBusy && this.backgroundWorker1.WorkerSupportsCancellation)//if the detection is running
             {
                 // CancelAsync only requests a stop; the search routine does not check for
                 // cancellation here, so it may run on after the dialog closes.
