@@ -92,23 +92,24 @@ namespace Calculation.Language
                     Assembly _assembly = Assembly.GetExecutingAssembly();
                     inFile = _assembly.GetManifestResourceStream("ShowBox.UI.Language.Language.ini");
 
-                    // StreamWriter creates or truncates the file, so the embedded copy fully
-                    // replaces any existing file.
-                    outFile = new StreamWriter(_languagePath);
                     if (inFile != null)
+                    {
+                        // StreamWriter creates or truncates the file, so the embedded copy fully
+                        // replaces any existing file.
+                        outFile = new StreamWriter(_languagePath);
                         strSR = new StreamReader(inFile);
 
-                    // If the resource stream is null, strSR stays null and this line throws
-                    // NullReferenceException, which the FormatException handler does not catch.
-                    outFile.Write(strSR.ReadToEnd());
-                    outFile.Flush();
+                        // The file is only rewritten when the embedded resource was found.
+                        outFile.Write(strSR.ReadToEnd());
+                        outFile.Flush();
 
-                    // Reads through the same IniFiles object after the new contents are flushed to
-                    // disk.
-                    getLang = ini.ReadString("Setup", "Language", "error");
-                    inFile.Close();
-                    outFile.Close();
-                    strSR.Close();
+                        // Reads through the same IniFiles object after the new contents are flushed to
+                        // disk.
+                        getLang = ini.ReadString("Setup", "Language", "error");
+                        inFile.Close();
+                        outFile.Close();
+                        strSR.Close();
+                    }
                 }
             }
             catch (FormatException formatEx)
