@@ -278,12 +278,10 @@ namespace Calculation.SerialPort
         /// </summary>
         public void Dispose()
         {
-            // After this, m_SP is null for every instance, because the field is static.
+            // Only the port is closed: the field is static, so every instance goes on sharing it.
             if (m_SP != null)
             {
                 m_SP.Close();
-                m_SP.Dispose();
-                m_SP = null;
             }
         }
         #endregion
@@ -337,14 +335,14 @@ namespace Calculation.SerialPort
                     {
                         break;
                     }
-                    // A write that times out is not treated as failure; the loop moves on to the
-                    // next frame without reading a reply.
-                    if (WritePort(data))
+                    // A write that times out ends the send with false.
+                    if (!WritePort(data))
                     {
-                        if (ReadByte() != ResultTrueFlag)
-                        {
-                            return retValue;
-                        }
+                        return retValue;
+                    }
+                    if (ReadByte() != ResultTrueFlag)
+                    {
+                        return retValue;
                     }
                 }
                 retValue = true;

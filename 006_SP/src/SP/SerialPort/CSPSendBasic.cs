@@ -46,8 +46,8 @@ namespace SP.SerialPort
 
         #region 命令和数据分离
         /// <summary>
-        /// A frame passes when the reply starts with the success flag or with 55 DD. If the write
-        /// fails, no reply is read and the frame still counts as sent.
+        /// A frame passes when the reply starts with the success flag or with 55 DD. A write that
+        /// fails ends the send with false.
         /// </summary>
         public bool SendPort(IList<byte[]> datas)
         {
@@ -82,6 +82,10 @@ namespace SP.SerialPort
                     {
                         return result;
                     }
+                }
+                else
+                {
+                    return result;
                 }
               
                 Thread.Sleep(m_SleepTime);
@@ -120,6 +124,10 @@ namespace SP.SerialPort
                     {
                         return result;
                     }
+                }
+                else
+                {
+                    return result;
                 }
 
                 Thread.Sleep(m_SleepTime);
