@@ -77,7 +77,6 @@ namespace Calculation.SerialPort
             // Fields not found in the XML keep their Empty values.
             SpSetting sp = SpSetting.Empty;
             XmlReader reader = null;
-            XmlWriter writer = null;
             try
             {
                 if (File.Exists(m_strPath))
@@ -97,7 +96,6 @@ namespace Calculation.SerialPort
                         return sp;
 
                     reader = XmlReader.Create(stream, new XmlReaderSettings());
-                    writer = XmlWriter.Create(stream, new XmlWriterSettings());
                 }
 
                 while (reader.Read())
