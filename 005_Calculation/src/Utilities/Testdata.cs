@@ -22,6 +22,7 @@ namespace Calculation.Utilities
             this.Main_Port = data.Main_Port;
             this.Dist_PHY = data.Dist_PHY;
             this.Dist_Port = data.Dist_Port;
+            this.Micro_PHY = data.Micro_PHY;
             this.Micro_sp_para = data.Micro_sp_para;
             this.Micro_Dot = data.Micro_Dot;
             this.Micro_Addr_Y = data.Micro_Addr_Y;
