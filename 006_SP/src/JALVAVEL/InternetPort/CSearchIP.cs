@@ -46,7 +46,10 @@ namespace SP.InternetPort
                 Rsocket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.AddMembership, new MulticastOption(mcastAddress, IPAddress.Any));
             }
             catch
-            { }
+            {
+                Close();
+                return;
+            }
             // The stored list is discarded; if no device answers, nothing is saved, so the old
             // setting stays on disk.
             IPlist.Clear();
