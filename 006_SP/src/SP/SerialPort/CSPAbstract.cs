@@ -326,8 +326,6 @@ namespace SP.SerialPort
             if (m_SP != null)
             {
                 m_SP.Close();
-                m_SP.Dispose();
-                m_SP = null;
             }
         }
         #endregion
