@@ -215,7 +215,7 @@ namespace SP.SerialPort
             }
             finally
             {
-              
+                m_sp.ClosePort();
             }
             return b;
         
@@ -299,7 +299,7 @@ namespace SP.SerialPort
                 List<byte[]> listini = new List<byte[]>();
                 // This array is replaced by the return value of SendData, so its length is
                 // whatever that method returns. If the reply has fewer than 3 bytes, indexing it
-                // throws and leads to the result 0.
+                // throws and leads to the result -1.
                 byte[] check = new byte[3];
 
                 listini.Add(datahand);
@@ -333,6 +333,7 @@ namespace SP.SerialPort
             }
             catch (Exception ex)
             {
+                type = -1;
             }
             finally
             {
@@ -370,8 +371,7 @@ namespace SP.SerialPort
             }
             catch
             {
-                // Here any exception gives -1, unlike the serial version, which leaves the result
-                // at 0.
+                // Here any exception gives -1, as in the serial version.
                 type = -1;
                 return type;
             }
