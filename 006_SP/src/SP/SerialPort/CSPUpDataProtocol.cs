@@ -584,8 +584,12 @@ namespace SP.SerialPort
                     #region 擦除
                     worker.ReportProgress(0, "Began to erase, please wait...");
 
-                    // This method never calls OpenDevice itself. SendData is reached on whatever
-                    // state m_net is in.
+                    // The device is opened here, before SendData is reached.
+                    if (!m_net.OpenDevice())
+                    {
+                        worker.ReportProgress(0, "open device error! ");
+                        return false;
+                    }
                     for (int i = 0; i <= nregion; )
                     {
 
