@@ -174,8 +174,9 @@ namespace SP.Utilities
                 }
                 catch(Exception)
                 {
-                    //出现错误后返回最小时间
-                    return DateTime.MinValue;
+                    //出现错误后尝试下一个服务器
+                    tcpc.Close();
+                    recBytes = 0;
                 }
                 // If all 13 servers reply with 0 bytes, recBytes stays 0 and the empty check below
                 // returns DateTime.MinValue.
