@@ -187,7 +187,7 @@ namespace BelreDor.Aptitude
             g = this.CreateGraphics();
             g.FillRectangle(new SolidBrush(Color.White), cDrawPoint.X, cDrawPoint.Y, 1, 1);
 
-            if (cDrawPoint.X >= this.m_nMaxX && cDrawPoint.Y >= this.m_nMaxY)
+            if (this.m_ptCurDraw.Y >= this.m_nMaxY)
             {
                 this.tmGlobal.Stop();
             }
@@ -374,10 +374,10 @@ namespace BelreDor.Aptitude
                 if (cDrawPoint.Y == this.m_cScanAdvanceData.m_nDotY)
                 {
                     this.tmScanLine.Stop();
-                    int nScanNumX = this.m_cScanAdvanceData.m_nDotY * this.m_nMaxX;
+                    int nScanNumX = this.m_cScanAdvanceData.m_nDotY;
                     Graphics g;
                     g = this.CreateGraphics();
-                    g.FillRectangle(new SolidBrush(Color.Black), cDrawPoint.X, cDrawPoint.Y, nScanNumX, 1);
+                    g.FillRectangle(new SolidBrush(Color.Black), 0, cDrawPoint.Y, 1, nScanNumX);
                     g.Dispose();
                     this.tmSingleLine.Start();
                 }
@@ -691,6 +691,10 @@ namespace BelreDor.Aptitude
             if (this.m_cScanAdvanceData.m_nScanDirection == 0)
             {
                 int nDrawGroupLineHeight = (this.m_cScanAdvanceData.m_nScanNumMultiplier + 1) * this.m_cScanAdvanceData.m_nDotY;
+                if (this.m_cScanAdvanceData.m_bClockExtendEn && this.m_cScanAdvanceData.m_nClockSkew == 0)
+                {
+                    nDrawGroupLineHeight *= (this.m_cScanAdvanceData.m_nClockExtend + 1);
+                }
                 Graphics g;
                 g = this.CreateGraphics();
                 g.FillRectangle(new SolidBrush(Color.Black), 0, nCurGroupLineIndex * nDrawGroupLineHeight, 1, nDrawGroupLineHeight);
@@ -699,6 +703,10 @@ namespace BelreDor.Aptitude
             else if (this.m_cScanAdvanceData.m_nScanDirection == 1)
             {
                 int nDrawGroupLineHeight = this.m_cScanAdvanceData.m_nDotY;
+                if (this.m_cScanAdvanceData.m_bClockExtendEn && this.m_cScanAdvanceData.m_nClockSkew == 0)
+                {
+                    nDrawGroupLineHeight *= (this.m_cScanAdvanceData.m_nClockExtend + 1);
+                }
                 Graphics g;
                 g = this.CreateGraphics();
                 g.FillRectangle(new SolidBrush(Color.Black), 0, nCurGroupLineIndex * nDrawGroupLineHeight, 1, nDrawGroupLineHeight);
