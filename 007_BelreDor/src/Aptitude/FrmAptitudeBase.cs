@@ -197,27 +197,42 @@ namespace BelreDor.Aptitude
                 // DialogResult closes the dialog.
                 this.m_nUCindex = 6;
 
-                // DialogResult is set before the table is computed, so a null result from a failed
-                // calculation still closes with OK.
+                // DialogResult is set after the table is computed; a failed calculation keeps the
+                // wizard on the colour page.
                 if (this.m_cScanAdvancedData.m_nPriraViaType == 0)
                 {
-                    this.DialogResult = DialogResult.OK;
                     this.m_nPriraViaArray = this.CalPriraViaa(this.m_ucAptitude3_1.GetPriraVia());
+                    if (this.m_nPriraViaArray == null)
+                    {
+                        this.m_nUCindex = 5;
+                        return false;
+                    }
+                    this.DialogResult = DialogResult.OK;
                     return true;
                 }
                 else if (this.m_cScanAdvancedData.m_nPriraViaType == 1)
                 {
                     if (this.m_cScanAdvancedData.m_nScanNumMultiplier == 0)
                     {
-                        this.DialogResult = DialogResult.OK;
                         this.m_nPriraViaArray = this.CalPriraViaa_Static(this.m_ucAptitude3.m_listCellPoint, this.m_ucAptitude4.m_listCellGroup, this.m_ucAptitudeClock.m_listCellClock);
+                        if (this.m_nPriraViaArray == null)
+                        {
+                            this.m_nUCindex = 5;
+                            return false;
+                        }
+                        this.DialogResult = DialogResult.OK;
                         return true;
                     }
                     else
                     {
                         //Scan mode
-                        this.DialogResult = DialogResult.OK;
                         this.m_nPriraViaArray = this.CalPriraViaa_Scan(this.m_ucAptitude3.m_listCellPoint, this.m_ucAptitude4.m_listCellGroup, this.m_ucAptitude3.m_listVertcalAddr, this.m_ucAptitudeClock.m_listCellClock);
+                        if (this.m_nPriraViaArray == null)
+                        {
+                            this.m_nUCindex = 5;
+                            return false;
+                        }
+                        this.DialogResult = DialogResult.OK;
                         return true;
                     }
                 }
@@ -339,6 +354,7 @@ namespace BelreDor.Aptitude
                     this.btnNext.Text =  _resources.GetString("String158");
                     break;
                 case 2:
+                    this.m_ucAptitude2.StopAuto();
                     this.btnLast.Enabled = true;
                     this.btnNext.Enabled = true;
                     this.btnNext.Text = _resources.GetString("String158");
@@ -664,7 +680,7 @@ namespace BelreDor.Aptitude
                                         // right pixel.
                                         if (group[0].X != group[j].X)
                                         {
-                                            ntmp = ny * m_cScanAdvancedData.m_nLoadX + m_cScanAdvancedData.m_nDotX - nx - 1;
+                                            ntmp = ny * m_cScanAdvancedData.m_nLoadX + group[j].X * nExDotX + m_cScanAdvancedData.m_nDotX - dot[i].X - 1;
                                         }
                                         else
                                         {
@@ -684,8 +700,9 @@ namespace BelreDor.Aptitude
                 }
                 return nScanDataArray;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             return null;
@@ -938,8 +955,9 @@ namespace BelreDor.Aptitude
 
                 return nScanDataArray;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             return null;
@@ -1050,8 +1068,9 @@ namespace BelreDor.Aptitude
                 }
                 return nScanDataArray;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             return null;
