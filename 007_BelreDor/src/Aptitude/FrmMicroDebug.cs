@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -710,8 +711,12 @@ namespace BelreDor.Aptitude
         private void tBoxNewValue_TextChanged(object sender, EventArgs e)
         {
             // The edit box holds hexadecimal text. Text that does not parse as a byte from 00 to
-            // FF makes Convert.ToByte throw. Nothing is written until the text parses.
-            byte nValueHex = Convert.ToByte(this.tBoxNewValue.Text, 16);
+            // FF is ignored. Nothing is written until the text parses.
+            byte nValueHex;
+            if (!byte.TryParse(this.tBoxNewValue.Text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out nValueHex))
+            {
+                return;
+            }
             this.m_listRegValue[m_nSelectRow] = nValueHex;
         }
         #endregion
@@ -1158,10 +1163,9 @@ namespace BelreDor.Aptitude
 
         private void btnPinDefault_Click(object sender, EventArgs e)
         {
-            // Only the first 1024 entries are reset to 1, because the packing below covers 512
-            // bytes times four entries. Entries from 1024 up keep their previous values and are
-            // still listed. Four entries of 1 pack to 0x55.
-            for (int i = 0; i < 1024; i++)
+            // All 2048 entries are reset to 1, because the packing below covers 512
+            // bytes times four entries. Four entries of 1 pack to 0x55.
+            for (int i = 0; i < 2048; i++)
             {
                 m_byPinData[i] = 1;
             }

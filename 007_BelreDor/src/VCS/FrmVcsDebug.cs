@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using BelreDor.BLL.GUI;
@@ -289,11 +290,15 @@ namespace BelreDor.VCS
 
         /// <summary>
         /// This fires on every keystroke and parses the text as hex. Text that is empty, not hex,
-        /// or above ff throws. The value lands only in m_listRegValue, not in the list view cell.
+        /// or above ff is ignored. The value lands only in m_listRegValue, not in the list view cell.
         /// </summary>
         private void tBoxNewValue_TextChanged(object sender, EventArgs e)
         {
-            byte value = Convert.ToByte(this.tBoxNewValue.Text, 16); 
+            byte value;
+            if (!byte.TryParse(this.tBoxNewValue.Text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out value))
+            {
+                return;
+            }
             m_listRegValue[m_nSelectRow] = value;
         }
 
