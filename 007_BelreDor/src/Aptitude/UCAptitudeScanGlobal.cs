@@ -221,7 +221,7 @@ namespace BelreDor.Aptitude
             }
             else
             {
-                value = (int)(2 ^ data + 5);
+                value = (int)Math.Pow(2, data + 5);
             }
             
             return value;

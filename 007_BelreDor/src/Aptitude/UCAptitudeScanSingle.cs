@@ -192,7 +192,7 @@ namespace BelreDor.Aptitude
             }
             else
             {
-                ret = 2 ^ data + 5;
+                ret = (int)Math.Pow(2, data + 5);
             }
             return ret;
         }
