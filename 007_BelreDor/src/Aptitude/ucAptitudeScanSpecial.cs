@@ -288,6 +288,7 @@ namespace BelreDor.Aptitude
             {
                 //是空点时，只更改次数
                 m_nBlankCount[nGroupIndex][nScanIndex]--;
+                m_bInitEnd = true;
                 if (m_nBlankCount[m_nSelGroup][m_nSelScan] > 0)
                 {
                     btnBlank.Text = string.Format("{0}({1})", _resources.GetString("String232"), m_nBlankCount[m_nSelGroup][m_nSelScan]);
@@ -348,7 +349,7 @@ namespace BelreDor.Aptitude
                 m_listDotState[m_nCurDataAddr].Add(tempDotSate);
                 try
                 {
-                    DataGridViewCell cell = dataGridView1[m_listDotState[m_nCurDataAddr][i].m_ptLocation.X, m_listDotState[m_nCurDataAddr][i].m_ptLocation.Y];
+                    DataGridViewCell cell = dataGridView1[tempDotSate.m_ptLocation.X, tempDotSate.m_ptLocation.Y];
                     if (cell.Value == null)
                     {
                         cell.Value = string.Format("{0}-{1}-{2}", m_nSelGroup + 1, m_nSelScan + 1, m_nIndex[m_nSelGroup][m_nSelScan]);
@@ -365,6 +366,8 @@ namespace BelreDor.Aptitude
                 catch
                 {
                     Console.WriteLine("btnCopy_Click-->Exception!");
+                    m_listDotState[m_nCurDataAddr].RemoveAt(m_listDotState[m_nCurDataAddr].Count - 1);
+                    continue;
                 }
                 m_nIndex[m_nSelGroup][m_nSelScan] = m_nIndex[m_nSelGroup][m_nSelScan] + 1;
             }
