@@ -482,6 +482,7 @@ namespace BelreDor.BrightDarkLines
             // Must be set before RunWorkerAsync, because bwSave_DoWork reads it on the worker
             // thread to choose between saving and restoring defaults.
             m_isSendDefault = false;
+            this.Enabled = false;
             bwSave.RunWorkerAsync();
         }
         /// <summary>
@@ -529,8 +530,9 @@ namespace BelreDor.BrightDarkLines
         private void bwSave_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             progressBar1.Visible = false;
+            this.Enabled = true;
             // Both paths set a bool result; the message shows success or failure.
-            bool blResult = Convert.ToBoolean(e.Result);
+            bool blResult = e.Error == null && Convert.ToBoolean(e.Result);
             if (blResult)
             {
                 MessageBox.Show( _resources.GetString("String24"), Application.ProductName);
@@ -557,6 +559,7 @@ namespace BelreDor.BrightDarkLines
             progressBar1.Visible = true;
             progressBar1.Value = 0;
             m_isSendDefault = true;
+            this.Enabled = false;
             bwSave.RunWorkerAsync();
         }
 
