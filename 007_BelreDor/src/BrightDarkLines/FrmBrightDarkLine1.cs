@@ -692,11 +692,11 @@ namespace BelreDor.BrightDarkLines
                 if(m_listModuleInfo[i].m_bLeftSelected)
                 {
                     // Each edge has its own limit, so an edge below 1.11 still steps up even if
-                    // other edges have reached the cap. One step can overshoot slightly, for
-                    // example from 1.105 to 1.115.
+                    // other edges have reached the cap. One step stops at the cap, for
+                    // example from 1.105 to 1.11.
                     if(m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbLeft < 1.11)
                     {
-                        m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbLeft += 0.01;
+                        m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbLeft = Math.Min(m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbLeft + 0.01, 1.11);
                         // The edge codes are 0 left, 1 top, 2 right and 3 bottom. SetSelect uses
                         // the same codes.
                         SetLineColor(m_listModuleInfo[i].m_nScanIndex, m_listModuleInfo[i].m_nModuleIndex, 0, m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbLeft);
@@ -706,7 +706,7 @@ namespace BelreDor.BrightDarkLines
                 {
                     if(m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbTop < 1.11)
                     {
-                        m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbTop += 0.01;
+                        m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbTop = Math.Min(m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbTop + 0.01, 1.11);
                         SetLineColor(m_listModuleInfo[i].m_nScanIndex, m_listModuleInfo[i].m_nModuleIndex, 1, m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbTop);
                     }
                 }
@@ -714,7 +714,7 @@ namespace BelreDor.BrightDarkLines
                 {
                     if(m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbRight < 1.11)
                     {
-                        m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbRight += 0.01;
+                        m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbRight = Math.Min(m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbRight + 0.01, 1.11);
                         SetLineColor(m_listModuleInfo[i].m_nScanIndex, m_listModuleInfo[i].m_nModuleIndex, 2, m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbRight);
                     }
                 }
@@ -722,7 +722,7 @@ namespace BelreDor.BrightDarkLines
                 {
                     if(m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbBottom < 1.11)
                     {
-                        m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbBottom += 0.01;
+                        m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbBottom = Math.Min(m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbBottom + 0.01, 1.11);
                         SetLineColor(m_listModuleInfo[i].m_nScanIndex, m_listModuleInfo[i].m_nModuleIndex, 3, m_listScanData[m_listModuleInfo[i].m_nScanIndex].listModule[m_listModuleInfo[i].m_nModuleIndex].dbBottom);
                     }
                 }
