@@ -15,7 +15,7 @@ namespace BelreDor {
             object result = null;
             FileStream fs = null;
             try {
-                fs = new FileStream(path, FileMode.Open);
+                fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
                 XmlSerializer serializer = new XmlSerializer(type);
                 result = (object)serializer.Deserialize(fs);
             } catch { } finally {
