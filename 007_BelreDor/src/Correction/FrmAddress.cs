@@ -67,10 +67,10 @@ namespace BelreDor.Correction
                     foreach (DataRow row in _dataTable.Rows)
                     {
                         _tmpsize = new Size();
-                        // Cells hold text. Text that is not numeric or falls outside the Int16
-                        // range makes Convert.ToInt16 throw here.
-                        _tmpsize.Width = Convert.ToInt16(row[_resources.GetString("String21")]);
-                        _tmpsize.Height = Convert.ToInt16(row[_resources.GetString("String22")]);
+                        // Cells hold text. Text that is not numeric or falls outside the UInt16
+                        // range makes Convert.ToUInt16 throw here.
+                        _tmpsize.Width = Convert.ToUInt16(row[_resources.GetString("String21")]);
+                        _tmpsize.Height = Convert.ToUInt16(row[_resources.GetString("String22")]);
                         sizelist.Add(_tmpsize);
                     }
 
