@@ -175,8 +175,8 @@ namespace BelreDor.Correction
         }
         /// <summary>
         /// Returns null if any box fails ushort.Parse, such as empty text, a minus sign or a value
-        /// above 65535. Values from 256 to 65535 are left out rather than clamped, so the result
-        /// holds 18 entries only when every box is 0 to 255.
+        /// above 65535. Values from 256 to 65535 also return null rather than being clamped, so a
+        /// non-null result always holds 18 entries.
         /// </summary>
         private int[] GetColorValue()
         {
@@ -192,6 +192,10 @@ namespace BelreDor.Correction
                     {
                         list.Add(value);
                     }
+                    else
+                    {
+                        return null;
+                    }
                 }
                 foreach (var item in this._ColorCL)
                 {
@@ -199,6 +203,10 @@ namespace BelreDor.Correction
                     if (value < 256)
                     {
                         list.Add(value);
+                    }
+                    else
+                    {
+                        return null;
                     }
                 }
                 #endregion
