@@ -566,9 +566,8 @@ namespace BelreDor
         private void bwReadData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             {
-                // The result is unboxed without checking e.Error. If DoWork threw, reading
-                // e.Result here throws in turn.
-                if ((bool)e.Result == false)
+                // A worker exception is treated as a failed read before the result is unboxed.
+                if (e.Error != null || (bool)e.Result == false)
                 {
                     return;
                 }
@@ -739,7 +738,8 @@ namespace BelreDor
                             {
                                 //刷新界面
                                 List<double> clockArray = m_cScanAdvancedData.CalClockArray();
-                                // New clock entries are appended without clearing the list first.
+                                // The clock list is cleared before the new entries are added.
+                                this.cBoxClock.Items.Clear();
                                 for (int i = 0; i < clockArray.Count; i++)
                                 {
                                     string str = string.Format("{0:f2}M", clockArray[i] / 1000000);
@@ -758,9 +758,8 @@ namespace BelreDor
                                 int nDutyRate = m_cScanAdvancedData.m_nDutyRate;
                                 this.cBoxDuty.DataSource = this.m_cScanAdvancedData.GetDutyList();
                                 m_cScanAdvancedData.m_nDutyRate = nDutyRate;
-                                // The duty check is measured against the clock list count, not the
-                                // duty list.
-                                if (m_cScanAdvancedData.m_nDutyRate < 1 || m_cScanAdvancedData.m_nDutyRate >= cBoxClock.Items.Count)
+                                // The duty check is measured against the duty list count.
+                                if (m_cScanAdvancedData.m_nDutyRate < 1 || m_cScanAdvancedData.m_nDutyRate > cBoxDuty.Items.Count)
                                 {
                                     m_cScanAdvancedData.m_nDutyRate = 1;
                                 }

@@ -488,10 +488,14 @@ namespace BelreDor.Tests
             File.WriteAllText(gray, "memory_initialization_radix=10;\nmemory_initialization_vector=3,2,1;\n");
             File.WriteAllText(dots, "5,6\r\n7,");
             int rgb = -1;
+            int[] clocks = null;
             Advanced(adv =>
             {
+                ComboBox clock = Ui.Field<ComboBox>(adv, "cBoxClock");
+                int before = clock.Items.Count;
                 Type(adv, Keys.D, Keys.E, Keys.B, Keys.U, Keys.G);
                 rgb = Ui.Field<ComboBox>(adv, "cBoxRGB").SelectedIndex;
+                clocks = new[] { before, clock.Items.Count };
             }, f => Run(f, () =>
             {
                 // The same keys show the gamma, gray, PWM, dot and pin tables beside the registers.
@@ -532,8 +536,9 @@ namespace BelreDor.Tests
             Assert.Equal(new[] { 5, 6, 7, 100 }, Enumerable.Range(0, 4).Select(i => table[i * 2] + table[i * 2 + 1] * 256));
             // pin row 0 set to binary 10, the next three at their default 01
             Assert.Equal(0x95, Card(0x11800, 1)[0]);
-            // OK takes the registers into the settings on screen.
+            // OK takes the registers into the settings on screen, and lists the clocks once.
             Assert.Equal(3, rgb);
+            Assert.Equal(clocks[0], clocks[1]);
         }
 
         [Fact]
