@@ -67,7 +67,7 @@ namespace BelreDor
             }
 
             // The list runs from 8 down to 1, so index 0 means 8 distributor ports and index 7
-            // means 1. btnOK_Click repeats this formula, so both must change together.
+            // means 1. btnOK_Click saves the value used by the last calculation.
             m_mappingPar.nDisPortNum = 8 - cboxDisPortNum.SelectedIndex;
             //C9/C9M/6402/7402/C9M_2S/C9S bUsed=FALSE，C10/9202/9202Mbused=TRUE
             //主副端口规格不一样,故分类
@@ -108,7 +108,7 @@ namespace BelreDor
             if(cboxProjectList.SelectedIndex != -1)
             {
                 //按选择 的索引来设置拓展口数
-                m_cParaData.m_nDisPortNum = 8 - cboxDisPortNum.SelectedIndex;
+                m_cParaData.m_nDisPortNum = m_mappingPar.nDisPortNum;
 
                 // All four screens are cleared before writing, so ports left over from an earlier
                 // plan are not kept next to the new ones.
