@@ -228,7 +228,7 @@ namespace BelreDor
         {
             // Mode 0 means serial, anything else means network. Serial mode targets only the one
             // configured port. Network mode connects to the first address of the first saved IP
-            // entry, so that list must not be empty.
+            // entry; with no saved entry nothing is sent and false is returned.
             if (CConstant.SPorNet == 0)
             {
                 int[] ports = { GaldefenControl.GetNumber(CSPAbstract.SpSetting.PortName) };
@@ -237,6 +237,10 @@ namespace BelreDor
             else
             {
                 List<string> AllDistributorIPList = NetDataLocal.ReadIPs();
+                if (AllDistributorIPList.Count == 0)
+                {
+                    return false;
+                }
                 string IPs1 = CDataChange.GetStringArray(AllDistributorIPList[0])[0].Trim();
                 GaldefenControl.ConnectMainNet(IPs1);
             }
