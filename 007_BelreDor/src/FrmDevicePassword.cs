@@ -149,6 +149,10 @@ namespace BelreDor
                 else
                     MessageBox.Show(_resources.GetString("String115"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            catch (FormatException ex)
+            {
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
             finally
             {
                 // Resetting here lets the next click start valid even if GetData threw or rejected
