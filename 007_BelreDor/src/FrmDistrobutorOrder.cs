@@ -243,6 +243,7 @@ namespace BelreDor
                         }
                         // Marking the slot -1 frees it, so the next click reuses this number.
                         _address[i] = -1;
+                        _Point[i] = new Point(0, 0);
                         this.dataGridView1[this._cellPoint[i].X, this._cellPoint[i].Y].Value = null;
                         this._cellPoint.RemoveAt(i);
                     }
@@ -596,7 +597,7 @@ namespace BelreDor
                 for (int i = Column; i < dataGridView1.ColumnCount; i++)
                 {
                     int no = SearchNo(i, Row);
-                    if (_address[no] != -1)
+                    if (dataGridView1[i, Row].Value != null && _address[no] != -1)
                     {
                         int value = (int)ViewX.Value + ModeData.ScanSize.X * (i - Column);
                         _Point[no] = new Point(value, _Point[no].Y);
@@ -634,7 +635,7 @@ namespace BelreDor
                 for (int i = Row; i < dataGridView1.RowCount; i++)
                 {
                     int no = SearchNo(Column, i);
-                    if (_address[no] != -1)
+                    if (dataGridView1[Column, i].Value != null && _address[no] != -1)
                     {
                         int value = (int)ViewY.Value + ModeData.ScanSize.Y * (i - Row);
                         _Point[no] = new Point(_Point[no].X, value);

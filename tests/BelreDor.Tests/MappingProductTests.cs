@@ -279,6 +279,27 @@ namespace BelreDor.Tests
         }
 
         [Fact]
+        public void ACardOrderedAndUndoneLeavesTheModeSize()
+        {
+            CDistrobutorPortMode mode = new CDistrobutorPortMode() { ModeName = "a", ScanSize = new Point(64, 32), ScanNumber = new Point(4, 2) };
+            Ui.Answer(30, Answered.Keep(f =>
+            {
+                DataGridView grid = Ui.Field<DataGridView>(f, "dataGridView1");
+                Ui.Invoke(f, "btnClear_Click");
+                grid.CurrentCell = grid[0, 0];
+                grid.CurrentCell = grid[1, 0];
+                Ui.Invoke(f, "btnUndo_Click");
+                f.BeginInvoke((Action)(() => Ui.Invoke(f, "lblCompelet_MouseDown", Left)));
+            }));
+            using (FrmDistrobutorOrder order = new FrmDistrobutorOrder(mode))
+            {
+                Assert.Equal(DialogResult.OK, order.ShowDialog());
+                // only the first card is left, at 0,0
+                Assert.Equal(new Size(64, 32), order.ModeData.m_szModeSize);
+            }
+        }
+
+        [Fact]
         public void Job20ColourProductAddedWithItsLightModeIsShownAndKeptInTheProject()
         {
             Ui.NewProject(0);
