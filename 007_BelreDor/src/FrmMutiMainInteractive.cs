@@ -1119,9 +1119,10 @@ namespace BelreDor
 
                 // The whole data object is replaced, so anything that still holds the old set or
                 // list must be refreshed (Data2Control does this for the controls).
-                m_cMutiMainInteractiveData = (CMutiMainInteractiveData)CUtilities.LoadFromXml(strFileName, typeof(CMutiMainInteractiveData));
-                if (m_cMutiMainInteractiveData == null)
+                CMutiMainInteractiveData cLoadedData = (CMutiMainInteractiveData)CUtilities.LoadFromXml(strFileName, typeof(CMutiMainInteractiveData));
+                if (cLoadedData == null)
                     return false;
+                m_cMutiMainInteractiveData = cLoadedData;
                 m_cCurMainInteractiveSet = m_cMutiMainInteractiveData.m_cCurInteractSet;
 
                 return true;
@@ -1468,14 +1469,14 @@ namespace BelreDor
                 param.locationY = (int)nudPlayerYLocation.Value;
                 param.playerWidth = (int)nudPlayerWidth.Value;
                 param.playerHeight = (int)nudPlayerHeight.Value;
-                // Row 0 is read before the selection check, so an empty playlist throws here. With
+                // Row 0 is read before the selection check; an empty playlist gives no row. With
                 // no selection, row 0 also becomes the selected row.
-                Row row = (Row)lvPlayList.TableModel.Rows[0];
+                Row row = lvPlayList.TableModel.Rows.Count > 0 ? (Row)lvPlayList.TableModel.Rows[0] : null;
                 if (this.lvPlayList.SelectedItems.Length > 0)
                 {
                     row = (Row)this.lvPlayList.SelectedItems[0];
                 }
-                else
+                else if (row != null)
                 {
                     this.lvPlayList.TableModel.Selections.SelectCell(0, 0);
                 }
@@ -3867,14 +3868,13 @@ namespace BelreDor
             cParam.locationY = (int)nudPlayerYLocation.Value;
             cParam.playerWidth = (int)nudPlayerWidth.Value;
             cParam.playerHeight = (int)nudPlayerHeight.Value;
-            // Row 0 is read before the selection check, so SaveConfig also needs a non-empty
-            // playlist.
-            Row row = (Row)lvPlayList.TableModel.Rows[0];
+            // Row 0 is read before the selection check; an empty playlist gives no row.
+            Row row = lvPlayList.TableModel.Rows.Count > 0 ? (Row)lvPlayList.TableModel.Rows[0] : null;
             if (this.lvPlayList.SelectedItems.Length > 0)
             {
                 row = (Row)this.lvPlayList.SelectedItems[0];
             }
-            else
+            else if (row != null)
             {
                 this.lvPlayList.TableModel.Selections.SelectCell(0, 0);
             }

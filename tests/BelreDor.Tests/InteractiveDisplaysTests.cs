@@ -415,6 +415,16 @@ namespace BelreDor.Tests
         }
 
         [Fact]
+        public void AnEmptiedPlayListIsSavedEmpty()
+        {
+            WriteSetup();
+            FrmMutiMainInteractive frm = Open(Ui.Ok);
+            Raise(frm, "tsmiFile_DropDownItemClicked", null, new ToolStripItemClickedEventArgs(Ui.Field<ToolStripMenuItem>(frm, "tsmiClear")));
+            Ui.Invoke(frm, "tsbSave_Click");
+            Assert.Empty(new FlashPlayerParam().ReadFile(Path.Combine(SetData, "player.config")).flashList);
+        }
+
+        [Fact]
         public void CtrlIOpensTheSingleScreenFormThatPlaysOverTheScreenRange()
         {
             FlashPlayerParam param = new FlashPlayerParam() { flashList = new List<FlashInfo> { new FlashInfo { fileName = "a.swf", filePath = "/f/a.swf" } } };
