@@ -95,6 +95,7 @@ namespace BelreDor
                     byte[] sbinData = BLL.GUI.FileRead.CFileImport_OnlineUpdate.ReadFile(openFileDig.FileName);
                     if (sbinData == null || sbinData.Length < 256)
                     {
+                        _bsFileData = null;
                         AddListBoxItem(_resources.GetString("String36"));
                         return;
                     }

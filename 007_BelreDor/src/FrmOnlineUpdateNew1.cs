@@ -102,6 +102,7 @@ namespace BelreDor
             // payload length below is never negative.
             if (readData == null || readData.Length < 256)
             {
+                this._bsFileData = null;
                 AddListBoxItem(_resources.GetString("String36"));
                 return;
             }
