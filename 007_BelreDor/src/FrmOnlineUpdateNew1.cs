@@ -124,9 +124,10 @@ namespace BelreDor
             }
 
             // Type "c" packages are refused. This check happens after _bsFileData has been
-            // replaced, so the rejected payload stays loaded.
+            // replaced, so the rejected payload is cleared here.
             if (this.upType.ToLower() == "c")
             {
+                this._bsFileData = null;
                 MessageBox.Show( _resources.GetString("String133"), Application.ProductName);
                 return;
             }

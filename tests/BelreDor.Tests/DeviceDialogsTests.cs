@@ -176,6 +176,14 @@ namespace BelreDor.Tests
                     Ui.Invoke(update, "btnSend_Click");
                     WaitFor(() => state.Items.Cast<string>().Any(s => s.StartsWith(s_text.GetString("String48"))));
                     Assert.Equal(s_text.GetString("String47"), said.Last());
+
+                    // a refused package after it leaves nothing to send
+                    int sent = m_device.Frames().Length;
+                    Ui.Answer(Ui.Pick(wrong), Note(said), Note(said));
+                    Ui.Invoke(update, "btnImport_Click");
+                    Ui.Invoke(update, "btnSend_Click");
+                    Assert.Equal(s_text.GetString("String41"), said.Last());
+                    Assert.Empty(FramesAfter(sent));
                 }
                 // start page (MCU), two data pages at the MCU address with the firmware, end page, reset
                 string[] frames = FramesAfter(seen);
