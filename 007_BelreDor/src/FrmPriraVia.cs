@@ -62,8 +62,8 @@ namespace BelreDor
             {
                 SetData();
             }
-            // Checking the first section builds the grid and shows section 0. Because this runs
-            // after SetData, SetAddress first runs with _cellPoint still null.
+            // Checking the first section builds the grid and shows section 0. When no data was
+            // loaded, this is what first builds the grid.
             rbtUnit1.Checked = true;
         }
 
@@ -142,10 +142,13 @@ namespace BelreDor
         {
             numX.Value = scanData.Col;
             numY.Value = scanData.Row;
-            // Addr becomes the loaded array itself, whose length is however many points were read.
+            // The loaded points are copied into a full-length Addr, and unused slots stay (-1, -1).
             // SetAddress and SetSingleAddress index it up to sourceNum * 256 + 255.
-            Addr = scanData.DisplayAddr;
+            InitializeArray();
+            Array.Copy(scanData.DisplayAddr, Addr, Math.Min(scanData.DisplayAddr.Length, arrLengh));
             rbtUnit1.Checked = true;
+            SetupDataGridView();
+            _cellPoint = new List<Point>();
             _index = 1;
             SetAddress();
         }
