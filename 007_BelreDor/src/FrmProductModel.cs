@@ -129,7 +129,7 @@ namespace BelreDor
 		{
 			// GetItemChecked throws when SelectedIndex is -1, which happens when nothing is
 			// selected.
-			if (ProductList.GetItemChecked(ProductList.SelectedIndex))
+			if (ProductList.SelectedIndex >= 0 && ProductList.GetItemChecked(ProductList.SelectedIndex))
 			{
 				int selectedIndex = ProductList.SelectedIndex;
 				ProductList.Items.RemoveAt(selectedIndex);
@@ -272,15 +272,13 @@ namespace BelreDor
 			}
 			string text = safeFileName.Remove(safeFileName.LastIndexOf("."));
 			lblFileName.Text = text;
-			// The imported object replaces the working lists; reflash then appends the current
-			// data's names onto them.
+			// The imported object replaces the working lists.
 			m_productInfo = cProductInfo_C5C;
 			for (int i = 0; i < ProductList.Items.Count; i++)
 			{
 				ProductList.Items.Clear();
 			}
 			ProListInit();
-			reflash();
 		}
 
 		private void btnExport_Click(object sender, EventArgs e)

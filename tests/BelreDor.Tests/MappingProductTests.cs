@@ -370,6 +370,24 @@ namespace BelreDor.Tests
             Ui.Invoke(products, "PdAdd_Click");
             Assert.Equal("P5 ( W:160 , H:80 ) ", list.Items[1]);
         }
+
+        [Fact]
+        public void ImportedProductsReplaceTheListThatIsKept()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "i27-products.xml");
+            CProductInfo_C5C imported = new CProductInfo_C5C() { pdList = new System.Collections.Generic.List<string> { "P10 ( W:320 , H:160 ) " } };
+            imported.modedata = new System.Collections.Generic.List<CLightMode[]> { Enumerable.Range(0, 4).Select(i => new CLightMode()).ToArray() };
+            Assert.True(BelreDor.BLL.GUI.CUtilities.SaveToXml(file, imported));
+            CParaLow_Data para = new CParaLow_Data();
+            para.productName.Add("P5 ( W:160 , H:160 ) ");
+            FrmProductModel products = new FrmProductModel(para);
+            products.Show();
+            Ui.Answer(Ui.Pick(file));
+            Ui.Invoke(products, "btnImport_Click");
+            Ui.Invoke(products, "btConfirmName_Click");
+            Assert.Equal(new[] { "P10 ( W:320 , H:160 ) " }, para.productName);
+            Assert.Single(para.lightmode);
+        }
     }
 
     /// <summary>
