@@ -111,9 +111,25 @@ namespace BelreDor
             // Writes the local lists into the mode first, so the receiver sees the current edits.
             ControlValue2Data();
             stDistPort para = new stDistPort();
+            int nIndex, nPort;
+            if (!int.TryParse(tboxDisIndex.Text, out nIndex) || !int.TryParse(tboxDisPort.Text, out nPort))
+            {
+                MessageBox.Show(_resources.GetString("String142"), Application.ProductName);
+                return;
+            }
+            if (nIndex > 16 || nPort > 8)
+            {
+                MessageBox.Show(_resources.GetString("String143"), Application.ProductName);
+                return;
+            }
+            if (nIndex <= 0 || nPort <= 0)
+            {
+                MessageBox.Show(_resources.GetString("String144"), Application.ProductName);
+                return;
+            }
             // The packet carries zero-based index and port.
-            para.nDisIndex = Convert.ToInt32(tboxDisIndex.Text) - 1;
-            para.nDisPort = Convert.ToInt32(tboxDisPort.Text) - 1;
+            para.nDisIndex = nIndex - 1;
+            para.nDisPort = nPort - 1;
             para.listMicro = new List<int>();
             DataGridViewSelectedCellCollection cells = dataGridView1.SelectedCells;
             foreach (DataGridViewCell cell in cells)
@@ -574,7 +590,7 @@ namespace BelreDor
                 for (int column = columnIndex; column < dataGridView1.ColumnCount; column++)
                 {
                     int selectCell = SearchNo(column, rowIndex);
-                    if (_address[selectCell] != -1)
+                    if (dataGridView1[column, rowIndex].Value != null && _address[selectCell] != -1)
                     {
                         int curX = (int)ViewX.Value + m_cDisPortMode.ScanSize.X * (column - columnIndex);
                         _Point[selectCell] = new Point(curX, _Point[selectCell].Y);
@@ -610,7 +626,7 @@ namespace BelreDor
                 for (int row = rowIndex; row < dataGridView1.RowCount; row++)
                 {
                     int selectCell = SearchNo(columnIndex, row);
-                    if (_address[selectCell] != -1)
+                    if (dataGridView1[columnIndex, row].Value != null && _address[selectCell] != -1)
                     {
                         int curY = (int)ViewY.Value + m_cDisPortMode.ScanSize.Y * (row - rowIndex);
                         _Point[selectCell] = new Point(_Point[selectCell].X, curY);
