@@ -1196,6 +1196,7 @@ namespace BelreDor
                 // m_ptEnd is 0-based, and the size is shown as end + 1.
                 this.lblAdjustInfo.Text = "X:"+(m_cAdjustFileData.m_ptEnd.X + 1).ToString() + ",Y:" + (m_cAdjustFileData.m_ptEnd.Y + 1).ToString();   
                 rbtnRedR.Checked = true;
+                m_nColorSel = 0;
                 //转换为显示数据
                 for (int i = 0; i < m_listBoxAdjustData.Count; i++)
                 {
@@ -1467,6 +1468,8 @@ namespace BelreDor
         private void lblAdjustMode_SelectionChangeCommitted(object sender, EventArgs e)
         {
             m_cScanAdvancedData.m_nCorectionPrecise = cBoxAdjustPrecise.SelectedIndex;
+            AdjustDataToControlData();
+            AdjustDataToGrid();
         }
         /// <summary>
         /// 选择调整那块卡

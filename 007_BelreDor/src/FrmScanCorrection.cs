@@ -160,6 +160,8 @@ namespace BelreDor
         private void cBoxAdjustPrecise_SelectionChangeCommitted(object sender, EventArgs e)
         {
             m_cScanAdvancedData.m_nCorectionPrecise = cBoxAdjustPrecise.SelectedIndex;
+            AdjustDataToControlData();
+            AdjustDataToGrid();
         }
         private void comBoxSelectCard_SelectionChangeCommitted(object sender, EventArgs e)
         {
@@ -296,8 +298,9 @@ namespace BelreDor
             {
                 lblAdjustName.Text = Path.GetFileName(ofd.FileName);
                 lblAdjustInfo.Text = "X:" + (m_cAdjustFileData.m_ptEnd.X + 1).ToString() + ",Y:" + (m_cAdjustFileData.m_ptEnd.Y + 1).ToString();
-                // The view returns to the Cr channel, but m_nColorSel is not changed here.
+                // The view returns to the Cr channel.
                 rbtnRedR.Checked = true;
+                m_nColorSel = 0;
                 // Every card gets its coefficients cut from the loaded file, not only the card on
                 // display. Only the displayed card is then converted to grid integers.
                 for (int i = 0; i < m_listBoxAdjustData.Count; i++)
@@ -901,9 +904,8 @@ namespace BelreDor
                 int n = -1;
                 for (int i = 0; i < m_listBoxAdjustData.Count; i++)
                 {
-                    // The card is matched by micro index alone, not by main port, so the first
-                    // card with that index is used.
-                    if (m_stuSlectMicro.m_listMicroIndex[0] == m_listBoxAdjustData[i].m_cMicroPostion.m_nMicroIndex)
+                    // The card is matched by main port and micro index.
+                    if (m_stuSlectMicro.m_listMicroIndex[0] == m_listBoxAdjustData[i].m_cMicroPostion.m_nMicroIndex && m_stuSlectMicro.m_nMainPort == m_listBoxAdjustData[i].m_cMicroPostion.m_nMainPort)
                     {
                         n = i;
                         break;
