@@ -72,7 +72,7 @@ namespace BelreDor
             // The default is copied back when the key is missing, so an int read returns "0" and a
             // bool read "True"; a string read gets an empty default, the count is 0, and "" comes
             // back. Values over 1023 characters are cut off.
-            if (GetPrivateProfileString(section, key, df, val, 1024, iniFilePath) > 0)
+            if ((uint)GetPrivateProfileString(section, key, df, val, 1024, iniFilePath) > 0)
             {
                 return val.ToString();
             }
