@@ -458,7 +458,7 @@ namespace BelreDor.VCS {
         }
 
         private void bwRead_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
-            if ((((bool)(e.Result)) != true)) {
+            if (((e.Error != null) || (((bool)(e.Result)) != true))) {
                 return;
             }
             if ((this.m_cScanAdvancedData.LoadFile(this.m_strReadFileName) == (BelreDor.DAL.UI.CVcsAdvancedData.LOADFILE.LOADFILE_SUCCESS))) {
