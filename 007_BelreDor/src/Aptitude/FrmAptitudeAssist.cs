@@ -169,7 +169,7 @@ namespace BelreDor.Aptitude
         public void DrawGlobalDot(Object sender, EventArgs e)
         {
             Point cDrawPoint = new Point(this.m_ptCurDraw.X, this.m_ptCurDraw.Y);
-            if (cDrawPoint.X >= this.m_nMaxX && cDrawPoint.Y >= this.m_nMaxY)
+            if (cDrawPoint.Y >= this.m_nMaxY)
             {
                 return;
             }
@@ -289,7 +289,7 @@ namespace BelreDor.Aptitude
         public void DrawSingleDot(Object sender, EventArgs e)
         {
             Point cDrawPoint = new Point(this.m_ptCurDraw.X, this.m_ptCurDraw.Y);
-            if (cDrawPoint.X >= this.m_nMaxX && cDrawPoint.Y >= this.m_nMaxY)
+            if (cDrawPoint.Y >= this.m_nMaxY)
             {
                 return;
             }
@@ -679,6 +679,10 @@ namespace BelreDor.Aptitude
         public void RollbackGroupLine(Object sender, EventArgs e)
         {
             int nCurGroupLineIndex = this.m_nCurGroupLineIndex;
+            if (nCurGroupLineIndex == 0)
+            {
+                return;
+            }
             this.m_nCurGroupLineIndex--;
 
             // True only when rolling back from the finished state, where the index had reached

@@ -155,7 +155,7 @@ namespace BelreDor.VCS
         {
             Point curPos = new Point(m_ptCurDraw.X, m_ptCurDraw.Y);
 
-            if (curPos.X >= m_nMaxX && curPos.Y >= m_nMaxY)
+            if (curPos.Y >= m_nMaxY)
             {
                 return;
             }
@@ -178,7 +178,7 @@ namespace BelreDor.VCS
                     1,
                     1);
 
-            if (curPos.X >= m_nMaxX && curPos.Y >= m_nMaxY)
+            if (m_ptCurDraw.Y >= m_nMaxY)
             {
                 tmGlobal.Stop();
             }
@@ -298,7 +298,7 @@ namespace BelreDor.VCS
         {
             Point curPos = new Point(m_ptCurDraw.X, m_ptCurDraw.Y);
 
-            if (curPos.X >= m_nMaxX && curPos.Y >= m_nMaxY)
+            if (m_cScanAdvanceData.m_nDataDirection == (int)emDataDirection.VerticalDirection ? curPos.Y >= m_cScanAdvanceData.m_nDotY : curPos.X >= m_cScanAdvanceData.m_nDotX)
             {
                 return;
             }
@@ -416,7 +416,7 @@ namespace BelreDor.VCS
                     m_ptCurDraw = new Point(curPos.X, curPos.Y - 1);
                 }
 
-                if (curPos.Y == m_cScanAdvanceData.m_nDotY)
+                if (curPos.X == m_cScanAdvanceData.m_nDotX)
                 {
                     // 刚绘制完一屏的测试内容，这时需要将最后一行的内容擦除掉
                     int whith = m_cScanAdvanceData.m_nDotX * m_nMaxY;
@@ -565,6 +565,10 @@ namespace BelreDor.VCS
         public void RollbackGroupLine(object sender, EventArgs e)
         {
             int nCurIndex = m_nCurGroupLineIndex;
+            if (nCurIndex == 0)
+            {
+                return;
+            }
             m_nCurGroupLineIndex--;
 
             // Coming back from the end restarts the blink that DrawGroupLine stopped.
