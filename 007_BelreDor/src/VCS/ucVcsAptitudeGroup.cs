@@ -193,10 +193,12 @@ namespace BelreDor.VCS
 			int x = point.X;
 			int y = this.m_listCellGroup[this.m_listCellGroup.Count - 1].Y;
 			this.dataGridView1.ClearSelection();
-			this.m_listCellGroup.Remove(new Point(x, y));
+			this.m_listCellGroup.RemoveAt(this.m_listCellGroup.Count - 1);
 			this.m_nIndex--;
 			this.m_bInitEnd = true;
-			this.dataGridView1[x, y].Value = null;
+			string text = Convert.ToString(this.dataGridView1[x, y].Value);
+			int comma = text.LastIndexOf(',');
+			this.dataGridView1[x, y].Value = comma < 0 ? null : text.Substring(0, comma);
 			this.m_hBackDrawGroup(sender, e);
 		}
 		/// <summary>
