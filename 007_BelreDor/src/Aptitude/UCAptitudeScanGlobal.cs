@@ -388,13 +388,13 @@ namespace BelreDor.Aptitude
         {
             // Blank points use up a number, so numbering continues after them and Back can remove
             // them.
-            m_nIndex++;
             m_nBlankCount++;
             lblBlankCount.Text = m_nBlankCount.ToString();
             DrawPoint(null, null);
             // 65535 marks an entry with no grid cell.
             DotState ds = new DotState(m_nSelGroup, m_nIndex, 65535, 65535);
             m_listDotState.Add(ds);
+            m_nIndex++;
 
           
         }

@@ -376,13 +376,13 @@ namespace BelreDor.Aptitude
         //空点加点
         private void btnBlank_Click(object sender, EventArgs e)
         {
-            m_nIndex[m_nSelGroup][m_nSelScan]++;
             m_nBlankCount[m_nSelGroup][m_nSelScan]++;
             btnBlank.Text = string.Format("{0}({1})", _resources.GetString("String232"), m_nBlankCount[m_nSelGroup][m_nSelScan]);
             // Blanks use the 65535 coordinates that undo and CalculateDotData recognise, and they
-            // advance m_nIndex like a placed point.
+            // take and advance m_nIndex like a placed point.
             DotState tempDotSate = new DotState(m_nSelGroup, m_nSelScan, m_nIndex[m_nSelGroup][m_nSelScan], 65535, 65535);
             m_listDotState[m_nCurDataAddr].Add(tempDotSate);
+            m_nIndex[m_nSelGroup][m_nSelScan]++;
         }
 
         //发送扫描点检查数据

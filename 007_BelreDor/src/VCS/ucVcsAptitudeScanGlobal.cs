@@ -130,6 +130,7 @@ namespace BelreDor.VCS
             else
             {   //是空缺按钮扫描,空缺次数减一
                 m_nBlankCount--;
+                m_bInitEnd = true;
                 lblBlankCount.Text = m_nBlankCount.ToString();
             }
             //触发事件
@@ -152,14 +153,14 @@ namespace BelreDor.VCS
         /// </summary>        
         private void btnBlank_Click(object sender, EventArgs e)
         {
-            m_nIndex++;
             m_nBlankCount++;
             lblBlankCount.Text = m_nBlankCount.ToString();
             DrawPoint.Invoke(null, null);
-            // Here the counter is raised before the entry is built, while SetSingleAddress uses
-            // the counter first and raises it afterwards.
+            // As in SetSingleAddress, the entry uses the counter first and the counter is raised
+            // afterwards.
             var dotstate = new DotState(m_nSelGroup, m_nIndex, 65535, 65535);
             m_listDotState.Add(dotstate);
+            m_nIndex++;
         }
 
         private void cBoxGroup_SelectionChangeCommitted(object sender, EventArgs e)
