@@ -566,9 +566,8 @@ namespace BelreDor
         private void bwReadData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             {
-                // The result is unboxed without checking e.Error. If DoWork threw, reading
-                // e.Result here throws in turn.
-                if ((bool)e.Result == false)
+                // A worker exception is treated as a failed read before the result is unboxed.
+                if (e.Error != null || (bool)e.Result == false)
                 {
                     return;
                 }
@@ -739,7 +738,8 @@ namespace BelreDor
                             {
                                 //刷新界面
                                 List<double> clockArray = m_cScanAdvancedData.CalClockArray();
-                                // New clock entries are appended without clearing the list first.
+                                // The clock list is cleared before the new entries are added.
+                                this.cBoxClock.Items.Clear();
                                 for (int i = 0; i < clockArray.Count; i++)
                                 {
                                     string str = string.Format("{0:f2}M", clockArray[i] / 1000000);
@@ -758,9 +758,8 @@ namespace BelreDor
                                 int nDutyRate = m_cScanAdvancedData.m_nDutyRate;
                                 this.cBoxDuty.DataSource = this.m_cScanAdvancedData.GetDutyList();
                                 m_cScanAdvancedData.m_nDutyRate = nDutyRate;
-                                // The duty check is measured against the clock list count, not the
-                                // duty list.
-                                if (m_cScanAdvancedData.m_nDutyRate < 1 || m_cScanAdvancedData.m_nDutyRate >= cBoxClock.Items.Count)
+                                // The duty check is measured against the duty list count.
+                                if (m_cScanAdvancedData.m_nDutyRate < 1 || m_cScanAdvancedData.m_nDutyRate > cBoxDuty.Items.Count)
                                 {
                                     m_cScanAdvancedData.m_nDutyRate = 1;
                                 }
@@ -1197,6 +1196,7 @@ namespace BelreDor
                 // m_ptEnd is 0-based, and the size is shown as end + 1.
                 this.lblAdjustInfo.Text = "X:"+(m_cAdjustFileData.m_ptEnd.X + 1).ToString() + ",Y:" + (m_cAdjustFileData.m_ptEnd.Y + 1).ToString();   
                 rbtnRedR.Checked = true;
+                m_nColorSel = 0;
                 //转换为显示数据
                 for (int i = 0; i < m_listBoxAdjustData.Count; i++)
                 {
@@ -1468,6 +1468,8 @@ namespace BelreDor
         private void lblAdjustMode_SelectionChangeCommitted(object sender, EventArgs e)
         {
             m_cScanAdvancedData.m_nCorectionPrecise = cBoxAdjustPrecise.SelectedIndex;
+            AdjustDataToControlData();
+            AdjustDataToGrid();
         }
         /// <summary>
         /// 选择调整那块卡

@@ -102,6 +102,7 @@ namespace BelreDor
             // payload length below is never negative.
             if (readData == null || readData.Length < 256)
             {
+                this._bsFileData = null;
                 AddListBoxItem(_resources.GetString("String36"));
                 return;
             }
@@ -123,9 +124,10 @@ namespace BelreDor
             }
 
             // Type "c" packages are refused. This check happens after _bsFileData has been
-            // replaced, so the rejected payload stays loaded.
+            // replaced, so the rejected payload is cleared here.
             if (this.upType.ToLower() == "c")
             {
+                this._bsFileData = null;
                 MessageBox.Show( _resources.GetString("String133"), Application.ProductName);
                 return;
             }

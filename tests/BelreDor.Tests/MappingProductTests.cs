@@ -279,6 +279,27 @@ namespace BelreDor.Tests
         }
 
         [Fact]
+        public void ACardOrderedAndUndoneLeavesTheModeSize()
+        {
+            CDistrobutorPortMode mode = new CDistrobutorPortMode() { ModeName = "a", ScanSize = new Point(64, 32), ScanNumber = new Point(4, 2) };
+            Ui.Answer(30, Answered.Keep(f =>
+            {
+                DataGridView grid = Ui.Field<DataGridView>(f, "dataGridView1");
+                Ui.Invoke(f, "btnClear_Click");
+                grid.CurrentCell = grid[0, 0];
+                grid.CurrentCell = grid[1, 0];
+                Ui.Invoke(f, "btnUndo_Click");
+                f.BeginInvoke((Action)(() => Ui.Invoke(f, "lblCompelet_MouseDown", Left)));
+            }));
+            using (FrmDistrobutorOrder order = new FrmDistrobutorOrder(mode))
+            {
+                Assert.Equal(DialogResult.OK, order.ShowDialog());
+                // only the first card is left, at 0,0
+                Assert.Equal(new Size(64, 32), order.ModeData.m_szModeSize);
+            }
+        }
+
+        [Fact]
         public void Job20ColourProductAddedWithItsLightModeIsShownAndKeptInTheProject()
         {
             Ui.NewProject(0);
@@ -348,6 +369,24 @@ namespace BelreDor.Tests
             products.numHeight.Value = 80;
             Ui.Invoke(products, "PdAdd_Click");
             Assert.Equal("P5 ( W:160 , H:80 ) ", list.Items[1]);
+        }
+
+        [Fact]
+        public void ImportedProductsReplaceTheListThatIsKept()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "i27-products.xml");
+            CProductInfo_C5C imported = new CProductInfo_C5C() { pdList = new System.Collections.Generic.List<string> { "P10 ( W:320 , H:160 ) " } };
+            imported.modedata = new System.Collections.Generic.List<CLightMode[]> { Enumerable.Range(0, 4).Select(i => new CLightMode()).ToArray() };
+            Assert.True(BelreDor.BLL.GUI.CUtilities.SaveToXml(file, imported));
+            CParaLow_Data para = new CParaLow_Data();
+            para.productName.Add("P5 ( W:160 , H:160 ) ");
+            FrmProductModel products = new FrmProductModel(para);
+            products.Show();
+            Ui.Answer(Ui.Pick(file));
+            Ui.Invoke(products, "btnImport_Click");
+            Ui.Invoke(products, "btConfirmName_Click");
+            Assert.Equal(new[] { "P10 ( W:320 , H:160 ) " }, para.productName);
+            Assert.Single(para.lightmode);
         }
     }
 

@@ -147,7 +147,7 @@ namespace BelreDor.BLL.GUI.FileRead
                 if (typeof(MenuStrip).IsInstanceOfType(item))
                 {
                     MenuStrip tsitem = item as MenuStrip;
-                    foreach (ToolStripMenuItem it in tsitem.Items)
+                    foreach (ToolStripItem it in tsitem.Items)
                     {
                         res.ApplyResources(it, it.Name);
                         ApplyResourceChildControl(res, it);
@@ -240,8 +240,9 @@ namespace BelreDor.BLL.GUI.FileRead
                 ListView lv = obj as ListView;
                 foreach (ColumnHeader col in lv.Columns)
                 {
-                    // Column resources are keyed by Tag, which must be set for every column.
-                    res.ApplyResources(col, col.Tag.ToString());
+                    // Column resources are keyed by Tag; a column with no Tag keeps its text.
+                    if (col.Tag != null)
+                        res.ApplyResources(col, col.Tag.ToString());
                 }
             }
             else if (typeof(Control).IsInstanceOfType(obj))

@@ -92,23 +92,24 @@ namespace Calculation.Language
                     Assembly _assembly = Assembly.GetExecutingAssembly();
                     inFile = _assembly.GetManifestResourceStream("ShowBox.UI.Language.Language.ini");
 
-                    // StreamWriter creates or truncates the file, so the embedded copy fully
-                    // replaces any existing file.
-                    outFile = new StreamWriter(_languagePath);
                     if (inFile != null)
+                    {
+                        // StreamWriter creates or truncates the file, so the embedded copy fully
+                        // replaces any existing file.
+                        outFile = new StreamWriter(_languagePath);
                         strSR = new StreamReader(inFile);
 
-                    // If the resource stream is null, strSR stays null and this line throws
-                    // NullReferenceException, which the FormatException handler does not catch.
-                    outFile.Write(strSR.ReadToEnd());
-                    outFile.Flush();
+                        // The file is only rewritten when the embedded resource was found.
+                        outFile.Write(strSR.ReadToEnd());
+                        outFile.Flush();
 
-                    // Reads through the same IniFiles object after the new contents are flushed to
-                    // disk.
-                    getLang = ini.ReadString("Setup", "Language", "error");
-                    inFile.Close();
-                    outFile.Close();
-                    strSR.Close();
+                        // Reads through the same IniFiles object after the new contents are flushed to
+                        // disk.
+                        getLang = ini.ReadString("Setup", "Language", "error");
+                        inFile.Close();
+                        outFile.Close();
+                        strSR.Close();
+                    }
                 }
             }
             catch (FormatException formatEx)
@@ -164,7 +165,7 @@ namespace Calculation.Language
                 if (typeof(MenuStrip).IsInstanceOfType(c))
                 {
                     MenuStrip mc = (c as MenuStrip);
-                    foreach (ToolStripMenuItem tsmi in mc.Items)
+                    foreach (ToolStripItem tsmi in mc.Items)
                     {
                         resources.ApplyResources(tsmi, tsmi.Name);
                         ApplyResourceChildControl(resources, tsmi);
@@ -261,9 +262,10 @@ namespace Calculation.Language
 
                 foreach (ColumnHeader ch in lv.Columns)
                 {
-                    // Columns are looked up by their Tag, so every column needs a non-null Tag
-                    // that matches its resource name.
-                    res.ApplyResources(ch, ch.Tag.ToString());
+                    // Columns are looked up by their Tag, which matches their resource name; a
+                    // column with no Tag keeps its text.
+                    if (ch.Tag != null)
+                        res.ApplyResources(ch, ch.Tag.ToString());
                 }
             }
             else if (typeof(Control).IsInstanceOfType(obj))

@@ -178,9 +178,9 @@ namespace BelreDor.Language
                 {
                     MenuStrip ms = c as MenuStrip;
 
-                    // This cast assumes every top-level MenuStrip item is a ToolStripMenuItem. A
-                    // separator there throws InvalidCastException.
-                    foreach (ToolStripMenuItem tsitem in ms.Items)
+                    // Every top-level item is taken as a ToolStripItem, so a separator there is
+                    // applied too.
+                    foreach (ToolStripItem tsitem in ms.Items)
                     {
                         resources.ApplyResources(tsitem, tsitem.Name);
                         ApplyResourceChildControl(resources, tsitem);
@@ -276,9 +276,10 @@ namespace BelreDor.Language
                     ListView lv = obj as ListView;
                     foreach (ColumnHeader item in lv.Columns)
                     {
-                        // Column resources are keyed by Tag, which must be set to the designer
-                        // name of the column.
-                        res.ApplyResources(item, item.Tag.ToString());
+                        // Column resources are keyed by Tag, the designer name of the column; a
+                        // column with no Tag keeps its text.
+                        if (item.Tag != null)
+                            res.ApplyResources(item, item.Tag.ToString());
                     }
                 }
                 else if(typeof(Control).IsInstanceOfType(obj))
