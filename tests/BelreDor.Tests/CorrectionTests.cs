@@ -19,7 +19,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace BelreDor.Tests
 {
     /// <summary>
-    /// Point-by-point correction (issue 13, job 31): FrmCorrection's five panels send through the
+    /// Point-by-point correction (job 31): FrmCorrection's five panels send through the
     /// editor's ICorrection members to the device stand-in. Forms need a display (xvfb-run).
     /// </summary>
     public class CorrectionTests : IClassFixture<DeviceStubFixture>, IDisposable

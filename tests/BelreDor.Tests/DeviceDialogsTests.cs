@@ -140,7 +140,7 @@ namespace BelreDor.Tests
         [Fact]
         public void Job24FirmwarePackageIsWrittenThenUpgradesTheMcu()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "i11-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "upgrade-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string bin = Path.Combine(dir, "fw.bin"), sbin = Path.Combine(dir, "fw.SBIN"), wrong = Path.Combine(dir, "c.SBIN");
             byte[] firmware = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
@@ -278,7 +278,7 @@ namespace BelreDor.Tests
                 Assert.Contains("serial " + Hex(frame), FramesAfter(seen));
 
             // logo: 40 bytes in three packets of 16 (the last filled with FF); none without a file
-            string logo = Path.Combine(Path.GetTempPath(), "i11-" + Guid.NewGuid().ToString("N") + ".bin");
+            string logo = Path.Combine(Path.GetTempPath(), "logo-" + Guid.NewGuid().ToString("N") + ".bin");
             byte[] image = Enumerable.Range(1, 40).Select(i => (byte)i).ToArray();
             File.WriteAllBytes(logo, image);
             using (FrmLOGO frm = new FrmLOGO())

@@ -10,7 +10,7 @@ using Xunit;
 namespace BelreDor.Tests
 {
     /// <summary>
-    /// Draw Dot (issue 13, job 32): the editors start the map editor PriraVia\PriraVia.exe that
+    /// Draw Dot (job 32): the editors start the map editor PriraVia\PriraVia.exe that
     /// BelreDor's build puts beside the program. Forms need a display (xvfb-run).
     /// </summary>
     public class DrawDotTests : IDisposable

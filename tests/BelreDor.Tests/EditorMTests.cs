@@ -12,8 +12,8 @@ using Xunit;
 namespace BelreDor.Tests
 {
     /// <summary>
-    /// The micro editor (FrmContainerM) opening a project the wizard wrote (issue 6). Forms need a
-    /// display (xvfb-run).
+    /// The micro editor (FrmContainerM) opening a project the wizard wrote. Forms need a display
+    /// (xvfb-run).
     /// </summary>
     public class EditorMTests : IDisposable
     {

@@ -26,7 +26,7 @@ namespace BelreDor.Tests
     public class InteractiveDisplaysTests : IClassFixture<DeviceStubFixture>, IDisposable
     {
         static readonly string SetData = Path.Combine(Application.StartupPath, "SetData");
-        static readonly string SensorFile = Path.Combine(Path.GetTempPath(), "sensor-i17.h");
+        static readonly string SensorFile = Path.Combine(Path.GetTempPath(), "interactive-sensor.h");
         readonly string m_log = Path.Combine(Path.GetTempPath(), "galdefen-" + Guid.NewGuid().ToString("N") + ".log");
         FrmContainerC m_editor;
 
@@ -48,7 +48,7 @@ namespace BelreDor.Tests
                 File.Delete(Path.Combine(SetData, f));
             File.Delete(Path.Combine(Application.StartupPath, "Config", "Config.h"));
             // A CY8CMBR3102 configuration as the sensor tool writes it: 128 values 0..127.
-            List<string> lines = new List<string> { "// Project: i17", "// Generated: 2026-12-14 10:00:00 by the sensor tool", "const unsigned char CY8CMBR3102_configuration[128] = {" };
+            List<string> lines = new List<string> { "// Project: interactive", "// Generated: 2026-12-14 10:00:00 by the sensor tool", "const unsigned char CY8CMBR3102_configuration[128] = {" };
             for (int i = 0; i < 16; i++)
                 lines.Add("    " + string.Join(", ", Enumerable.Range(i * 8, 8).Select(v => "0x" + v.ToString("X2") + "u")) + ",");
             lines.Add("};");
@@ -250,7 +250,7 @@ namespace BelreDor.Tests
             Ui.Field<NumericUpDownEx>(frm, "numX").Value = 96;
             Ui.Field<NumericUpDownEx>(frm, "numY").Value = 64;
             Ui.Invoke(frm, "btnSaveFile_Click");
-            string copy = Path.Combine(Path.GetTempPath(), "i17-setup.ymids");
+            string copy = Path.Combine(Path.GetTempPath(), "interactive-setup.ymids");
             File.Copy(Path.Combine(SetData, "Interactive.ymids"), copy, true);
 
             Ui.Invoke(frm, "btnReset_Click");
@@ -305,7 +305,7 @@ namespace BelreDor.Tests
             WriteSetup();
             FrmMutiMainInteractive frm = Open(Ui.Ok);
             SelectScreen(frm, 0);
-            string bin = Path.Combine(Path.GetTempPath(), "i17-board.bin");
+            string bin = Path.Combine(Path.GetTempPath(), "interactive-board.bin");
             File.WriteAllBytes(bin, Enumerable.Range(0, 300).Select(i => (byte)i).ToArray());
             Ui.Answer(Ui.Pick(bin));
             Ui.Invoke(frm, "btnLoadUpgrade_Click");
@@ -484,7 +484,7 @@ namespace BelreDor.Tests
             WriteSetup();
             FrmMutiMainInteractive frm = Open(Ui.Ok);
             // no screen chosen: the upgrade does not start
-            string bin = Path.Combine(Path.GetTempPath(), "i17-board.bin");
+            string bin = Path.Combine(Path.GetTempPath(), "interactive-board.bin");
             File.WriteAllBytes(bin, new byte[10]);
             Ui.Answer(Ui.Pick(bin));
             Ui.Invoke(frm, "btnLoadUpgrade_Click");
@@ -500,7 +500,7 @@ namespace BelreDor.Tests
             Assert.Equal("127.0.0.1", ip.Text);
             list.EndEditing(false);
             // a sensor file whose declaration is not the CY8CMBR3102 one is refused
-            string bad = Path.Combine(Path.GetTempPath(), "i17-bad.h");
+            string bad = Path.Combine(Path.GetTempPath(), "interactive-bad.h");
             File.WriteAllLines(bad, File.ReadAllLines(SensorFile).Select(l => l.Replace("CY8CMBR3102", "CY8CMBR3116")));
             List<string> said = new List<string>();
             Ui.Answer(Ui.Pick(bad), Said(said), Said(said));

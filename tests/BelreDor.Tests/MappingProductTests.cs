@@ -374,7 +374,7 @@ namespace BelreDor.Tests
         [Fact]
         public void ImportedProductsReplaceTheListThatIsKept()
         {
-            string file = Path.Combine(Path.GetTempPath(), "i27-products.xml");
+            string file = Path.Combine(Path.GetTempPath(), "imported-products.xml");
             CProductInfo_C5C imported = new CProductInfo_C5C() { pdList = new System.Collections.Generic.List<string> { "P10 ( W:320 , H:160 ) " } };
             imported.modedata = new System.Collections.Generic.List<CLightMode[]> { Enumerable.Range(0, 4).Select(i => new CLightMode()).ToArray() };
             Assert.True(BelreDor.BLL.GUI.CUtilities.SaveToXml(file, imported));
@@ -391,7 +391,7 @@ namespace BelreDor.Tests
     }
 
     /// <summary>
-    /// The dialogs the answers of this tests close, disposed when the test ends: the
+    /// The dialogs the answers of these tests close, disposed when the test ends: the
     /// program leaves closed dialogs to the finalizer, whose thread must not free their drawing
     /// objects (see Ui.Cleanup).
     /// </summary>

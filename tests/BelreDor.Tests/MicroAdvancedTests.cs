@@ -26,7 +26,7 @@ namespace BelreDor.Tests
         readonly DeviceStubFixture m_device;
         readonly CultureInfo m_culture = Thread.CurrentThread.CurrentUICulture;
         static readonly string Config = Path.Combine(Application.StartupPath, "SetData", "config.ycfg");
-        readonly string m_dir = Path.Combine(Path.GetTempPath(), "i15-" + Guid.NewGuid().ToString("N"));
+        readonly string m_dir = Path.Combine(Path.GetTempPath(), "advanced-" + Guid.NewGuid().ToString("N"));
         FrmContainerM m_editor;
         bool m_project;
 

@@ -17,7 +17,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace BelreDor.Tests
 {
     /// <summary>
-    /// VCS advanced settings (issue 16, job 35): FrmVcsAdvancedSettingNew as the colour editor's
+    /// VCS advanced settings (job 35): FrmVcsAdvancedSettingNew as the colour editor's
     /// Function menu opens it, its scan-card data kept in the GaldefenControl stand-in's memory and
     /// read back from there. Forms need a display (xvfb-run).
     /// </summary>
