@@ -895,7 +895,7 @@ namespace BelreDor
             resources.GetString("cBoxAdjustPrecise.Items"),
             resources.GetString("cBoxAdjustPrecise.Items1")});
             this.cBoxAdjustPrecise.Name = "cBoxAdjustPrecise";
-            this.cBoxAdjustPrecise.SelectionChangeCommitted += new System.EventHandler(this.lblAdjustMode_SelectionChangeCommitted);
+            this.cBoxAdjustPrecise.SelectionChangeCommitted += new System.EventHandler(this.cBoxAdjustPrecise_SelectionChangeCommitted);
             // 
             // checkAdjust
             // 

@@ -1465,7 +1465,7 @@ namespace BelreDor
         /// <summary>
         /// 修改校正精度
         /// </summary>
-        private void lblAdjustMode_SelectionChangeCommitted(object sender, EventArgs e)
+        private void cBoxAdjustPrecise_SelectionChangeCommitted(object sender, EventArgs e)
         {
             m_cScanAdvancedData.m_nCorectionPrecise = cBoxAdjustPrecise.SelectedIndex;
             AdjustDataToControlData();
