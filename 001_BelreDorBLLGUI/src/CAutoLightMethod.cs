@@ -242,14 +242,14 @@ namespace BelreDor.BLL.GUI
                     // Little-endian 16-bit. For example, bytes 0x1E,0x02 give 0x1E + 2*256 = 542
                     // minutes (09:02).
                     int nStartTime = byBuffer[i] + byBuffer[i + 1] * 256;
-                    int nstartLux = byBuffer[i + 2] + byBuffer[i + 3] * 256;
+                    int nEndTime = byBuffer[i + 2] + byBuffer[i + 3] * 256;
                     // The device stores brightness 0-based, so a stored 0 becomes 1 here.
                     // SendAutoLight subtracts 1 again.
                     int nLight = byBuffer[i + 5] + 1;
 
                     // An unused slot is written as all 0xFF bytes, giving 0xFFFF, and is skipped.
                     if (nStartTime != 0xffff && (nStartTime <= nMinute)
-                        && nstartLux != 0xffff && nstartLux <= nMinute)
+                        && nEndTime != 0xffff && nEndTime <= nMinute)
                     {
                         TimingData td = new TimingData();
                         td.StartTime = nStartTime;
@@ -878,11 +878,11 @@ namespace BelreDor.BLL.GUI
                     for (int i = 2; i < 0x7a; i += 6)
                     {
                         int nStartTime = byBuffer[i] + byBuffer[i + 1] * 256;
-                        int nstartLux = byBuffer[i + 2] + byBuffer[i + 3] * 256;
+                        int nEndTime = byBuffer[i + 2] + byBuffer[i + 3] * 256;
                         int nLight = byBuffer[i + 5] + 1;
 
                         if (nStartTime != 0xffff && (nStartTime <= nMinute)
-                            && nstartLux != 0xffff && nstartLux <= nMinute)
+                            && nEndTime != 0xffff && nEndTime <= nMinute)
                         {
                             TimingData td = new TimingData();
                             td.StartTime = nStartTime;

@@ -565,7 +565,7 @@ namespace BelreDor.BLL.GUI
                 nAdrress = 0x808D0000;
             }
             nResult = SP.GaldefenControl.GaldefenControl.WirteScanMemorryWithDisEX(nMianPort,
-                (SP.GaldefenControl.GaldefenControl.CommadType)(1), 0, 1, nDisIndex, nDisPort, byMicroType, nMicroIndex,
+                SP.GaldefenControl.GaldefenControl.CommadType.Single, 0, 1, nDisIndex, nDisPort, byMicroType, nMicroIndex,
                 nAdrress, 1,
                 byAdjustData, byAdjustData.Length, IntPtr.Zero);
             if (1 != nResult)
@@ -582,7 +582,7 @@ namespace BelreDor.BLL.GUI
             byte[] byCommRegBuf = ScanData.GenRegDataForSend(true);
             // Every addressing argument is zero, and only the micro type is taken from ScanData.
             nResult = SP.GaldefenControl.GaldefenControl.WirteScanMemorryWithDisEX(0,
-                (SP.GaldefenControl.GaldefenControl.CommadType)0, 0, 0, 0, 0, byMicroType, 0,
+                SP.GaldefenControl.GaldefenControl.CommadType.Boardcast, 0, 0, 0, 0, byMicroType, 0,
                 0x808C0000, 1,
                 byCommRegBuf, byCommRegBuf.Length, IntPtr.Zero);
             if (1 != nResult)
@@ -600,15 +600,15 @@ namespace BelreDor.BLL.GUI
             bool bRes = true;
             byte[] commBuff = new byte[256];
             int[] comGroups = { SP.GaldefenControl.GaldefenControl.GetNumber(CSPAbstract.SpSetting.PortName) };
-            SP.GaldefenControl.GaldefenControl.SetSerialPorts(comGroups, 1);
-            if(0 == SP.GaldefenControl.GaldefenControl.WirteDistributorMemorryEx(0, (SP.GaldefenControl.GaldefenControl.CommadType)0, 0, 0,
-                806912, 0, commBuff, 256, IntPtr.Zero))
+            SP.GaldefenControl.GaldefenControl.SetSerialPorts(comGroups, comGroups.Length);
+            if(0 == SP.GaldefenControl.GaldefenControl.WirteDistributorMemorryEx(0, SP.GaldefenControl.GaldefenControl.CommadType.Boardcast, 0, 0,
+                806912, 0, commBuff, commBuff.Length, IntPtr.Zero))
             {
                 bRes = false;
             }
             commBuff = new byte[8192];
-            if (0 == SP.GaldefenControl.GaldefenControl.WirteDistributorMemorryEx(0, (SP.GaldefenControl.GaldefenControl.CommadType)0, 0, 0,
-                794624, 0, commBuff, 8192, IntPtr.Zero))
+            if (0 == SP.GaldefenControl.GaldefenControl.WirteDistributorMemorryEx(0, SP.GaldefenControl.GaldefenControl.CommadType.Boardcast, 0, 0,
+                794624, 0, commBuff, commBuff.Length, IntPtr.Zero))
             {
                 bRes = false;
             }
@@ -618,10 +618,8 @@ namespace BelreDor.BLL.GUI
         //启动点亮
         public bool SendStartPriraVia(CScanAdvancedData scanPar)
         {
-            bool bRes = true;
             byte[] commBuff = scanPar.GetDefaultPriraVia();
-            bRes = SendDebugPriraVia(scanPar, commBuff);
-            return bRes;
+            return SendDebugPriraVia(scanPar, commBuff);
         }
 
         /// <summary>
@@ -803,7 +801,7 @@ namespace BelreDor.BLL.GUI
             // This write reports success with 1, while the page writes in this class compare
             // against BaseCommu.OK.
             if (1 != SP.GaldefenControl.GaldefenControl.WirteScanMemorryWithDisEX(0,
-                (SP.GaldefenControl.GaldefenControl.CommadType)0, 0, 0, 0, 0, byAllMicro, 0,
+                SP.GaldefenControl.GaldefenControl.CommadType.Boardcast, 0, 0, 0, 0, byAllMicro, 0,
                 0, 0,
                 commBuff, commBuff.Length, IntPtr.Zero))
             {
@@ -822,7 +820,7 @@ namespace BelreDor.BLL.GUI
             commBuff[1] = 0x01;
             byte byAllMicro = data.m_byMicroType[data.m_nMicroTypeIndex];
             if (1 != SP.GaldefenControl.GaldefenControl.WirteScanMemorryWithDisEX(0,
-                (SP.GaldefenControl.GaldefenControl.CommadType)0, 0, 0, 0, 0, byAllMicro, 0, 
+                SP.GaldefenControl.GaldefenControl.CommadType.Boardcast, 0, 0, 0, 0, byAllMicro, 0, 
                 0, 0,
                 commBuff, commBuff.Length, IntPtr.Zero))
             {

@@ -87,9 +87,8 @@ namespace BelreDor.BLL.GUI
                 bydataCol[18] = (byte)(scanInfo.m_szLoad.Height / 256);
                 bydataCol[19] = (byte)(scanInfo.m_szLoad.Height % 256);
 
-                Size szLoad = scanInfo.m_szLoad;
                 //一个点的校正数据需要9位，校正图像数据
-                int nRealLen = szLoad.Width * scanInfo.m_szLoad.Height * 9;
+                int nRealLen = scanInfo.m_szLoad.Width * scanInfo.m_szLoad.Height * 9;
                 // Each point takes 9 units, and the total is rounded up to whole 256-byte pages.
                 // For example, 10x10 gives 900, which is 3 remainder 132, so 4 pages are read.
                 int nRealPages = nRealLen / 256;

@@ -1014,7 +1014,7 @@ namespace BelreDor.BLL.GUI
             }
             nValue = GaldefenControl.WirteScanMemorryWithDisEXNew(
                 nMianPort,
-                (GaldefenControl.CommadType)1,
+                GaldefenControl.CommadType.Absolute,
                 0x00,//读写操作的模块
                 1,
                 nDisIndex,
@@ -1123,11 +1123,9 @@ namespace BelreDor.BLL.GUI
         }
         public bool SendStartPriraVia(CMicroAdvancedData scanPar)
         {
-            bool suc = true;
             // This sends the default priravia table through the temporary RAM path, 8192 onward.
             byte[] byDefalutData = scanPar.GetDefaultPriraVia();
-            suc = SendDebugPriraVia(scanPar, byDefalutData);
-            return suc;
+            return SendDebugPriraVia(scanPar, byDefalutData);
         }
         //发送要减去的扫描框
         public bool SendDisMdix(List<int>[] nReduDisIndex)
@@ -1158,22 +1156,22 @@ namespace BelreDor.BLL.GUI
                     switch (i)
                     {
                         case 0:
-                            GaldefenControl.SwitchPortEX(1, 0, 0, 0);
+                            GaldefenControl.SwitchPortEX(CConstant.STATE_ON, CConstant.STATE_OFF, CConstant.STATE_OFF, CConstant.STATE_OFF);
                             break;
                         case 1:
-                            GaldefenControl.SwitchPortEX(0, 1, 0, 0);
+                            GaldefenControl.SwitchPortEX(CConstant.STATE_OFF, CConstant.STATE_ON, CConstant.STATE_OFF, CConstant.STATE_OFF);
                             break;
                         case 2:
-                            GaldefenControl.SwitchPortEX(0, 0, 1, 0);
+                            GaldefenControl.SwitchPortEX(CConstant.STATE_OFF, CConstant.STATE_OFF, CConstant.STATE_ON, CConstant.STATE_OFF);
                             break;
                         case 3:
-                            GaldefenControl.SwitchPortEX(0, 0, 0, 1);
+                            GaldefenControl.SwitchPortEX(CConstant.STATE_OFF, CConstant.STATE_OFF, CConstant.STATE_OFF, CConstant.STATE_ON);
                             break;
                     }
                     for (int j = 0; j < nReduDisIndex[i].Count; j++)
                     {
                         if (GaldefenControl.WriteDistributorPageMemEX(
-                            (GaldefenControl.CommadType)1,
+                            GaldefenControl.CommadType.Absolute,
                             nReduDisIndex[i][j],
                             0,
                             0,

@@ -109,12 +109,10 @@ namespace BelreDor.BLL.GUI
             //写入读取的命令
             if (0 != GaldefenControl.WriteScanPageMemEX(GaldefenControl.CommadType.Super_Command, 0, 0x00, 0x00, 0x00000400, 0, bydataCol))
             {
-                bRes = false;
                 // An early return here skips the log entry.
                 GaldefenControl.CloseMainEX();
                 return false;
             }
-            bRes = true;
             //读取传感器参数
             byte[] byAns = new byte[256];
             bRes = (0 == GaldefenControl.ReadScanPageMemEX(0, 0, 0x00, 0x00, 0x00000500, 0, byAns));

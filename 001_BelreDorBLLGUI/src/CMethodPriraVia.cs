@@ -20,7 +20,6 @@ namespace BelreDor.BLL.GUI
         /// </summary>
         public bool PriraVia(CPriraViaData data, int command)
         {
-            bool result = false;
             CSPSendProtocol s = new CSPSendProtocol();
             List<byte[]> send = new List<byte[]>();
 
@@ -32,8 +31,7 @@ namespace BelreDor.BLL.GUI
             {
                 send = priraViaSave(data);
             }
-            result = s.send(send);
-            return result;
+            return s.send(send);
         }
 
         public List<byte[]> priraViaSet(CPriraViaData data)

@@ -408,12 +408,12 @@ namespace BelreDor.BLL.GUI
                 {
                     return false;
                 }
-                if (!tcp.ReadMainMem(0x10297000, send, (ushort)256))
+                if (!tcp.ReadMainMem(0x10297000, send, 256))
                 {
                     tcp.Close();
                     return false;
                 }
-                if (!tcp.ReadMainMem(0x10297100, sendcolor, (ushort)256))
+                if (!tcp.ReadMainMem(0x10297100, sendcolor, 256))
                 {
                     bColorSupport = false;
                 }
@@ -1252,10 +1252,10 @@ namespace BelreDor.BLL.GUI
             ser.WriteObject(stream1, lightSize);
             stream1.Position = 0;
             StreamReader sr = new StreamReader(stream1, Encoding.UTF8);
-            string queryCoulmn = sr.ReadToEnd();
+            string json = sr.ReadToEnd();
             sr.Close();
             stream1.Close();
-            byte[] buff = Encoding.UTF8.GetBytes(queryCoulmn);
+            byte[] buff = Encoding.UTF8.GetBytes(json);
 
             CTCPOperate tcp;
             // Every address in the list is sent the size on port 5762. This stops at the first

@@ -560,12 +560,9 @@ namespace BelreDor.BLL.GUI
         /// <returns></returns>
         public bool SendStartPriraVia(CVcsAdvancedData scanPar)
         {
-            bool bRet = true;   
         
             byte[] data = scanPar.GetDefaultPriraVia();
-            bRet = SendDebugPriraVia(scanPar, data);
-
-            return bRet;
+            return SendDebugPriraVia(scanPar, data);
         
         }
 

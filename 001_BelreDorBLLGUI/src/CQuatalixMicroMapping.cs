@@ -571,9 +571,9 @@ namespace BelreDor.BLL.GUI
         public Size GetDisPortSize(Point p, Size s)
         {
             // Only X is aligned; Y is unchanged, so the height never grows.
-            Point p8 = ChangePoint(p, 32);
-            s.Width += p.X - p8.X;
-            s.Height += p.Y - p8.Y;
+            Point aligned = ChangePoint(p, 32);
+            s.Width += p.X - aligned.X;
+            s.Height += p.Y - aligned.Y;
             return s;
         }
 

@@ -367,19 +367,19 @@ namespace BelreDor.BLL.GUI
                 newSize = new Size(1024, 600); 
                 return result = true;
             }
-            int widthMin = CConstant.WholeWidth;
+            int widthMax = CConstant.WholeWidth;
             if (((CConstant.Zallara) && (CConstant.m_mainType == CConstant.MainType.B)) || (CConstant.m_mainType == CConstant.MainType.A))
             {
-                widthMin = CConstant.WholeWidth;
+                widthMax = CConstant.WholeWidth;
             }
             else if ((CConstant.m_mainType == CConstant.MainType.B) || (CConstant.m_mainType == CConstant.MainType.V) || (CConstant.m_mainType == CConstant.MainType.V_Recede))
             {
-                widthMin =CConstant.WholeWidthC5M;
+                widthMax =CConstant.WholeWidthC5M;
             }
-            // Tries widths from widthMin down to 512 in steps of 128. Each width allows
+            // Tries widths from widthMax down to 512 in steps of 128. Each width allows
             // WholeSize/width rows. The first width with enough rows decides the result, and
             // narrower widths are never tried after it.
-            for (int width = widthMin; width >= 512; width -= 128)
+            for (int width = widthMax; width >= 512; width -= 128)
             {
                 int h = CConstant.WholeSize / width;//F33W => 1023/60=17
                 if (s.Height <= h)//这里前事满足width*height<=61440

@@ -217,7 +217,7 @@ namespace BelreDor.BLL.GUI
             byte[] byWriteConfigurationPara = new byte[256];
             Array.Copy(getConfigurationData, byWriteConfigurationPara, getConfigurationData.Length);
 
-            if ((GaldefenControl.WriteScanPageMemEX((GaldefenControl.CommadType)1, 0, 0, 0, 1024, 0, byWriteConfigurationPara)) != GaldefenControl.BaseCommu.STATUS_DRV_OK)
+            if ((GaldefenControl.WriteScanPageMemEX(GaldefenControl.CommadType.Super_Command, 0, 0, 0, 1024, 0, byWriteConfigurationPara)) != GaldefenControl.BaseCommu.STATUS_DRV_OK)
             {
                 bRetVal = false;
             }
@@ -289,16 +289,16 @@ namespace BelreDor.BLL.GUI
         private List<byte> GenMainData(List<byte> buff)
         {
             byte[] veryForeData = new byte[buff.Count + 11];
-            veryForeData[0] = (byte)0x55;
-            veryForeData[1] = (byte)0xC0;
-            veryForeData[3] = (byte)0x01;
-            veryForeData[4] = (byte)0x0D;
-            veryForeData[5] = (byte)0x00;
-            veryForeData[6] = (byte)0x00;
-            veryForeData[7] = (byte)0x00;
+            veryForeData[0] = 0x55;
+            veryForeData[1] = 0xC0;
+            veryForeData[3] = 0x01;
+            veryForeData[4] = 0x0D;
+            veryForeData[5] = 0x00;
+            veryForeData[6] = 0x00;
+            veryForeData[7] = 0x00;
 
-            veryForeData[8] = (byte)0x20;
-            veryForeData[9] = (byte)0xFF;
+            veryForeData[8] = 0x20;
+            veryForeData[9] = 0xFF;
 
             for (int i = 0; i < buff.Count; i++)
             {
@@ -312,8 +312,7 @@ namespace BelreDor.BLL.GUI
                 veryForeData[(buff.Count + 10)] += veryForeData[i];
             }
             
-            List<byte> mainBuff = new List<byte>(veryForeData);
-            return mainBuff;
+            return new List<byte>(veryForeData);
         }
 
         /// <summary>
@@ -323,20 +322,19 @@ namespace BelreDor.BLL.GUI
         /// </summary>
         private List<byte> GenScanInteractiveData(byte[] buff)
         {
-            List<byte> mainBuff = new List<byte>();
             byte[] veryForeData = new byte[269];
 
-            veryForeData[0] = (byte)0x55;
-            veryForeData[1] = (byte)0x55;
-            veryForeData[2] = (byte)0xFA;
-            veryForeData[3] = (byte)0xC0;
-            veryForeData[5] = (byte)0x01;
-            veryForeData[6] = (byte)0xFF;
-            veryForeData[7] = (byte)0x80;
-            veryForeData[8] = (byte)0x00;
-            veryForeData[9] = (byte)0x00;
-            veryForeData[10] = (byte)0x04;
-            veryForeData[11] = (byte)0xFF;
+            veryForeData[0] = 0x55;
+            veryForeData[1] = 0x55;
+            veryForeData[2] = 0xFA;
+            veryForeData[3] = 0xC0;
+            veryForeData[5] = 0x01;
+            veryForeData[6] = 0xFF;
+            veryForeData[7] = 0x80;
+            veryForeData[8] = 0x00;
+            veryForeData[9] = 0x00;
+            veryForeData[10] = 0x04;
+            veryForeData[11] = 0xFF;
            
             for (int i = 0; i < (buff.Length); i++)
             {
@@ -350,10 +348,7 @@ namespace BelreDor.BLL.GUI
                 veryForeData[268] += veryForeData[i];
             }
 
-            List<byte> veryFourList = new List<byte>(veryForeData);
-            mainBuff = GenMainData(veryFourList);
-
-            return mainBuff;
+            return GenMainData(new List<byte>(veryForeData));
         }
 
         /// <summary> 

@@ -228,7 +228,7 @@ namespace BelreDor.BLL.GUI.FileRead
                     {
                         if (tsiChild.GetType() == typeof(ToolStripMenuItem))
                         {
-                            ApplyResourceChildControl(res, (ToolStripMenuItem)tsiChild);
+                            ApplyResourceChildControl(res, tsiChild);
                         }
                     }
                 }

@@ -11,22 +11,19 @@ namespace BelreDor.BLL.GUI.FileRead
             // Returns the text after the last backslash, or the whole string when there is none,
             // since -1 + 1 is 0. "C:\a\b.png" gives "b.png".
             int lastIndex = mString.LastIndexOf("\\", mString.Length - 1);
-            string picName = mString.Substring(lastIndex + 1);
-            return picName;
+            return mString.Substring(lastIndex + 1);
         }
 
         public static string GetStringLastPoint(string mString)
         {
             int lastIndex = mString.LastIndexOf(".", mString.Length - 1);
-            string picName = mString.Substring(lastIndex + 1);
-            return picName;
+            return mString.Substring(lastIndex + 1);
         }
 
         public static string GetStringLastLine(string mString)
         {
             int lastIndex = mString.LastIndexOf("-", mString.Length - 1);
-            string picName = mString.Substring(lastIndex + 1);
-            return picName;
+            return mString.Substring(lastIndex + 1);
         }
 
         /// <summary>
@@ -36,8 +33,7 @@ namespace BelreDor.BLL.GUI.FileRead
         public static string GetName(string mString, string findString)
         {
             int lastIndex = mString.LastIndexOf(findString, mString.Length - 1);
-            string picName = mString.Substring(lastIndex + 1);
-            return picName;
+            return mString.Substring(lastIndex + 1);
         }
 
         public static bool IsNumber(string inString)
