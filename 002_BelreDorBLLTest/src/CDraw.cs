@@ -138,17 +138,16 @@ namespace BelreDor.BLL.Test
         {
             _lines.Clear();
             GridLine line;
-            // Despite the name, min holds the larger side, so the diagonal loops cover the whole
-            // control.
-            int min = _ctrl.Width;
-            if (_ctrl.Height > min)
+            // max holds the larger side, so the diagonal loops cover the whole control.
+            int max = _ctrl.Width;
+            if (_ctrl.Height > max)
             {
-                min = _ctrl.Height;
+                max = _ctrl.Height;
             }
             int flags = (int)data.GridType;
 
             //横向
-            if ((flags & 0x1) == 1)
+            if ((flags & (int)EGrid.HorizontalBar) == (int)EGrid.HorizontalBar)
             {
                 // ScaleWidth must be positive; with zero these loops never end.
                 for (int i = data.Offset; i <= _ctrl.Height; i += data.ScaleWidth)
@@ -161,7 +160,7 @@ namespace BelreDor.BLL.Test
             }
 
             //纵向
-            if ((flags & 0x2) == 2)
+            if ((flags & (int)EGrid.VerticalBar) == (int)EGrid.VerticalBar)
             {
                 for (int i = data.Offset; i <= _ctrl.Width; i += data.ScaleWidth)
                 {
@@ -172,11 +171,11 @@ namespace BelreDor.BLL.Test
                 }
             }
             //左上
-            if ((flags & 0x4) == 4)
+            if ((flags & (int)EGrid.LeftDiagonalBar) == (int)EGrid.LeftDiagonalBar)
             {
                 // Each line runs from (i,0) to (0,i), giving 45° diagonals; i runs to twice the
                 // larger side so the far corner is covered.
-                for (int i = data.Offset; i <= min * 2; i += data.ScaleWidth)
+                for (int i = data.Offset; i <= max * 2; i += data.ScaleWidth)
                 {
                     line = new GridLine();
                     line.Start = new Point(i, 0);
@@ -185,15 +184,15 @@ namespace BelreDor.BLL.Test
                 }
             }
             //左下
-            if ((flags & 0x8) == 8)
+            if ((flags & (int)EGrid.RightDiagonalBar) == (int)EGrid.RightDiagonalBar)
             {
-                // Starting at Offset minus the larger side and ending each line 2·min further on
+                // Starting at Offset minus the larger side and ending each line 2·max further on
                 // both axes gives the opposite diagonal, reaching the left and bottom edges.
-                for (int i = (data.Offset -min); i <= min ; i += data.ScaleWidth)
+                for (int i = (data.Offset -max); i <= max ; i += data.ScaleWidth)
                 {
                     line = new GridLine();
                     line.Start = new Point(i, 0);
-                    line.End = new Point(i + 2*min, 2*min);
+                    line.End = new Point(i + 2*max, 2*max);
                     _lines.Add(line);
                 }
             }

@@ -168,7 +168,7 @@ namespace BelreDor.BLL.Test
                         // _iGrayTest and sg are only assigned here, and the colour and grey
                         // handlers below depend on them. Select this page before those handlers
                         // can run.
-                        this._iGrayTest = (IGrayTest)this._cGrayTest;
+                        this._iGrayTest = this._cGrayTest;
                         sg = new SGray();
                         sg.Color = EColor.Red;
                         sg.Value = (int)Gray_ColorValue.Value;
@@ -188,7 +188,7 @@ namespace BelreDor.BLL.Test
                         // This must be assigned before the controls below are filled in. Each
                         // Value or Checked change that differs from the current state raises a
                         // handler that calls TestScan, and TestScan uses _iGridTest.
-                        this._iGridTest = (IGridTest)this._cGridTest;
+                        this._iGridTest = this._cGridTest;
                         // data is read before any control changes, because each handler that fires
                         // replaces the grid data with the current control state.
                         SGrid data = this._iGridTest.Data;
@@ -219,8 +219,8 @@ namespace BelreDor.BLL.Test
 
                         // This must be set before the controls are filled in, because their
                         // ValueChanged handlers call TestUnit, which uses _iUnitTest.
-                        this._iUnitTest = (IUnitTest)this._cUnitTest;
-                        this._iBorder = (IBorder)this;
+                        this._iUnitTest = this._cUnitTest;
+                        this._iBorder = this;
                         SUnit data = this._iUnitTest.Data;
                         this.Address_ForeColor.BackColor = data.FontColor;
                         this.Address_BlackColor.BackColor = data.BlackColor;
@@ -243,7 +243,7 @@ namespace BelreDor.BLL.Test
                         // This must be assigned before Form_x and the other position and size
                         // controls are set, because their handlers read and write through
                         // _iBorder.
-                        this._iBorder = (IBorder)this;
+                        this._iBorder = this;
                         Point point = this._iBorder.GetLocation();
                         Size size = this._iBorder.GetSize();
 
@@ -263,7 +263,7 @@ namespace BelreDor.BLL.Test
                             this._frmMain.Show();
                         }
 
-                        this._iGrayTest = (IGrayTest)this._cGrayTest;
+                        this._iGrayTest = this._cGrayTest;
                         sg = new SGray();
                         sg.Color = EColor.Red;
                         sg.Value = (int)Gray_ColorValue.Value;
@@ -280,7 +280,7 @@ namespace BelreDor.BLL.Test
 
                         // This must be assigned before the controls below are filled in, because
                         // their change handlers call TestScan, which uses _iGridTest.
-                        this._iGridTest = (IGridTest)this._cGridTest;
+                        this._iGridTest = this._cGridTest;
                         SGrid data = this._iGridTest.Data;
                         this.btForeColor.BackColor = data.FontColor;
                         this.btBackColor.BackColor = data.BlackColor;
@@ -305,8 +305,8 @@ namespace BelreDor.BLL.Test
 
                         // This must be set before the controls are filled in, because their
                         // ValueChanged handlers call TestUnit, which uses _iUnitTest.
-                        this._iUnitTest = (IUnitTest)this._cUnitTest;
-                        this._iBorder = (IBorder)this;
+                        this._iUnitTest = this._cUnitTest;
+                        this._iBorder = this;
                         SUnit data = this._iUnitTest.Data;
                         this.Address_ForeColor.BackColor = data.FontColor;
                         this.Address_BlackColor.BackColor = data.BlackColor;
@@ -326,7 +326,7 @@ namespace BelreDor.BLL.Test
 
                         // This must be assigned before the position and size controls are set,
                         // because their handlers go through _iBorder.
-                        this._iBorder = (IBorder)this;
+                        this._iBorder = this;
                         Point point = this._iBorder.GetLocation();
                         Size size = this._iBorder.GetSize();
 

@@ -22,7 +22,7 @@ namespace BelreDor
 
         string viewData = string.Empty;
         string PortName = "COM1";
-        bool cloudHead = true;
+        bool includeHead = true;
         byte[] sendData;
         byte[] receiveData;
         private string _strMainFileName;
@@ -174,7 +174,7 @@ namespace BelreDor
            
             byte[] sendDataTmp = string2byte.String2ByteArray(tbxInput.Text);
             
-            if (cloudHead)
+            if (includeHead)
             {
                 byte[] dataTmp = new byte[protocolHead.PrimaryLength];
                 // A loaded main or sub file takes precedence over the typed input. The copy stops
@@ -305,12 +305,12 @@ namespace BelreDor
 
         private void rbtInclude_CheckedChanged(object sender, EventArgs e)
         {
-            cloudHead = true;
+            includeHead = true;
         }
 
         private void rbtUnclude_CheckedChanged(object sender, EventArgs e)
         {
-            cloudHead = false;
+            includeHead = false;
         }
 
         private void btnMainFile_Click(object sender, EventArgs e)
@@ -357,9 +357,8 @@ namespace BelreDor
                 }
 
                 fileStream.Close();
-                int n = 256;
                 _fileData = new byte[256];
-                n = Math.Min(array.Count, _fileData.Length);
+                int n = Math.Min(array.Count, _fileData.Length);
                 // Each line is one hex byte, so "1F" becomes 0x1F, stored in order. A file with
                 // fewer than 256 lines leaves the remaining bytes zero.
                 for (int i = 0; i < n; i++)
@@ -414,9 +413,8 @@ namespace BelreDor
                 }
 
                 fileStream.Close();
-                int n = 256;
                 _fileData = new byte[256];
-                n = Math.Min(array.Count, _fileData.Length);
+                int n = Math.Min(array.Count, _fileData.Length);
                 for (int i = 0; i < n; i++)
                 {
                     _fileData[i] = Convert.ToByte(array[i], 16);
