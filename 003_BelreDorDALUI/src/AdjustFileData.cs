@@ -320,25 +320,24 @@ namespace BelreDor.DAL.UI
                     for (int i = 1; i < sLine.Length; i++)
                     {
                         string[] strLine = sLine[i].Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-                        // In .vu3 rows the first column is X and the second Y; the names here are
-                        // swapped, so nY feeds the width and nX the height.
-                        int nY = Convert.ToInt32(strLine[0]);
-                        int nX = Convert.ToInt32(strLine[1]);
-                        if (nMinHeight > nX)
+                        // In .vu3 rows the first column is X and the second Y.
+                        int nX = Convert.ToInt32(strLine[0]);
+                        int nY = Convert.ToInt32(strLine[1]);
+                        if (nMinHeight > nY)
                         {
-                            nMinHeight = nX;
+                            nMinHeight = nY;
                         }
-                        if (nMinWidth > nY)
+                        if (nMinWidth > nX)
                         {
-                            nMinWidth = nY;
+                            nMinWidth = nX;
                         }
-                        if (nMaxHeight < nX)
+                        if (nMaxHeight < nY)
                         {
-                            nMaxHeight = nX;
+                            nMaxHeight = nY;
                         }
-                        if (nMaxWidth < nY)
+                        if (nMaxWidth < nX)
                         {
-                            nMaxWidth = nY;
+                            nMaxWidth = nX;
                         }
                     }
                     if (nMinWidth > nMaxWidth || nMinHeight > nMaxHeight)

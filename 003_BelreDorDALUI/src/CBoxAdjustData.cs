@@ -159,17 +159,17 @@ namespace BelreDor.DAL.UI
                 // Splitting on both CR and LF with RemoveEmptyEntries handles either line ending
                 // and skips blank lines.
                 string[] pLines = reader.ReadToEnd().Split("\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-                int nMinX = 65535, nMinY = 65535, nMaxX = 0, nMaxY = 0;
+                int nMinX = ushort.MaxValue, nMinY = ushort.MaxValue, nMaxX = 0, nMaxY = 0;
                 for (int m = 0; m < pLines.Length; m++)
                 {
                     string[] pDatas = pLines[m].Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                     // The first column feeds the Y range and the second the X range. Txt
                     // coordinates start at 1, so one is subtracted below.
-                    int nIndex_X = Convert.ToInt32(pDatas[0]), nIndex_Y = Convert.ToInt32(pDatas[1]);
-                    if (nMinY > nIndex_X) nMinY = nIndex_X;
-                    if (nMinX > nIndex_Y) nMinX = nIndex_Y;
-                    if (nMaxY < nIndex_X) nMaxY = nIndex_X;
-                    if (nMaxX < nIndex_Y) nMaxX = nIndex_Y;
+                    int nIndex_Y = Convert.ToInt32(pDatas[0]), nIndex_X = Convert.ToInt32(pDatas[1]);
+                    if (nMinY > nIndex_Y) nMinY = nIndex_Y;
+                    if (nMinX > nIndex_X) nMinX = nIndex_X;
+                    if (nMaxY < nIndex_Y) nMaxY = nIndex_Y;
+                    if (nMaxX < nIndex_X) nMaxX = nIndex_X;
 
                 }
                 // This is true only when no data line was read, because the minimums start at
@@ -233,11 +233,11 @@ namespace BelreDor.DAL.UI
                 {
                     int nIndex = 0;
                     string[] pDatas = pLines[i].Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-                    int nIndex_X = Convert.ToInt32(pDatas[nIndex++]) - 1;
                     int nIndex_Y = Convert.ToInt32(pDatas[nIndex++]) - 1;
+                    int nIndex_X = Convert.ToInt32(pDatas[nIndex++]) - 1;
                     // Layout is row-major with the first column as the row. For example, line
                     // "2,3,..." with width 64 goes to 1*64 + 2 = 66.
-                    int nIndex_U = nIndex_X * (m_ptEnd.X + 1) + nIndex_Y;
+                    int nIndex_U = nIndex_Y * (m_ptEnd.X + 1) + nIndex_X;
                     for (int j = 0; j < 9; j++)
                     {
                         // Each line needs at least 11 fields: two coordinates and nine values. A
@@ -271,7 +271,7 @@ namespace BelreDor.DAL.UI
             try
             {
                 string[] pLines = reader.ReadToEnd().Split("\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-                int nMinX = 65535, nMinY = 65535, nMaxX = 0, nMaxY = 0;
+                int nMinX = ushort.MaxValue, nMinY = ushort.MaxValue, nMaxX = 0, nMaxY = 0;
                 // The first non-empty line must be exactly [VU30]. Data lines start on the line
                 // after it.
                 if (pLines[0] != "[VU30]")

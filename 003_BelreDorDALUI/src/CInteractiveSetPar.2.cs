@@ -90,20 +90,20 @@ namespace BelreDor.DAL.UI
 
             nSpeed = 1;
             bDetecter = false;
-            // Grid slot col*4+row gets its order from this table, which is the transpose of the
+            // Grid slot row*4+col gets its order from this table, which is the transpose of the
             // grid. For example, slot 1 (first row, second column) has index 4, and slot 4 has
             // index 1.
             int[] sensorIndex = { 0, 4, 8, 12, 1, 5, 9, 13, 2, 6, 10, 14, 3, 7, 11, 15 };
-            for (int col = 0; col < 4; col++)
+            for (int row = 0; row < 4; row++)
             {
-                for (int row = 0; row < 4; row++)
+                for (int col = 0; col < 4; col++)
                 {
-                    int sensorGridindex = col * 4 + row;
+                    int sensorGridindex = row * 4 + col;
                     _sensorPar[sensorGridindex] = new SensorSetParNew();
                     // With the default 80x80 box, the cells are 20 wide and start at 0, 20, 40 and
                     // 60 on each axis.
-                    _sensorPar[sensorGridindex].nStartX = _nBoxWidth / 4 * row;
-                    _sensorPar[sensorGridindex].nStartY = _nBoxHeigh / 4 * col;
+                    _sensorPar[sensorGridindex].nStartX = _nBoxWidth / 4 * col;
+                    _sensorPar[sensorGridindex].nStartY = _nBoxHeigh / 4 * row;
                     _sensorPar[sensorGridindex].nWidth = _nBoxHeigh / 4;
                     _sensorPar[sensorGridindex].nHeigh = _nBoxHeigh / 4;
                     _sensorPar[sensorGridindex].nIndex = sensorIndex[sensorGridindex];
@@ -141,7 +141,7 @@ namespace BelreDor.DAL.UI
         {
             // This rebuilds the value in the same high-byte-first order. If bySSC[0] is 0x80 or
             // above, the result is negative.
-            return (int)(bySSC[3] | bySSC[2] << 8 | bySSC[1] << 16 | bySSC[0] << 24);
+            return bySSC[3] | bySSC[2] << 8 | bySSC[1] << 16 | bySSC[0] << 24;
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace BelreDor.DAL.UI
                     return false;
                 }
                 string extend = Path.GetExtension(strFileName).ToLower();
-                byte[] byFileData = new byte[256];
+                byte[] byFileData;
                 // The file can be any length. If it is shorter than 89 bytes, a later index
                 // throws, and the catch turns that into a false return.
                 byFileData = File.ReadAllBytes(strFileName);
@@ -205,9 +205,9 @@ namespace BelreDor.DAL.UI
                     // order. Width and height use explicit high-byte-first order, so the two
                     // encodings in this file differ.
                     Array.Copy(byFileData, 80, byArry, 0, 4);
-                    m_nStartX = (int)BitConverter.ToInt32(byArry, 0);
+                    m_nStartX = BitConverter.ToInt32(byArry, 0);
                     Array.Copy(byFileData, 84, byArry, 0, 4);
-                    m_nStartY = (int)BitConverter.ToInt32(byArry, 0);
+                    m_nStartY = BitConverter.ToInt32(byArry, 0);
                     m_nRespondMode = byFileData[88];
                     SetSensorGroup(nSensorGroup);
                     // The positions are not stored in the file, so they are rebuilt here from the
@@ -567,17 +567,17 @@ namespace BelreDor.DAL.UI
             m_bySSC[3] = 0xF4;
             m_strIP = "192.168.0.100";
 
-            // Same transposed ordering as CInteractiveSetParNew. Slot col*4+row gets the index
-            // row*4+col.
+            // Same transposed ordering as CInteractiveSetParNew. Slot row*4+col gets the index
+            // col*4+row.
             int[] sensorIndex = { 0, 4, 8, 12, 1, 5, 9, 13, 2, 6, 10, 14, 3, 7, 11, 15 };
-            for (int col = 0; col < 4; col++)
+            for (int row = 0; row < 4; row++)
             {
-                for (int row = 0; row < 4; row++)
+                for (int col = 0; col < 4; col++)
                 {
-                    int sensorGridindex = col * 4 + row;
+                    int sensorGridindex = row * 4 + col;
                     m_sensorPar[sensorGridindex] = new SensorSetParNew();
-                    m_sensorPar[sensorGridindex].nStartX = m_nBoxWidth / 4 * row;
-                    m_sensorPar[sensorGridindex].nStartY = m_nBoxHeight / 4 * col;
+                    m_sensorPar[sensorGridindex].nStartX = m_nBoxWidth / 4 * col;
+                    m_sensorPar[sensorGridindex].nStartY = m_nBoxHeight / 4 * row;
                     m_sensorPar[sensorGridindex].nWidth = m_nBoxHeight / 4;
                     m_sensorPar[sensorGridindex].nHeigh = m_nBoxHeight / 4;
                     m_sensorPar[sensorGridindex].nIndex = sensorIndex[sensorGridindex];
@@ -613,7 +613,7 @@ namespace BelreDor.DAL.UI
         {
             // This rebuilds the value high byte first. A top byte of 0x80 or above gives a
             // negative result.
-            return (int)(m_bySSC[3] | m_bySSC[2] << 8 | m_bySSC[1] << 16 | m_bySSC[0] << 24);
+            return m_bySSC[3] | m_bySSC[2] << 8 | m_bySSC[1] << 16 | m_bySSC[0] << 24;
         }
 
         /// <summary>

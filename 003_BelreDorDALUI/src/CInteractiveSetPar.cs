@@ -122,7 +122,7 @@ namespace BelreDor.DAL.UI
         public int GetUserSCC()
         {
             // The same byte order as SetUserSCC, so values round-trip, including negative ones.
-            return (int)(bySSC[3] | (bySSC[2] << 8) | (bySSC[1] << 16) | (bySSC[0] << 24));
+            return bySSC[3] | (bySSC[2] << 8) | (bySSC[1] << 16) | (bySSC[0] << 24);
         }
         /// <summary>
         /// 加载文件
@@ -142,8 +142,8 @@ namespace BelreDor.DAL.UI
                 }
                 //检查后缀名
                 string pRelayFix = Path.GetExtension(strFileName).ToLower();
-                byte[] pBuff = new byte[256];//"galdefen" + gd(16bit) + speed(8bit) + box width(16bit) + box height(16bit) + user SSC(4*8bit) + reserve(11 * 32bit) + sensors config(16*16bit
-                // ReadAllBytes replaces the 256-byte buffer. A file shorter than 64 bytes throws
+                byte[] pBuff;//"galdefen" + gd(16bit) + speed(8bit) + box width(16bit) + box height(16bit) + user SSC(4*8bit) + reserve(11 * 32bit) + sensors config(16*16bit
+                // A file shorter than 64 bytes throws
                 // inside the sensor loop and returns false, but fields read before that point keep
                 // their new values.
                 pBuff = File.ReadAllBytes(strFileName);

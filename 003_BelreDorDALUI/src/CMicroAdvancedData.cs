@@ -497,14 +497,12 @@ namespace BelreDor.DAL.UI
         /// </summary>
         public byte[] GenClockSet()
         {
-            byte[] reg = GenRegs();
-            return GenPage(reg, 0x30, 0x31, 0x41, 0x42, 0x43);
+            return GenPage(GenRegs(), 0x30, 0x31, 0x41, 0x42, 0x43);
         }
 
         public byte[] GenOePolarity()
         {
-            byte[] reg = GenRegs();
-            return GenPage(reg, 0x34);
+            return GenPage(GenRegs(), 0x34);
         }
 
         private static byte[] GenPage(byte[] reg, params int[] nos)

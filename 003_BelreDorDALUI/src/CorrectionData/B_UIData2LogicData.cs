@@ -17,7 +17,7 @@ namespace BelreDor.DAL.UI.CorrectionData
             // Returns null when the point falls outside every board.
             D_C_Address_Logic logicAdd = null;
             int withSum = 0;
-            int rightSum = 0;
+            int heightSum = 0;
             // Boards are searched row by row, and the first board whose right and bottom edges
             // both lie past the point wins.
             for (int j = 0; j < addData.RowCount; j++)
@@ -25,11 +25,11 @@ namespace BelreDor.DAL.UI.CorrectionData
                 for (int i = 0; i < addData.ColCount; i++)
                 {
                     withSum = GetWith(addData, i);//宽度相加
-                    rightSum = GetHeight(addData, j);//高度相加
+                    heightSum = GetHeight(addData, j);//高度相加
                     // Only the far edges are tested; the near edge subtracted below is the sum of
                     // the widths (heights) of the boards before this one, which gives the offset
                     // inside the board.
-                    if (pos.X < withSum && pos.Y < rightSum)
+                    if (pos.X < withSum && pos.Y < heightSum)
                     {
                         logicAdd = new D_C_Address_Logic();
                         // Boards are numbered row-major: with 4 columns, row 1 column 2 is address

@@ -307,9 +307,7 @@ namespace BelreDor.DAL.UI.ProtocolPatameter
             }
             dataList.Add(_tmp);
 
-            byte[] ret = dataList.ToArray();
-
-            return ret;
+            return dataList.ToArray();
         }
     }
 }
