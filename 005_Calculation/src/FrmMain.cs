@@ -112,7 +112,7 @@ namespace Calculation
             c.Dock = DockStyle.Fill;
             c.BorderStyle = BorderStyle.None;
             this.panel1.Controls.Clear();
-            this.panel1.Controls.Add((Control)c);
+            this.panel1.Controls.Add(c);
         }
 
         private void btnLanguage_Click(object sender, EventArgs e)

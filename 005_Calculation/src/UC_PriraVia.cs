@@ -205,12 +205,12 @@ namespace Calculation
         /// </summary>
         private void btnSaveCommand_Click(object sender, EventArgs e)
         {
-            FrmSelectCard frmScreenLight = new FrmSelectCard();
-            if (frmScreenLight.ShowDialog() == DialogResult.Cancel) return;
+            FrmSelectCard frmSelectCard = new FrmSelectCard();
+            if (frmSelectCard.ShowDialog() == DialogResult.Cancel) return;
 
             int iFirstIndex = 0;
             int iLastIndex = 0;
-            frmScreenLight.GetSendCard(ref m_nMode, ref m_nPort, ref iFirstIndex, ref iLastIndex);
+            frmSelectCard.GetSendCard(ref m_nMode, ref m_nPort, ref iFirstIndex, ref iLastIndex);
 
             m_listSendIndex = new List<int>();
             m_listSendIndex.Clear();
@@ -243,12 +243,12 @@ namespace Calculation
 
         private void btnSend_Click(object sender, EventArgs e)
         {
-            FrmSelectCard frmScreenLight = new FrmSelectCard();
-            if (frmScreenLight.ShowDialog() == DialogResult.Cancel) return;
+            FrmSelectCard frmSelectCard = new FrmSelectCard();
+            if (frmSelectCard.ShowDialog() == DialogResult.Cancel) return;
 
             int iFirstIndex = 0;
             int iLastIndex = 0;
-            frmScreenLight.GetSendCard(ref m_nMode, ref m_nPort, ref iFirstIndex, ref iLastIndex);
+            frmSelectCard.GetSendCard(ref m_nMode, ref m_nPort, ref iFirstIndex, ref iLastIndex);
 
             m_listSendIndex = new List<int>();
             m_listSendIndex.Clear();
@@ -669,7 +669,7 @@ namespace Calculation
             if (m_nSelect >= _listScanData[m_nSelectPort].Count) return;
             // The product must fit in DisplayAddr. 64 x 64 = 4096 passes, while 65 x 64 = 4160 is
             // refused.
-            if ((int)numX.Value * (int)numY.Value > 4096)
+            if ((int)numX.Value * (int)numY.Value > arrLengh)
             {
                 System.Windows.Forms.MessageBox.Show(_resources.GetString("String68"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

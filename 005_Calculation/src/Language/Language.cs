@@ -251,10 +251,10 @@ namespace Calculation.Language
                     {
                         // Exact type match, so separators and other ToolStripItem kinds in a
                         // drop-down are skipped.
-                        if (tsi.GetType() == typeof(ToolStripMenuItem)) ApplyResourceChildControl(res, (ToolStripMenuItem)tsi);
+                        if (tsi.GetType() == typeof(ToolStripMenuItem)) ApplyResourceChildControl(res, tsi);
                     }
                 }
-                res.ApplyResources(obj, (obj as ToolStripMenuItem).Name);
+                res.ApplyResources(obj, tsmi.Name);
             }
             else if (typeof(ListView).IsInstanceOfType(obj))
             {
@@ -278,7 +278,7 @@ namespace Calculation.Language
                         ApplyResourceChildControl(res, c);
                     }
                 }
-                res.ApplyResources(obj, (obj as Control).Name);
+                res.ApplyResources(obj, ct.Name);
             }
         }
 

@@ -13,22 +13,19 @@ namespace Calculation.Language
         public static string GetName(string mString)
         {
             int lastPoint = mString.LastIndexOf("\\", mString.Length - 1);
-            string sendData = mString.Substring(lastPoint + 1);
-            return sendData;
+            return mString.Substring(lastPoint + 1);
         }
 
         public static string GetStringLastPoint(string mString)
         {
             int lastPoint = mString.LastIndexOf(".", mString.Length - 1);
-            string lastString = mString.Substring(lastPoint + 1);
-            return lastString;
+            return mString.Substring(lastPoint + 1);
         }
 
         public static string GetStringLastLine(string mString)
         {
             int lastPoint = mString.LastIndexOf("-", mString.Length - 1);
-            string lastString = mString.Substring(lastPoint + 1);
-            return lastString;
+            return mString.Substring(lastPoint + 1);
         }
 
         /// <summary>
@@ -38,8 +35,7 @@ namespace Calculation.Language
         public static string GetName(string mString, string findString)
         {
             int lastPoint = mString.LastIndexOf(findString, mString.Length - 1);
-            string sendData = mString.Substring(lastPoint + 1);
-            return sendData;
+            return mString.Substring(lastPoint + 1);
         }
 
         /// <summary>

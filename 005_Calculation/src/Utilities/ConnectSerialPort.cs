@@ -60,8 +60,7 @@ namespace Calculation.Utilities
             SendData _SendData = new SendData();
             bool nTemp = false;
             CAutoSearch _auto = new CAutoSearch();
-            List<byte[]> Pra = new List<byte[]>();
-            Pra = _SendData.parameterSet1(data);
+            List<byte[]> Pra = _SendData.parameterSet1(data);
             for (int i = 0; i < Pra.Count; i++)
             {
                 nTemp = _SendData.send(Pra[i]);
@@ -102,7 +101,7 @@ namespace Calculation.Utilities
             SendData _SendData = new SendData();
             bool nTemp = false;
             CAutoSearch _auto = new CAutoSearch();
-            List<byte[]> Pra = new List<byte[]>();
+            List<byte[]> Pra;
             if (command == 0)
                 Pra = _SendData.priraViaSet(data);
             else
@@ -139,8 +138,8 @@ namespace Calculation.Utilities
             string spPortName = CSPAbstract.SpSetting.PortName;
             // The port number is taken from the configured port name and registered as the single
             // port before any memory call.
-            int[] Baud = { GaldefenControl.GetNumber(spPortName) };
-            GaldefenControl.SetSerialPorts(Baud, Baud.Length);//设置串口
+            int[] ports = { GaldefenControl.GetNumber(spPortName) };
+            GaldefenControl.SetSerialPorts(ports, ports.Length);//设置串口
             int nbts;
             if (command == 1)
                 nbts = GaldefenControl.WriteScanMemorryEx(
@@ -181,8 +180,8 @@ namespace Calculation.Utilities
         {
             bool nTemp = false;
             string spPortName = CSPAbstract.SpSetting.PortName;
-            int[] Baud = { GaldefenControl.GetNumber(spPortName) };
-            GaldefenControl.SetSerialPorts(Baud, Baud.Length);//设置串口
+            int[] ports = { GaldefenControl.GetNumber(spPortName) };
+            GaldefenControl.SetSerialPorts(ports, ports.Length);//设置串口
 
             byte[] map = new byte[256];
             // Reads the first 256 bytes of the map area.

@@ -14,8 +14,7 @@ namespace Calculation.Utilities
         /// <returns>处理后字数据</returns>
         public ushort DataNegation(ushort data)
         {
-            ushort negData = Convert.ToUInt16(data ^ 0xffff);
-            return negData;
+            return Convert.ToUInt16(data ^ 0xffff);
 
         }
         /// <summary>

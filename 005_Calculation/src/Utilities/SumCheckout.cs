@@ -64,8 +64,7 @@ namespace Calculation.Utilities
             // Only the low byte of the 16-bit sum is inverted and mirrored. For example, a sum of
             // 0x0102 uses 0x02, which becomes 0xFD and then 0xBF.
             byte[] sumHLData = BitConverter.GetBytes(sumData);
-            byte result = neg.NegationAndRotate(sumHLData[0]);
-            return result;
+            return neg.NegationAndRotate(sumHLData[0]);
 
         }
         /// <summary>
