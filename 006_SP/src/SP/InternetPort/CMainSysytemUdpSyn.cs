@@ -168,7 +168,7 @@ namespace SP.InternetPort
                 Console.WriteLine("Waiting for a client");
 
                 IPEndPoint sender = new IPEndPoint(IPAddress.Any, 0);
-                EndPoint sep = (sender as EndPoint);
+                EndPoint sep = sender;
 
                 while (m_bRun)
                 {

@@ -118,8 +118,7 @@ namespace SP.InternetPort
             int nameLen = (bytes[10]<<8) + bytes[11];
             byte[] nameByte = new byte[nameLen];
             Array.Copy(bytes, 12, nameByte, 0, nameLen);
-            string name = CDataChange.GetString(nameByte);
-            return name;
+            return CDataChange.GetString(nameByte);
         }
         public bool ISContinue
         {

@@ -372,7 +372,7 @@ namespace SP.InternetPort
                 if (byCheckSum != byReadData[268]) continue;
                 // The answer must carry the requested index, otherwise it belongs to another card
                 // and is retried.
-                int nReadIndex = ((int)(byReadData[9]) | ((int)(byReadData[8] & 0x01) << 8));
+                int nReadIndex = byReadData[9] | ((byReadData[8] & 0x01) << 8);
                 if (nIndex != nReadIndex) continue;
 
                 // Payload is 256 bytes at offset 12; byData must hold 256.

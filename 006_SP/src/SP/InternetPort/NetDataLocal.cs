@@ -18,8 +18,7 @@ namespace SP.InternetPort
         }
         public static int ReadPort()
         {
-            int port = TcpSetting.Default.PortNumber;
-            return port;
+            return TcpSetting.Default.PortNumber;
         }
         /// <summary>
         /// Replaces the stored list and port, then saves the settings.

@@ -120,12 +120,9 @@ namespace SP.Protocol
 
         public int GetMax(int level)
         {
-            int max;
             // level 16 gives 2^16 − 1 = 65535. Larger levels overflow the 2-byte entries that are
             // sent.
-            max = (int)(Math.Pow(2, level) - 1);
-
-            return max;
+            return (int)(Math.Pow(2, level) - 1);
         }
 
         /// <summary>
@@ -379,9 +376,7 @@ namespace SP.Protocol
 
             byte[] tempData = BitConverter.GetBytes(nRGBorder);
 
-            int ntemp = 0;
-
-            ntemp = 2;
+            int ntemp = 2;
             sendData[ntemp++] = 0x4f;
             sendData[ntemp++] = tempData[0];
 

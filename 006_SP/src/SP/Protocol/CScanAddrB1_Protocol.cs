@@ -24,9 +24,9 @@ namespace SP.Protocol
 
             // The row is shifted left four bits and the column's high byte is added. The result's
             // two low bytes go out high first, followed by the column's low byte.
-            int nCol=data.ViewAddressRow << 4;
+            int nRow=data.ViewAddressRow << 4;
 
-            int tempValue= nCol+tempData[1];
+            int tempValue= nRow+tempData[1];
             
             
             byte[] tempData1 = BitConverter.GetBytes(tempValue);

@@ -39,28 +39,28 @@ namespace SP.Protocol
             sendData.Add(data.Main_Port);
             sendData.Add(data.Dist_PHY);
             sendData.Add(data.Dist_Port);
-            byte[] X = BitConverter.GetBytes(data.Micro_PHY);
+            byte[] phy = BitConverter.GetBytes(data.Micro_PHY);
         
-            sendData.Add(X[1]);
-            sendData.Add(X[0]);
+            sendData.Add(phy[1]);
+            sendData.Add(phy[0]);
 
             sendData.Add(data.Micro_sp_para);
 
-            byte[] Y = BitConverter.GetBytes(data.Micro_Addr_X);
+            byte[] addrX = BitConverter.GetBytes(data.Micro_Addr_X);
             // Row and column are packed the same way as in CScanAddrB1_Protocol: the row shifted
             // left four bits plus the column's high byte.
             int Address=data.Micro_Addr_Y << 4;
-            int temp = Address + Y[1];
+            int temp = Address + addrX[1];
 
             byte[] tempData1 = BitConverter.GetBytes(temp);
             sendData.Add(tempData1[1]);
             sendData.Add(tempData1[0]);
-            sendData.Add(Y[0]);
+            sendData.Add(addrX[0]);
 
             sendData.Add(data.Command);
 
             // This array must stay in the same order as the bytes sent. It excludes the header.
-            byte[] checkArray = {data.Main_Port,data.Dist_PHY,data.Dist_Port,X[1], X[0],data.Micro_sp_para,tempData1[1], tempData1[0], Y[0],data.Command};
+            byte[] checkArray = {data.Main_Port,data.Dist_PHY,data.Dist_Port,phy[1], phy[0],data.Micro_sp_para,tempData1[1], tempData1[0], addrX[0],data.Command};
             // The result uses plain SumCheck rather than SumCheckData, unlike the other 55-headed
             // packets here.
             byte checkData = check.SumCheck(checkArray);
@@ -82,9 +82,9 @@ namespace SP.Protocol
                if (nMainPort == datas[i].Main_Port && nDisIndex == datas[i].Dist_PHY)
                {
                    bFlag = true;
-                   byte[] Y = BitConverter.GetBytes(datas[i].Micro_Addr_X);
+                   byte[] addrX = BitConverter.GetBytes(datas[i].Micro_Addr_X);
                    int Address = datas[i].Micro_Addr_Y << 4;
-                   int temp = Address + Y[1];
+                   int temp = Address + addrX[1];
 
                    byte[] tempData1 = BitConverter.GetBytes(temp);
 
@@ -92,7 +92,7 @@ namespace SP.Protocol
                    protool[datas[i].Micro_PHY*4 + 1024*datas[i].Dist_Port] = datas[i].Micro_sp_para;
                    protool[datas[i].Micro_PHY * 4 + 1   + 1024 * datas[i].Dist_Port] = tempData1[1];
                    protool[datas[i].Micro_PHY * 4 + 1+1 + 1024 * datas[i].Dist_Port] = tempData1[0];
-                   protool[datas[i].Micro_PHY * 4 + 1 + 1 + 1 + 1024 * datas[i].Dist_Port] = Y[0];
+                   protool[datas[i].Micro_PHY * 4 + 1 + 1 + 1 + 1024 * datas[i].Dist_Port] = addrX[0];
                }
            }
 

@@ -12,8 +12,7 @@ namespace SP.Protocol
             protData[1] = 0xCA;
             protData[2] = 0xA3;
 
-            byte[] sendData=null;
-            sendData = BitConverter.GetBytes(nChipType);
+            byte[] sendData = BitConverter.GetBytes(nChipType);
 
             // Bytes 20, 21 and 23 get only the low byte of each argument.
             protData[20] = sendData[0];

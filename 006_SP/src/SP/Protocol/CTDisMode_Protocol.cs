@@ -92,8 +92,7 @@ namespace SP.Protocol
             // 2 raised to (m_dswtPhyAddr + 5); for example an address of 3 gives 256, sent as 0x01
             // 0x00. From an exponent of 31 upward the cast no longer gives a usable value, and
             // from 16 upward the two bytes sent are zero.
-            byte[] bytProperty = BitConverter.GetBytes((int)(Math.Pow(2, (data.m_dswtPhyAddr + 5))));
-            return bytProperty;
+            return BitConverter.GetBytes((int)(Math.Pow(2, (data.m_dswtPhyAddr + 5))));
         }
         #endregion
         #region 获取显示大单元负载列
@@ -102,8 +101,7 @@ namespace SP.Protocol
         /// </summary>
         private static byte[] GetLoadCol(CParaLow_Data data,System.Drawing.Size mainload)
         {
-            byte[] bytProperty = BitConverter.GetBytes(mainload.Width);
-            return bytProperty;
+            return BitConverter.GetBytes(mainload.Width);
 
         }
         #endregion

@@ -297,13 +297,11 @@ namespace SP.SerialPort
 
                 byte[] datahand = new byte[] { 0x55, 0xD1, 0xD3 };
                 List<byte[]> listini = new List<byte[]>();
-                // This array is replaced by the return value of SendData, so its length is
-                // whatever that method returns. If the reply has fewer than 3 bytes, indexing it
-                // throws and leads to the result -1.
-                byte[] check = new byte[3];
+                // The length of check is whatever SendData returns. If the reply has fewer than 3
+                // bytes, indexing it throws and leads to the result -1.
 
                 listini.Add(datahand);
-                check = m_sp.SendData(listini);
+                byte[] check = m_sp.SendData(listini);
 
                 // When byte 2 of the reply is 0x90, the same handshake is retried with its last
                 // byte set to 0xD2, and that second reply decides the type.
@@ -312,7 +310,6 @@ namespace SP.SerialPort
                     listini.Clear();
                     datahand[2] = 0xD2;
                     listini.Add(datahand);
-                    check = new byte[3];
                     check = m_sp.SendData(listini);
 
                     // A reply of 55 DD C5 means type 0xC5; a reply of 55 DD with any other third

@@ -738,15 +738,15 @@ namespace SP.SerialPort
             List<string> list = NetDataLocal.ReadIPs();
             for (int i = 0; i < list.Count; i++)
             {
-                // This local shadows the m_net field. Each address gets its own connection, which
+                // Each address gets its own connection, which
                 // is closed after the two commands.
-                CTCPOperate m_net = new CTCPOperate();
-                m_net.OpenDevice(list[i], 5762);
+                CTCPOperate tcp = new CTCPOperate();
+                tcp.OpenDevice(list[i], 5762);
                 // bWrite is overwritten for each address, so the result reflects only the last
                 // device in the list. Earlier failures are lost.
-                bWrite = m_net.SendPalyControl(data[0]);
-                bWrite = bWrite && m_net.SendPalyControl(data[1]);
-                m_net.Close();
+                bWrite = tcp.SendPalyControl(data[0]);
+                bWrite = bWrite && tcp.SendPalyControl(data[1]);
+                tcp.Close();
             }
             return bWrite;
         }
@@ -766,11 +766,11 @@ namespace SP.SerialPort
             List<string> list = NetDataLocal.ReadIPs();
             for (int i = 0; i < list.Count; i++)
             {
-                CTCPOperate m_net = new CTCPOperate();
-                m_net.OpenDevice(list[i], 5762);
-                bWrite = m_net.SendPalyControl(data[0]);
-                bWrite = bWrite && m_net.SendPalyControl(data[1]);
-                m_net.Close();
+                CTCPOperate tcp = new CTCPOperate();
+                tcp.OpenDevice(list[i], 5762);
+                bWrite = tcp.SendPalyControl(data[0]);
+                bWrite = bWrite && tcp.SendPalyControl(data[1]);
+                tcp.Close();
             }
             return bWrite;
         }

@@ -38,9 +38,9 @@ namespace SP.SerialPort
             MainSetting.Default.PortName = sp.PortName;
             MainSetting.Default.BaudRate = sp.BaudRate.ToString();
             // Enum names are stored as text so that ReadData can parse them back with Enum.Parse.
-            MainSetting.Default.Parity = ((Parity)(sp.Parity)).ToString();
+            MainSetting.Default.Parity = sp.Parity.ToString();
             MainSetting.Default.DataBits = sp.DataBits.ToString();
-            MainSetting.Default.StopBits = ((StopBits)(sp.StopBits)).ToString();
+            MainSetting.Default.StopBits = sp.StopBits.ToString();
             // Without Save, the changes last only for the current run.
             MainSetting.Default.Save();
 
