@@ -17,7 +17,7 @@ namespace BelreDor {
             try {
                 fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
                 XmlSerializer serializer = new XmlSerializer(type);
-                result = (object)serializer.Deserialize(fs);
+                result = serializer.Deserialize(fs);
             } catch { } finally {
                 if (fs != null)
                     fs.Close();

@@ -64,8 +64,7 @@ namespace BelreDor
                 {
                     return null;
                 }
-                FlashPlayerParam fileInfo = (FlashPlayerParam)XmlHelper.DeserializeFromXml(filePath, typeof(FlashPlayerParam));
-                return fileInfo;
+                return (FlashPlayerParam)XmlHelper.DeserializeFromXml(filePath, typeof(FlashPlayerParam));
             }
             catch (Exception)
             {

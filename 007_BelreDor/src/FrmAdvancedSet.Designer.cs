@@ -359,7 +359,7 @@ namespace BelreDor
             resources.GetString("cBoxGrayLevel.Items8")});
             resources.ApplyResources(this.cBoxGrayLevel, "cBoxGrayLevel");
             this.cBoxGrayLevel.Name = "cBoxGrayLevel";
-            this.cBoxGrayLevel.SelectionChangeCommitted += new System.EventHandler(this.cBoxGraySeries_SelectionChangeCommitted);
+            this.cBoxGrayLevel.SelectionChangeCommitted += new System.EventHandler(this.cBoxGrayLevel_SelectionChangeCommitted);
             // 
             // label6
             // 
@@ -496,7 +496,7 @@ namespace BelreDor
             resources.GetString("cboxMicroType.Items6")});
             resources.ApplyResources(this.cboxMicroType, "cboxMicroType");
             this.cboxMicroType.Name = "cboxMicroType";
-            this.cboxMicroType.SelectionChangeCommitted += new System.EventHandler(this.cboxChipType_SelectionChangeCommitted);
+            this.cboxMicroType.SelectionChangeCommitted += new System.EventHandler(this.cboxMicroType_SelectionChangeCommitted);
             // 
             // label18
             // 

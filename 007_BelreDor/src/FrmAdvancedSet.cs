@@ -101,7 +101,7 @@ namespace BelreDor
                 this.linkLblFileName.Text = "config.ycfg";
                 // The chip type indexes a four-entry name table, so m_nChipType must lie between 0
                 // and 3.
-                string str = chiptypestr[(int)m_cScanAdvancedData.m_nChipType] + " ";
+                string str = chiptypestr[m_cScanAdvancedData.m_nChipType] + " ";
                 str = str + _resources.GetString("String167") + m_cScanAdvancedData.m_nDataGroup.ToString() + " " + _resources.GetString("String168") + m_cScanAdvancedData.m_nDotX.ToString() + " Y:" + m_cScanAdvancedData.m_nDotY.ToString() + " ";
                 // A multiplier of 0 is the default and shows the plain text. Otherwise it is shown
                 // as n + 1, so 1 reads as 2.
@@ -289,7 +289,7 @@ namespace BelreDor
         private void btnFileInfo_Click(object sender, EventArgs e)
         {
         }
-        private void cboxChipType_SelectionChangeCommitted(object sender, EventArgs e)
+        private void cboxMicroType_SelectionChangeCommitted(object sender, EventArgs e)
         {
             m_cScanAdvancedData.m_nMicroTypeIndex = this.cboxMicroType.SelectedIndex;
         }
@@ -310,7 +310,7 @@ namespace BelreDor
         private void cBoxClockPhase_SelectionChangeCommitted(object sender, EventArgs e)
         {
         }
-        private void cBoxGraySeries_SelectionChangeCommitted(object sender, EventArgs e)
+        private void cBoxGrayLevel_SelectionChangeCommitted(object sender, EventArgs e)
         {
             int Lastgaryleval = m_cScanAdvancedData.m_nGrayLevel;
             if (this.m_cScanAdvancedData.m_nChipType != (int)CMicroAdvancedData.e_MicroType.GeneralType)//
@@ -378,7 +378,7 @@ namespace BelreDor
 
                 //刷新信息
                 string[] chiptypestr = { _resources.GetString("String213"), "MY9868", "ICN2038", "ICN2038S" };
-                string str = chiptypestr[(int)m_cScanAdvancedData.m_nChipType] + " ";
+                string str = chiptypestr[m_cScanAdvancedData.m_nChipType] + " ";
                 str = str + _resources.GetString("String167") + m_cScanAdvancedData.m_nDataGroup.ToString() + " " + _resources.GetString("String168") + m_cScanAdvancedData.m_nDotX.ToString() + " Y:" + m_cScanAdvancedData.m_nDotY.ToString() + " ";
                 if (m_cScanAdvancedData.m_nScanNumMultiplier == 0)  //默认情况下为1
                 {
@@ -450,7 +450,7 @@ namespace BelreDor
         private void RefreshFileInfo()
         {
             string[] chiptypestr = { _resources.GetString("String213"), "MY9868", "ICN2038", "ICN2038S" };
-            string str = chiptypestr[(int)m_cScanAdvancedData.m_nChipType] + " ";
+            string str = chiptypestr[m_cScanAdvancedData.m_nChipType] + " ";
             str = str + _resources.GetString("String167") + m_cScanAdvancedData.m_nDataGroup.ToString() + " " + _resources.GetString("String168") + m_cScanAdvancedData.m_nDotX.ToString() + " Y:" + m_cScanAdvancedData.m_nDotY.ToString() + " ";
             if (m_cScanAdvancedData.m_nScanNumMultiplier == 0)  //默认情况下为1
             {
@@ -673,10 +673,7 @@ namespace BelreDor
             if (m_cScanAdvancedData.m_nNopBnum < 3 || m_cScanAdvancedData.m_nNopBnum == 255)
             {
                 this.lblNopBTip.Visible = true;
-                string tmpStr="该刷新率无法达到,请提高移位时钟或降低打散倍率!";
-                // The localized resource text replaces the literal on the line above.
-                tmpStr =_resources.GetString("String215");
-                this.lblNopBTip.Text = tmpStr;          
+                this.lblNopBTip.Text = _resources.GetString("String215");          
             }
             else
             {
@@ -1360,7 +1357,7 @@ namespace BelreDor
                                 {
                                     byte[] cmd = m_listBoxAdjustData[i].GetDataForSend(m_cScanAdvancedData, 8);
 
-                                    if (!methodScanAdvanced.SendAdjustToScan(m_cScanAdvancedData, cmd, (int)m_listBoxAdjustData[i].m_cMicroPostion.m_nMainPort, m_listBoxAdjustData[i].m_cMicroPostion.m_nDisIndex, m_listBoxAdjustData[i].m_cMicroPostion.m_nDisPort, m_listBoxAdjustData[i].m_cMicroPostion.m_nMicroIndex, isSave))
+                                    if (!methodScanAdvanced.SendAdjustToScan(m_cScanAdvancedData, cmd, m_listBoxAdjustData[i].m_cMicroPostion.m_nMainPort, m_listBoxAdjustData[i].m_cMicroPostion.m_nDisIndex, m_listBoxAdjustData[i].m_cMicroPostion.m_nDisPort, m_listBoxAdjustData[i].m_cMicroPostion.m_nMicroIndex, isSave))
                                     {
                                         // A failed card is recorded and the loop goes on, so one
                                         // bad module does not stop the rest.
@@ -1405,7 +1402,7 @@ namespace BelreDor
 
                                 byte[] cmd = m_listBoxAdjustData[n].GetDataForSend(m_cScanAdvancedData, 8);
 
-                                if (!methodScanAdvanced.SendAdjustToScan(m_cScanAdvancedData, cmd, (int)m_listBoxAdjustData[n].m_cMicroPostion.m_nMainPort, m_listBoxAdjustData[n].m_cMicroPostion.m_nDisIndex, m_listBoxAdjustData[n].m_cMicroPostion.m_nDisPort, m_listBoxAdjustData[n].m_cMicroPostion.m_nMicroIndex, isSave))
+                                if (!methodScanAdvanced.SendAdjustToScan(m_cScanAdvancedData, cmd, m_listBoxAdjustData[n].m_cMicroPostion.m_nMainPort, m_listBoxAdjustData[n].m_cMicroPostion.m_nDisIndex, m_listBoxAdjustData[n].m_cMicroPostion.m_nDisPort, m_listBoxAdjustData[n].m_cMicroPostion.m_nMicroIndex, isSave))
                                 {
                                     isSuccess = false;
                                     // Here the first failure stops the remaining selected modules,

@@ -58,7 +58,7 @@ namespace BelreDor
             this.numX.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.numX.Name = "numX";
             this.numX.Value = new decimal(new int[] { 10, 0, 0, 0 });
-            this.numX.ValueChanged += new System.EventHandler(this.numRows_ValueChanged);
+            this.numX.ValueChanged += new System.EventHandler(this.numX_ValueChanged);
             // 
             // groupBox1
             // 
@@ -116,7 +116,7 @@ namespace BelreDor
             this.numSizeY.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.numSizeY.Name = "numSizeY";
             this.numSizeY.Value = new decimal(new int[] { 32, 0, 0, 0 });
-            this.numSizeY.ValueChanged += new System.EventHandler(this.numHeight_ValueChanged);
+            this.numSizeY.ValueChanged += new System.EventHandler(this.numSizeY_ValueChanged);
             // 
             // numSizeX
             // 
@@ -125,7 +125,7 @@ namespace BelreDor
             this.numSizeX.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.numSizeX.Name = "numSizeX";
             this.numSizeX.Value = new decimal(new int[] { 32, 0, 0, 0 });
-            this.numSizeX.ValueChanged += new System.EventHandler(this.numWidth_ValueChanged);
+            this.numSizeX.ValueChanged += new System.EventHandler(this.numSizeX_ValueChanged);
             // 
             // label3
             // 
@@ -160,7 +160,7 @@ namespace BelreDor
             this.numY.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.numY.Name = "numY";
             this.numY.Value = new decimal(new int[] { 10, 0, 0, 0 });
-            this.numY.ValueChanged += new System.EventHandler(this.numCols_ValueChanged);
+            this.numY.ValueChanged += new System.EventHandler(this.numY_ValueChanged);
             // 
             // btnCalculte
             // 
@@ -267,7 +267,7 @@ namespace BelreDor
             this.Controls.Add(this.groupBox1);
             this.ForeColor = System.Drawing.SystemColors.ControlLightLight;
             this.Name = "FrmC5MMapping";
-            this.Load += new System.EventHandler(this.FrmProjectMap_Load);
+            this.Load += new System.EventHandler(this.FrmC5MMapping_Load);
             this.Controls.SetChildIndex(this.groupBox1, 0);
             this.Controls.SetChildIndex(this.btnCalculte, 0);
             this.Controls.SetChildIndex(this.btnOK, 0);

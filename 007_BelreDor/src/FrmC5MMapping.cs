@@ -36,7 +36,7 @@ namespace BelreDor
             this.m_cParaData = data;
         }
 
-        private void FrmProjectMap_Load(object sender, EventArgs e)
+        private void FrmC5MMapping_Load(object sender, EventArgs e)
         {
             this.Text = Application.ProductName;
             // The plan group stays disabled until a calculation yields at least one plan.
@@ -309,19 +309,19 @@ namespace BelreDor
 
             return true;
         }
-        private void numRows_ValueChanged(object sender, EventArgs e)
+        private void numX_ValueChanged(object sender, EventArgs e)
         {
         }
 
-        private void numCols_ValueChanged(object sender, EventArgs e)
+        private void numY_ValueChanged(object sender, EventArgs e)
         {
         }
 
-        private void numWidth_ValueChanged(object sender, EventArgs e)
+        private void numSizeX_ValueChanged(object sender, EventArgs e)
         {
         }
 
-        private void numHeight_ValueChanged(object sender, EventArgs e)
+        private void numSizeY_ValueChanged(object sender, EventArgs e)
         {
         }
 

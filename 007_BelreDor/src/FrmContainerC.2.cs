@@ -31,13 +31,12 @@ namespace BelreDor
         public void JudgeErrorNew()
         {
             C_MethodUI method = new C_MethodUI();
-            bool isReduHave = false;
+            bool anyOverflow = false;
             for (int i = 0; i < 4; i++)
             {
-                bool bo = true;
                 // The overflow check runs before SpiltData, so it sees the data before splitting.
                 // LoadMode and LoadSize are read after the split.
-                bo = method.JudgeBeyong(mainPortData[i]);
+                bool bo = method.JudgeBeyong(mainPortData[i]);
                 method.SpiltData(mainPortData[i]);//分割超宽的数据
                 mainPortData[i].LoadMode = method.GetMainPortLoadMode(mainPortData[i]);//修正模型大小
                 mainPortData[i].LoadSize = method.GetMainPortLoadSize(mainPortData[i]);//修正显示的尺寸
@@ -72,7 +71,7 @@ namespace BelreDor
                     }
                     // Any overflowing port stops the method after this loop. No shared mode is
                     // chosen and the backup sync below is skipped.
-                    isReduHave = true;
+                    anyOverflow = true;
                 }
                 else//未超宽
                 {
@@ -114,7 +113,7 @@ namespace BelreDor
             }
 
             //存在超宽，不再重新计算
-            if (isReduHave)
+            if (anyOverflow)
                 return;
 
             // This is reached only when every port fits. It picks the lowest-numbered port whose
@@ -591,8 +590,7 @@ namespace BelreDor
 
         bool Send(bool isOld)
         {
-            bool re = _Send.SendColorProtocol(SPdata);
-            return re;
+            return _Send.SendColorProtocol(SPdata);
         }
 
         /// <summary>

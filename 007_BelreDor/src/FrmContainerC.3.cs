@@ -36,8 +36,7 @@ namespace BelreDor
         /// <param name="timing"></param>
         private void Timing(CTiming timing)
         {
-            DateTime d = new DateTime();
-            d = System.DateTime.Now;
+            DateTime d = System.DateTime.Now;
             // Seconds since midnight. For example, 08:30:15 gives 8*3600 + 30*60 + 15 = 30615.
             int FromTime = d.Hour * 3600 + d.Minute * 60 + d.Second;
 
@@ -326,7 +325,7 @@ namespace BelreDor
         #endregion
 
 
-        private void tsmiUndoWindow_Click(object sender, EventArgs e)
+        private void tsmiDeleteWin_Click(object sender, EventArgs e)
         {
             if (inSelectWin == -1)
                 return;

@@ -1220,7 +1220,7 @@ namespace BelreDor
             this.tsmiDeleteWin.Name = "tsmiDeleteWin";
             resources.ApplyResources(this.tsmiDeleteWin, "tsmiDeleteWin");
            
-            this.tsmiDeleteWin.Click += new System.EventHandler(this.tsmiUndoWindow_Click);
+            this.tsmiDeleteWin.Click += new System.EventHandler(this.tsmiDeleteWin_Click);
             // 
             // tsmClearWin
             // 

@@ -166,9 +166,8 @@ namespace BelreDor
             {
                 tsmiNet.Checked = true;
                 CConstant.SPorNet = 1;
-                List<string> LocalNetIpList = new List<string>();//获取本地IP地址
                 // If the local IP list is empty, the tip shows only the header string.
-                LocalNetIpList = SP.InternetPort.NetDataLocal.ReadIPs();
+                List<string> LocalNetIpList = SP.InternetPort.NetDataLocal.ReadIPs();//获取本地IP地址
                 string tiisp = "";
                 for (int i = 0; i < LocalNetIpList.Count; i++)
                 {
@@ -472,8 +471,7 @@ namespace BelreDor
                 point.Y = 0;
             // Converts panel pixels back to unscaled coordinates. For example, x=150 at a scale of
             // 150 gives 100.
-            Point Child_point = new Point((point.X * 100) / m_nPlWindow_Scale, (point.Y * 100) / m_nPlWindow_Scale);
-            return Child_point;
+            return new Point((point.X * 100) / m_nPlWindow_Scale, (point.Y * 100) / m_nPlWindow_Scale);
         }
         #endregion
         #region 计算并WinPicture_Child相对应数据

@@ -24,12 +24,11 @@ namespace BelreDor
             bool IsError = false;
             for (int i = 0; i < 4; i++)
             {
-                bool beyong = true;
-                beyong = mehod.JudgeBeyong(mainPortData[i]);
+                bool fits = mehod.JudgeBeyong(mainPortData[i]);
                 mehod.SpiltData(mainPortData[i]);
                 mainPortData[i].LoadMode = mehod.GetMainPortLoadMode(mainPortData[i]);
                 mainPortData[i].LoadSize = mehod.GetMainPortLoadSize(mainPortData[i]);
-                if (!beyong)
+                if (!fits)
                 {
                     switch (i)
                     {
@@ -395,15 +394,14 @@ namespace BelreDor
         /// </summary>
         private void JudgeError(int i)
         {
-            bool beyong = true;
             Size actualSize = _Send.SpiltData(mainPortData[i]);
-            beyong = _Send.JudgeModeBeyong(mainPortData[i], mainPortData[i].LoadMode);
+            bool fits = _Send.JudgeModeBeyong(mainPortData[i], mainPortData[i].LoadMode);
             double Percentage = (double)(actualSize.Width * actualSize.Height) / (double)(mainPortData[0].LoadMode.Width * mainPortData[0].LoadMode.Height);
             int progress = (int)(Percentage * 100);
             switch (i)
             {
                 case 1:
-                    if (beyong)
+                    if (fits)
                     {
                         lblProgress2.Text = progress + "%";
                         SetPicture(progress, pbProgress2);
@@ -420,7 +418,7 @@ namespace BelreDor
                     lblPort2Band.Text = actualSize.Width.ToString() + " * " + actualSize.Height.ToString();
                     break;
                 case 2:
-                    if (beyong)
+                    if (fits)
                     {
                         lblProgress3.Text = progress + "%";
                         SetPicture(progress, pbProgress3);
@@ -437,7 +435,7 @@ namespace BelreDor
                     lblPort3Band.Text = actualSize.Width.ToString() + " * " + actualSize.Height.ToString();
                     break;
                 case 3:
-                    if (beyong)
+                    if (fits)
                     {
                         lblProgress4.Text = progress + "%";
                         SetPicture(progress, pbProgress4);
@@ -529,8 +527,7 @@ namespace BelreDor
 
         private bool Send(bool isOld)
         {
-            bool result = _Send.SendColorProtocol(SPdata);
-            return result;
+            return _Send.SendColorProtocol(SPdata);
         }
 
         //保存文件
@@ -931,14 +928,14 @@ namespace BelreDor
             // This is the older check, for the current port only. Port 0 sets the reference
             // physical address, and any other port whose address differs from it is marked as an
             // error.
-            bool beyong = _Send.T10JudgeBeyong(mainPortData[mainPort], SPdata.Transmit, out actualSize);
+            bool fits = _Send.T10JudgeBeyong(mainPortData[mainPort], SPdata.Transmit, out actualSize);
             int phyAddr = _Send.Mode2Byte(actualSize.Width, true);
 
             if (mainPort == 0)
             {
                 SPdata.SetDswtPhyAddr((Byte)phyAddr);
             }
-            if (!beyong || phyAddr != SPdata.DswtPhyAddr)
+            if (!fits || phyAddr != SPdata.DswtPhyAddr)
             {
                 switch (mainPort)
                 {
@@ -969,10 +966,10 @@ namespace BelreDor
             for (int i = 0; i < 4; i++)
             {
                 Size actualSize; Size dataSize;
-                bool beyong = _Send.T10JudgeBeyongNew(mainPortData[i], SPdata.Transmit, out actualSize, out dataSize);
+                bool fits = _Send.T10JudgeBeyongNew(mainPortData[i], SPdata.Transmit, out actualSize, out dataSize);
                 // On the first failing port, this marks it and returns. Later ports are not
                 // checked, and the shared DisPortMode and address are not updated.
-                if (!beyong)
+                if (!fits)
                 {
                     switch (i)
                     {

@@ -587,8 +587,7 @@ namespace BelreDor
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     SPdata.SPorNET = form._IsSerial;
-                    List<string> AllDistributorIPList = new List<string>();
-                    AllDistributorIPList = NetDataLocal.ReadIPs();
+                    List<string> AllDistributorIPList = NetDataLocal.ReadIPs();
                     string strIPAdds = "";
                     for (int i = 0; i < AllDistributorIPList.Count; i++)
                     {
@@ -974,8 +973,7 @@ namespace BelreDor
 
         private void Timing(CTiming timing)
         {
-            DateTime dt = new DateTime();
-            dt = DateTime.Now;
+            DateTime dt = DateTime.Now;
             // Time of day as seconds since midnight, e.g. 13:05:30 gives 13*3600 + 5*60 + 30 =
             // 47130. Only hours, minutes and seconds count, so the date part of each entry's times
             // is ignored.

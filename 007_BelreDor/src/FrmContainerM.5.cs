@@ -407,7 +407,7 @@ namespace BelreDor
         private void tsmiVideoA20_Click(object sender, EventArgs e)
         {
             byte old = SPdata.VideoInput;
-            SPdata.SetVideoInput((byte)0x01);
+            SPdata.SetVideoInput(0x01);
             bool success = _Send.SendVideoSource(SPdata);
             if (!success)
             {
@@ -423,7 +423,7 @@ namespace BelreDor
         private void tsmiVideoHdmi_Click(object sender, EventArgs e)
         {
             byte old = SPdata.VideoInput;
-            SPdata.SetVideoInput((byte)0x02);
+            SPdata.SetVideoInput(0x02);
             bool success = _Send.SendVideoSource(SPdata);
             if (!success)
             {
@@ -660,9 +660,8 @@ namespace BelreDor
         private void bwSendDisPort_DoWork(object sender, DoWorkEventArgs e)
         {
             stDistPort SenderData = (stDistPort)e.Argument;
-            bool success = false;
             //////控制卡设置
-            success = _Send.SendColorProtocol(SPdata);
+            bool success = _Send.SendColorProtocol(SPdata);
             if (!success)
             {
                 e.Result = false;

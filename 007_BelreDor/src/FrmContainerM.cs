@@ -346,8 +346,7 @@ namespace BelreDor
             {
                 tsmiNet.Checked = true;
                 CConstant.SPorNet = 1;
-                List<String> strIPs = new List<string>();
-                strIPs = NetDataLocal.ReadIPs();
+                List<String> strIPs = NetDataLocal.ReadIPs();
                 string strIp = "";
                 for (int i = 0; i < strIPs.Count; i++)
                 {
@@ -468,16 +467,16 @@ namespace BelreDor
                 this.tsmiExspand.Enabled = false;
             }
 
-            changepic = (Byte)SPdata.m_turnOnOff;
+            changepic = SPdata.m_turnOnOff;
             CConstant.SPorNet = SPdata.SPorNET;
             // 0 shows the open-lock image and any other value shows the locked image.
             if (changepic == 0)
             {
-                this.pbLock.Image = (Image)Properties.Resources.Open;
+                this.pbLock.Image = Properties.Resources.Open;
             }
             else
             {
-                this.pbLock.Image = (Image)Properties.Resources.Lock1;
+                this.pbLock.Image = Properties.Resources.Lock1;
             }
 
             ProductNameSet();
@@ -709,9 +708,7 @@ namespace BelreDor
 
             // Converts preview pixels back to device pixels with integer division. At 50% scale, a
             // preview X of 200 becomes 400.
-            Point pRealy = new Point(p.X * 100 / m_nPlWindow_Scale, p.Y * 100 / m_nPlWindow_Scale);
-
-            return pRealy;
+            return new Point(p.X * 100 / m_nPlWindow_Scale, p.Y * 100 / m_nPlWindow_Scale);
         }
         #endregion
 
@@ -724,8 +721,7 @@ namespace BelreDor
         public void JudgeError_1()//主端口1报错
         {
             #region 判断主端口1
-            bool readValue = true;
-            readValue = _Send.JudgeBeyong(mainPortData[0]);
+            bool readValue = _Send.JudgeBeyong(mainPortData[0]);
 
             Size total = _Send.SpiltData(mainPortData[0]);
 

@@ -1195,8 +1195,7 @@ namespace BelreDor
                     for (int i = 0; i < 4; i++)
                     {
                         int nInner = j * 4 + i;
-                        string strItem = "";
-                        strItem = m_cCurMainInteractiveSet.m_sensorPar[nInner].nIndex.ToString();
+                        string strItem = m_cCurMainInteractiveSet.m_sensorPar[nInner].nIndex.ToString();
 
                         dataGridViewSensor.Rows[nIndex].Cells[i].Value = strItem;
                     }
@@ -1238,8 +1237,7 @@ namespace BelreDor
                     // The area grid is 2x2 with area slot = row*2 + col. nArea is used as an index
                     // into A-D, so it must be 0-3.
                     int nInner = j * 2 + i;
-                    string strItem = "";
-                    strItem = strArea[m_cCurMainInteractiveSet.m_sensorAreaPar[nInner].nArea];
+                    string strItem = strArea[m_cCurMainInteractiveSet.m_sensorAreaPar[nInner].nArea];
                     dataGridViewArea.Rows[nIndex].Cells[i].Value = strItem;
                 }
             }
@@ -1471,10 +1469,10 @@ namespace BelreDor
                 param.playerHeight = (int)nudPlayerHeight.Value;
                 // Row 0 is read before the selection check; an empty playlist gives no row. With
                 // no selection, row 0 also becomes the selected row.
-                Row row = lvPlayList.TableModel.Rows.Count > 0 ? (Row)lvPlayList.TableModel.Rows[0] : null;
+                Row row = lvPlayList.TableModel.Rows.Count > 0 ? lvPlayList.TableModel.Rows[0] : null;
                 if (this.lvPlayList.SelectedItems.Length > 0)
                 {
-                    row = (Row)this.lvPlayList.SelectedItems[0];
+                    row = this.lvPlayList.SelectedItems[0];
                 }
                 else if (row != null)
                 {
@@ -1533,7 +1531,7 @@ namespace BelreDor
                 return;
             }
 
-            Row row = (Row)this.lvPlayList.SelectedItems[0];
+            Row row = this.lvPlayList.SelectedItems[0];
             int nCurIndex = row.Index;
             // The first row cannot move up.
             if (nCurIndex <= 0)//已经是第一行
@@ -1645,7 +1643,7 @@ namespace BelreDor
                     {
                         for (int i = 0; i < this.lvPlayList.SelectedItems.Length; i++)
                         {
-                            Row row = (Row)this.lvPlayList.SelectedItems[i];
+                            Row row = this.lvPlayList.SelectedItems[i];
                             this.lvPlayList.TableModel.Rows.Remove(row);
                         }
 
@@ -2101,8 +2099,7 @@ namespace BelreDor
                 return;
             }
             m_cCurMainInteractiveSet.m_sensorPar[nIndex].nIndex = nValue;
-            string strItem = "";
-            strItem = m_cCurMainInteractiveSet.m_sensorPar[nIndex].nIndex.ToString();
+            string strItem = m_cCurMainInteractiveSet.m_sensorPar[nIndex].nIndex.ToString();
 
             dataGridViewSensor.Rows[nRow].Cells[nCol].Value = strItem;
         }
@@ -3869,10 +3866,10 @@ namespace BelreDor
             cParam.playerWidth = (int)nudPlayerWidth.Value;
             cParam.playerHeight = (int)nudPlayerHeight.Value;
             // Row 0 is read before the selection check; an empty playlist gives no row.
-            Row row = lvPlayList.TableModel.Rows.Count > 0 ? (Row)lvPlayList.TableModel.Rows[0] : null;
+            Row row = lvPlayList.TableModel.Rows.Count > 0 ? lvPlayList.TableModel.Rows[0] : null;
             if (this.lvPlayList.SelectedItems.Length > 0)
             {
-                row = (Row)this.lvPlayList.SelectedItems[0];
+                row = this.lvPlayList.SelectedItems[0];
             }
             else if (row != null)
             {

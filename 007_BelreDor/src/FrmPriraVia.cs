@@ -120,16 +120,14 @@ namespace BelreDor
 
         public String[] Read(String name)
         {
-            String path = name;
-            StreamReader sr = new StreamReader(path);
+            StreamReader sr = new StreamReader(name);
             
             try
             {
                 // Splitting on commas, CR, LF and NUL means each "\r\n" yields an empty entry. A
                 // saved header "P,C\r\nR,M\r\n" becomes [P, C, "", R, M, "", ...], which is why
                 // Row is read from index 3 and Micro_PHY from index 4.
-                String[] allLines = sr.ReadToEnd().Split(",\r\n\0".ToCharArray());
-                return allLines;
+                return sr.ReadToEnd().Split(",\r\n\0".ToCharArray());
             }
             finally
             {

@@ -156,7 +156,7 @@ namespace BelreDor
             Point p = new Point(parameter.Location.X * this.m_nPertcentage / 100, parameter.Location.Y * this.m_nPertcentage / 100);
             Location = p;
             // Window size is cell count times cell size, scaled. Four 64 px cells at 50% give 128.
-            Size = new Size((int)(parameter.Num_X * parameter.Size_X * this.m_nPertcentage / 100), (int)(parameter.Num_Y * parameter.Size_Y * this.m_nPertcentage / 100));
+            Size = new Size((parameter.Num_X * parameter.Size_X * this.m_nPertcentage / 100), (parameter.Num_Y * parameter.Size_Y * this.m_nPertcentage / 100));
             BringToFront();
         }
         #endregion
@@ -191,8 +191,8 @@ namespace BelreDor
                     // Cell column is the pointer x divided by the zoomed cell width, truncated.
                     // With Size_X 64 at 50%, a cell is 32 px, so x = 100 gives column 3. The
                     // zoomed cell size must be at least 1, or this division throws.
-                    int x = e.Location.X / (int)(parameter.Size_X * this.m_nPertcentage / 100);
-                    int y = e.Location.Y / (int)(parameter.Size_Y * this.m_nPertcentage / 100);
+                    int x = e.Location.X / (parameter.Size_X * this.m_nPertcentage / 100);
+                    int y = e.Location.Y / (parameter.Size_Y * this.m_nPertcentage / 100);
                     // Each cell is numbered only once. A second click on a numbered cell changes
                     // nothing.
                     if (!UnitPoint.Contains(new Point(x, y)))
@@ -279,7 +279,7 @@ namespace BelreDor
                 return;
             }
             //判断鼠标光标在窗体的位置
-            Control ctl = (Control)this;
+            Control ctl = this;
             if (e.Button == MouseButtons.Left && m_MousePointPosition == EnumMousePointPosition.MouseDrag)
             {
                 // While dragging, only the background, the coordinates and the corner marks are
@@ -305,8 +305,8 @@ namespace BelreDor
                 MouseStyle(ctl.Size, e);
                 // Hovering over a numbered cell shows its distributor and port. Other cells hide
                 // the label.
-                int x = e.Location.X / (int)(this.parameter.Size_X * this.m_nPertcentage / 100);
-                int y = e.Location.Y / (int)(this.parameter.Size_Y * this.m_nPertcentage / 100);
+                int x = e.Location.X / (this.parameter.Size_X * this.m_nPertcentage / 100);
+                int y = e.Location.Y / (this.parameter.Size_Y * this.m_nPertcentage / 100);
                 int i;
                 for (i = 0; i < UnitPoint.Count; i++)
                 {
@@ -460,10 +460,10 @@ namespace BelreDor
                 {
                     // Text is placed at the cell origin plus half a cell, minus an offset tied to
                     // the font tier. Column 2 with 32 px cells gives 64 + 16 − 8 = 72.
-                    WordPointList.Add(new Point(parameter.ViewAddress[j].X * (int)(parameter.Size_X * this.m_nPertcentage / 100) +
-                        (int)(parameter.Size_X * this.m_nPertcentage / 100) / 2 - 2,
-                        parameter.ViewAddress[j].Y * (int)(parameter.Size_Y * this.m_nPertcentage / 100) +
-                        (int)(parameter.Size_Y * this.m_nPertcentage / 100) / 2 - 2));
+                    WordPointList.Add(new Point(parameter.ViewAddress[j].X * (parameter.Size_X * this.m_nPertcentage / 100) +
+                        (parameter.Size_X * this.m_nPertcentage / 100) / 2 - 2,
+                        parameter.ViewAddress[j].Y * (parameter.Size_Y * this.m_nPertcentage / 100) +
+                        (parameter.Size_Y * this.m_nPertcentage / 100) / 2 - 2));
                 }
             }
             else if ((parameter.Size_X * this.m_nPertcentage / 100 > 16 && parameter.Size_X * this.m_nPertcentage / 100 <= 32) ||
@@ -472,10 +472,10 @@ namespace BelreDor
                 font = new Font("黑体", 15);
                 for (int j = 0; j < parameter.ViewAddress.Length; j++)
                 {
-                    WordPointList.Add(new Point(parameter.ViewAddress[j].X * (int)(parameter.Size_X * this.m_nPertcentage / 100) +
-                        (int)(parameter.Size_X * this.m_nPertcentage / 100) / 2 - 8,
-                        parameter.ViewAddress[j].Y * (int)(parameter.Size_Y * this.m_nPertcentage / 100) +
-                        (int)(parameter.Size_Y * this.m_nPertcentage / 100) / 2 - 8));
+                    WordPointList.Add(new Point(parameter.ViewAddress[j].X * (parameter.Size_X * this.m_nPertcentage / 100) +
+                        (parameter.Size_X * this.m_nPertcentage / 100) / 2 - 8,
+                        parameter.ViewAddress[j].Y * (parameter.Size_Y * this.m_nPertcentage / 100) +
+                        (parameter.Size_Y * this.m_nPertcentage / 100) / 2 - 8));
                 }
             }
             else if ((parameter.Size_X * this.m_nPertcentage / 100 > 32 && parameter.Size_X * this.m_nPertcentage / 100 <= 64) ||
@@ -484,10 +484,10 @@ namespace BelreDor
                 font = new Font("黑体", 25);
                 for (int j = 0; j < parameter.ViewAddress.Length; j++)
                 {
-                    WordPointList.Add(new Point(parameter.ViewAddress[j].X * (int)(parameter.Size_X * this.m_nPertcentage / 100) +
-                        (int)(parameter.Size_X * this.m_nPertcentage / 100) / 2 - 15,
-                        parameter.ViewAddress[j].Y * (int)(parameter.Size_Y * this.m_nPertcentage / 100) +
-                        (int)(parameter.Size_Y * this.m_nPertcentage / 100) / 2 - 15));
+                    WordPointList.Add(new Point(parameter.ViewAddress[j].X * (parameter.Size_X * this.m_nPertcentage / 100) +
+                        (parameter.Size_X * this.m_nPertcentage / 100) / 2 - 15,
+                        parameter.ViewAddress[j].Y * (parameter.Size_Y * this.m_nPertcentage / 100) +
+                        (parameter.Size_Y * this.m_nPertcentage / 100) / 2 - 15));
                 }
             }
             else if ((parameter.Size_X * this.m_nPertcentage / 100 > 64 && parameter.Size_X * this.m_nPertcentage / 100 <= 128) ||
@@ -496,10 +496,10 @@ namespace BelreDor
                 font = new Font("黑体", 35);
                 for (int j = 0; j < parameter.ViewAddress.Length; j++)
                 {
-                    WordPointList.Add(new Point(parameter.ViewAddress[j].X * (int)(parameter.Size_X * this.m_nPertcentage / 100) +
-                        (int)(parameter.Size_X * this.m_nPertcentage / 100) / 2 - 20,
-                        parameter.ViewAddress[j].Y * (int)(parameter.Size_Y * this.m_nPertcentage / 100) +
-                        (int)(parameter.Size_Y * this.m_nPertcentage / 100) / 2 - 20));
+                    WordPointList.Add(new Point(parameter.ViewAddress[j].X * (parameter.Size_X * this.m_nPertcentage / 100) +
+                        (parameter.Size_X * this.m_nPertcentage / 100) / 2 - 20,
+                        parameter.ViewAddress[j].Y * (parameter.Size_Y * this.m_nPertcentage / 100) +
+                        (parameter.Size_Y * this.m_nPertcentage / 100) / 2 - 20));
                 }
             }
             else
@@ -507,10 +507,10 @@ namespace BelreDor
                 font = new Font("黑体", 45);
                 for (int j = 0; j < parameter.ViewAddress.Length; j++)
                 {
-                    WordPointList.Add(new Point(parameter.ViewAddress[j].X * (int)(parameter.Size_X * this.m_nPertcentage / 100) +
-                        (int)(parameter.Size_X * this.m_nPertcentage / 100) / 2 - 25,
-                        parameter.ViewAddress[j].Y * (int)(parameter.Size_Y * this.m_nPertcentage / 100) +
-                        (int)(parameter.Size_Y * this.m_nPertcentage / 100) / 2 - 25));
+                    WordPointList.Add(new Point(parameter.ViewAddress[j].X * (parameter.Size_X * this.m_nPertcentage / 100) +
+                        (parameter.Size_X * this.m_nPertcentage / 100) / 2 - 25,
+                        parameter.ViewAddress[j].Y * (parameter.Size_Y * this.m_nPertcentage / 100) +
+                        (parameter.Size_Y * this.m_nPertcentage / 100) / 2 - 25));
                 }
             }
 
@@ -676,8 +676,8 @@ namespace BelreDor
             //根据当前比例设置窗体位置和窗体大小
             Point p = new Point(parameter.Location.X * this.m_nPertcentage / 100, parameter.Location.Y * this.m_nPertcentage / 100);
             Location = p;
-            Size size = new Size((int)(parameter.Num_X * parameter.Size_X * this.m_nPertcentage / 100),
-                (int)(parameter.Num_Y * parameter.Size_Y * this.m_nPertcentage / 100));
+            Size size = new Size((parameter.Num_X * parameter.Size_X * this.m_nPertcentage / 100),
+                (parameter.Num_Y * parameter.Size_Y * this.m_nPertcentage / 100));
             Size = size;
             //窗体自绘
             DrawRect(this.CreateGraphics());
@@ -771,8 +771,8 @@ namespace BelreDor
             // position.
             MouseEventArgs me = (MouseEventArgs)e;
 
-            int x = me.X / (int)(parameter.Size_X * this.m_nPertcentage / 100);
-            int y = me.Y / (int)(parameter.Size_Y * this.m_nPertcentage / 100);
+            int x = me.X / (parameter.Size_X * this.m_nPertcentage / 100);
+            int y = me.Y / (parameter.Size_Y * this.m_nPertcentage / 100);
             int i;
 
             for (i = 0; i < UnitPoint.Count; i++)

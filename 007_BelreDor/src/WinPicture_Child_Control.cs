@@ -227,7 +227,7 @@ namespace BelreDor
             {
                 return;
             }
-            Control WinPicture_Child = (Control)this;
+            Control WinPicture_Child = this;
             if (e.Button == MouseButtons.Left && this.m_MousePointPosition == EnumMousePointPosition.MouseDrag)
             {
                 // While dragging, only the border, markers and the unscaled origin text are drawn.

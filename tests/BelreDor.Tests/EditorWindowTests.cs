@@ -157,7 +157,7 @@ namespace BelreDor.Tests
 
         /// <summary>Delete takes the selected window away and renumbers the rest; clear empties the port.</summary>
         [Theory]
-        [InlineData(Editors.Colour, "tsmiUndoWindow_Click")]
+        [InlineData(Editors.Colour, "tsmiDeleteWin_Click")]
         [InlineData(Editors.Micro, "tsmiDeleteWin_Click")]
         public void DeleteRemovesTheSelectedWindowAndClearEmptiesThePort(int type, string delete)
         {

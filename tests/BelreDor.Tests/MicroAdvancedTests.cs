@@ -291,7 +291,7 @@ namespace BelreDor.Tests
             {
                 Pick(adv, "cBoxClock", 6, "cBoxClock_SelectionChangeCommitted");
                 Ui.Field<ComboBox>(adv, "cBoxDuty").SelectedIndex = 3;
-                Pick(adv, "cBoxGrayLevel", 2, "cBoxGraySeries_SelectionChangeCommitted");
+                Pick(adv, "cBoxGrayLevel", 2, "cBoxGrayLevel_SelectionChangeCommitted");
                 Pick(adv, "cBoxLowAsh", 1, "cBoxLowAsh_SelectionChangeCommitted");
                 Pick(adv, "cBoxBlankLevel", 2, "cBoxBlankLevel_SelectionChangeCommitted");
                 Pick(adv, "cBoxOECompensate", 2, "cBoxOECompensate_SelectionChangeCommitted");
@@ -337,7 +337,7 @@ namespace BelreDor.Tests
             {
                 Pick(adv, "cBoxClock", 6, "cBoxClock_SelectionChangeCommitted");
                 Ui.Field<ComboBox>(adv, "cBoxDuty").SelectedIndex = 1;
-                Pick(adv, "cBoxGrayLevel", 2, "cBoxGraySeries_SelectionChangeCommitted");
+                Pick(adv, "cBoxGrayLevel", 2, "cBoxGrayLevel_SelectionChangeCommitted");
                 Pick(adv, "cBoxLowAsh", 2, "cBoxLowAsh_SelectionChangeCommitted");
                 Pick(adv, "cBoxRotation", 1, "cBoxRotation_SelectionChangeCommitted");
                 Pick(adv, "cBoxNoSign", 1, "cBoxNoSign_SelectionChangeCommitted");
@@ -346,7 +346,7 @@ namespace BelreDor.Tests
                 gray = (byte[])Ui.Field<CMicroAdvancedData>(adv, "m_cScanAdvancedData").m_byGrayTable.Clone();
                 // Settings changed on screen only, then the card's are read back.
                 Pick(adv, "cBoxClock", 2, "cBoxClock_SelectionChangeCommitted");
-                Pick(adv, "cBoxGrayLevel", 0, "cBoxGraySeries_SelectionChangeCommitted");
+                Pick(adv, "cBoxGrayLevel", 0, "cBoxGrayLevel_SelectionChangeCommitted");
                 Pick(adv, "cBoxRGB", 0, "cBoxRGB_SelectionChangeCommitted");
                 Ui.Invoke(adv, "btnBackRead_Click");
                 Assert.Equal("config.ycfg", Ui.Field<LinkLabel>(adv, "linkLblFileName").Text);
