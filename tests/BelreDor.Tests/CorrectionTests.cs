@@ -127,7 +127,7 @@ namespace BelreDor.Tests
                     Ui.Field<TextBox>(setting, "EndModuleRow").Text = "2";
                     foreach (string radio in new[] { "SwithNo", "Light50", "Red", "Odd" })
                         Ui.Field<RadioButton>(setting, radio).Checked = true;
-                    Ui.Invoke(setting, "btnOK_Click");
+                    Ui.Invoke(setting, "BtnSend_Click");
 
                     // Point check on port 2, scan points 3..4, board (2,1), pixels 0..15 x 0..7, down.
                     Show(frm, "tsbPoint_Click");

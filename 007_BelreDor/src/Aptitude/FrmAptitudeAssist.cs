@@ -826,7 +826,7 @@ namespace BelreDor.Aptitude
             Console.WriteLine("DrawClockLine");
             // Segment height depends on m_nPriraViaType. The same formula is repeated in
             // RollbackClockLine and tmClockLine_Tick and must stay the same in all three.
-            int nCurGroupLineIndex = this.m_nCurClockLineIndex;
+            int nCurClockLineIndex = this.m_nCurClockLineIndex;
             this.m_nCurClockLineIndex++;
             int nDrawGroupLineHeight = 0;
             if (this.m_cScanAdvanceData.m_nPriraViaType == 0)
@@ -846,7 +846,7 @@ namespace BelreDor.Aptitude
             }
             Graphics g;
             g = this.CreateGraphics();
-            g.FillRectangle(new SolidBrush(Color.White), 0, nCurGroupLineIndex * nDrawGroupLineHeight, 1, nDrawGroupLineHeight);
+            g.FillRectangle(new SolidBrush(Color.White), 0, nCurClockLineIndex * nDrawGroupLineHeight, 1, nDrawGroupLineHeight);
             g.Dispose();
 
             // Segments 0 to m_nClockExtend are drawn, so m_nClockExtend + 1 steps in all. With
@@ -863,7 +863,7 @@ namespace BelreDor.Aptitude
         public void RollbackClockLine(Object sender, EventArgs e)
         {
             Console.WriteLine("RollbackClockLine");
-            int nCurGroupLineIndex = this.m_nCurClockLineIndex;
+            int nCurClockLineIndex = this.m_nCurClockLineIndex;
             this.m_nCurClockLineIndex--;
             int nDrawGroupLineHeight = 0;
             if (this.m_cScanAdvanceData.m_nPriraViaType == 0)
@@ -880,7 +880,7 @@ namespace BelreDor.Aptitude
             }
             Graphics g;
             g = this.CreateGraphics();
-            g.FillRectangle(new SolidBrush(Color.Black), 0, nCurGroupLineIndex * nDrawGroupLineHeight, 1, nDrawGroupLineHeight);
+            g.FillRectangle(new SolidBrush(Color.Black), 0, nCurClockLineIndex * nDrawGroupLineHeight, 1, nDrawGroupLineHeight);
             g.Dispose();
 
             // The index equals m_nClockExtend again only after undoing the last segment, so

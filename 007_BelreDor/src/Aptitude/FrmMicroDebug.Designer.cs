@@ -136,7 +136,7 @@ namespace BelreDor.Aptitude
             this.checkBoxAll.TabIndex = 5;
             this.checkBoxAll.Text = "全选";
             this.checkBoxAll.UseVisualStyleBackColor = true;
-            this.checkBoxAll.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBox1_MouseUp);
+            this.checkBoxAll.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBoxAll_MouseUp);
             // 
             // tBoxNewValue
             // 

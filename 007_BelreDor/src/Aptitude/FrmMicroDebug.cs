@@ -175,29 +175,29 @@ namespace BelreDor.Aptitude
             byte[] tempByte = BitConverter.GetBytes(m_cScanAdvancedData.m_nCofigAnum);
             m_listRegNo.Add(0x28);
             m_listRegName.Add("SEND_CONFIG_A_Num(H)");
-            m_listRegValue.Add((byte)tempByte[1]);
+            m_listRegValue.Add(tempByte[1]);
 
             m_listRegNo.Add(0x29);
             m_listRegName.Add("SEND_CONFIG_A_Num(L)");
-            m_listRegValue.Add((byte)tempByte[0]);
+            m_listRegValue.Add(tempByte[0]);
 
             tempByte = BitConverter.GetBytes(m_cScanAdvancedData.m_nConfigBnum);
             m_listRegNo.Add(0x2A);
             m_listRegName.Add("SEND_CONFIG_B_Num(H)");
-            m_listRegValue.Add((byte)tempByte[1]);
+            m_listRegValue.Add(tempByte[1]);
 
             m_listRegNo.Add(0x2B);
             m_listRegName.Add("SEND_CONFIG_A_Num(L)");
-            m_listRegValue.Add((byte)tempByte[0]);
+            m_listRegValue.Add(tempByte[0]);
 
             tempByte = BitConverter.GetBytes(m_cScanAdvancedData.m_nGrayPulseNum);
             m_listRegNo.Add(0x2C);
             m_listRegName.Add("SEND_GRAY_Num(H)");
-            m_listRegValue.Add((byte)tempByte[1]);
+            m_listRegValue.Add(tempByte[1]);
 
             m_listRegNo.Add(0x2D);
             m_listRegName.Add("SEND_GRAY_Num(L)");
-            m_listRegValue.Add((byte)tempByte[0]);
+            m_listRegValue.Add(tempByte[0]);
 
 
             m_listRegNo.Add(0x2E);
@@ -223,11 +223,11 @@ namespace BelreDor.Aptitude
             tempByte = BitConverter.GetBytes(m_cScanAdvancedData.m_nRefreshMuti);
             m_listRegNo.Add(0x32);
             m_listRegName.Add("GRAY_Cnt_Num (H)");
-            m_listRegValue.Add((byte)tempByte[1]);
+            m_listRegValue.Add(tempByte[1]);
 
             m_listRegNo.Add(0x33);
             m_listRegName.Add("GRAY_Cnt_Num (L)");
-            m_listRegValue.Add((byte)tempByte[0]);
+            m_listRegValue.Add(tempByte[0]);
 
             byte nFlag = 0x00;
             if (m_cScanAdvancedData.m_bConfigAen)
@@ -402,29 +402,29 @@ namespace BelreDor.Aptitude
             tempByte = BitConverter.GetBytes(m_cScanAdvancedData.m_byRegARed << 7);
             m_listRegNo.Add(0x4D);
             m_listRegName.Add("CONFIG_A_DTAT_R[H]");
-            m_listRegValue.Add((byte)tempByte[1]);
+            m_listRegValue.Add(tempByte[1]);
 
             m_listRegNo.Add(0x4E);
             m_listRegName.Add("CONFIG_A_DTAT_R[L]");
-            m_listRegValue.Add((byte)tempByte[0]);
+            m_listRegValue.Add(tempByte[0]);
 
             tempByte = BitConverter.GetBytes(m_cScanAdvancedData.m_byRegAGreen << 7);
             m_listRegNo.Add(0x4F);
             m_listRegName.Add("CONFIG_A_DTAT_G[H]");
-            m_listRegValue.Add((byte)tempByte[1]);
+            m_listRegValue.Add(tempByte[1]);
 
             m_listRegNo.Add(0x50);
             m_listRegName.Add("CONFIG_A_DTAT_G[L]");
-            m_listRegValue.Add((byte)tempByte[0]);
+            m_listRegValue.Add(tempByte[0]);
 
             tempByte = BitConverter.GetBytes(m_cScanAdvancedData.m_byRegABlue << 7);
             m_listRegNo.Add(0x51);
             m_listRegName.Add("CONFIG_A_DTAT_B[H]");
-            m_listRegValue.Add((byte)tempByte[1]);
+            m_listRegValue.Add(tempByte[1]);
 
             m_listRegNo.Add(0x52);
             m_listRegName.Add("CONFIG_A_DTAT_B[L]");
-            m_listRegValue.Add((byte)tempByte[0]);
+            m_listRegValue.Add(tempByte[0]);
 
             this.listViewReg.Items.Clear();
             for (int i = 0; i < m_listRegNo.Count; i++)
@@ -460,7 +460,7 @@ namespace BelreDor.Aptitude
         /// MouseUp runs after the click has toggled Checked, so every row follows the new state of
         /// the box.
         /// </summary>
-        private void checkBox1_MouseUp(object sender, MouseEventArgs e)
+        private void checkBoxAll_MouseUp(object sender, MouseEventArgs e)
         {
             foreach (ListViewItem item in this.listViewReg.Items)
             {
@@ -737,9 +737,7 @@ namespace BelreDor.Aptitude
                 return;
             }
 
-            string filepath = openFileDialog.FileName;
-
-            m_cScanAdvancedData.LoadGammaFile(filepath);
+            m_cScanAdvancedData.LoadGammaFile(openFileDialog.FileName);
             RefreshGammaInterface();
         }
 
@@ -863,8 +861,7 @@ namespace BelreDor.Aptitude
             numInit.Value = 1;
             // The end value defaults to the full range of the chosen bit depth. For example, 14
             // bits gives 16383. numend allows up to 65535, which fits 16 bits.
-            int a= Convert.ToInt32(Math.Pow(2, (16-this.cboxLevel.SelectedIndex))-1);
-            numend.Value = a;
+            numend.Value = Convert.ToInt32(Math.Pow(2, (16-this.cboxLevel.SelectedIndex))-1);
         }
         #endregion
 
@@ -945,9 +942,7 @@ namespace BelreDor.Aptitude
                 return;
             }
 
-            string filepath = openFileDialog.FileName;
-
-            m_cScanAdvancedData.LoadManualGrayTable(filepath);
+            m_cScanAdvancedData.LoadManualGrayTable(openFileDialog.FileName);
             // A loaded gray table changes the derived coefficients, so the register list is
             // rebuilt as well as both tables.
             m_cScanAdvancedData.CalConfigCoefficient();
@@ -1148,8 +1143,7 @@ namespace BelreDor.Aptitude
             {
                 // Commas, CR and LF all separate values, and empty pieces are dropped. Blank lines
                 // and a trailing comma therefore add no entries.
-                string[] mytext = m_reader.ReadToEnd().Split(",\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-                return mytext;
+                return m_reader.ReadToEnd().Split(",\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
             }
             finally
             {
@@ -1280,8 +1274,7 @@ namespace BelreDor.Aptitude
         /// </summary>
         protected override bool ProcessDialogKey(System.Windows.Forms.Keys keyData)
         {
-            Keys keyCode = keyData;
-            switch (keyCode)
+            switch (keyData)
             {
                 case Keys.D:
                     My_PassCount = 1;

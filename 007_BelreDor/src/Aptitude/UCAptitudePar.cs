@@ -381,8 +381,7 @@ namespace BelreDor.Aptitude
             {
                 // Resolved against the application folder, so the file must sit beside the
                 // executable.
-                string str = Application.StartupPath + "\\MY9868\\MY9868_16_14bit.coe";
-                m_cScanAdvancedData.InitMy9868ConfigCoefficient(str);
+                m_cScanAdvancedData.InitMy9868ConfigCoefficient(Application.StartupPath + "\\MY9868\\MY9868_16_14bit.coe");
             }
             CalDefaultGamma();
 

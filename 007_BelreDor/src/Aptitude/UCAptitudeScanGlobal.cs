@@ -158,10 +158,9 @@ namespace BelreDor.Aptitude
 
         private void bwUpdateGrid_DoWork(object sender, DoWorkEventArgs e)
         {
-            UpdateGrid updateGrid = new UpdateGrid(InitPriraViaGrid);
             // The rebuild is posted to the UI thread, so it runs after the state reset below has
             // finished.
-            this.BeginInvoke(updateGrid);
+            this.BeginInvoke(new UpdateGrid(InitPriraViaGrid));
         }
 
         /// <summary>

@@ -367,7 +367,7 @@ namespace BelreDor.Aptitude
             this.btnEmptryDot.ForeColor = System.Drawing.SystemColors.ControlText;
             this.btnEmptryDot.Name = "btnEmptryDot";
             this.btnEmptryDot.UseVisualStyleBackColor = true;
-            this.btnEmptryDot.Click += new System.EventHandler(this.tsmiPixel1_Click);
+            this.btnEmptryDot.Click += new System.EventHandler(this.btnEmptryDot_Click);
             // 
             // $this
             // 

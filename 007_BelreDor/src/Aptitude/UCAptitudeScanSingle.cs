@@ -91,17 +91,16 @@ namespace BelreDor.Aptitude
 
             // Direction 0 stacks multiplier + 1 copies of the dot rows, direction 1 stacks copies
             // of the dot columns, and any other value keeps m_nLoadX by m_nLoadY. For example,
-            // m_nDotX 4, m_nDotY 2 and multiplier 3 give 8 rows by 4 columns in direction 0. The
-            // cast drops any fractional part of the multiplier.
+            // m_nDotX 4, m_nDotY 2 and multiplier 3 give 8 rows by 4 columns in direction 0.
             if (m_cScanAdvancedData.m_nScanDirection == 0)
             {
-                rowCount = m_cScanAdvancedData.m_nDotY * ((int)(m_cScanAdvancedData.m_nScanNumMultiplier) + 1);
+                rowCount = m_cScanAdvancedData.m_nDotY * (m_cScanAdvancedData.m_nScanNumMultiplier + 1);
                 columnCount = m_cScanAdvancedData.m_nDotX;
             }
             else if (m_cScanAdvancedData.m_nScanDirection == 1)
             {
                 rowCount = m_cScanAdvancedData.m_nDotY;
-                columnCount = m_cScanAdvancedData.m_nDotX * ((int)(m_cScanAdvancedData.m_nScanNumMultiplier) + 1);
+                columnCount = m_cScanAdvancedData.m_nDotX * (m_cScanAdvancedData.m_nScanNumMultiplier + 1);
             }
 
             m_listVertcalAddr = new List<Point>();
@@ -146,8 +145,7 @@ namespace BelreDor.Aptitude
         /// </summary>
         private void bwUpdateGrid_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            UpdateGrid updater = new UpdateGrid(InitPriraViaGrid);
-            this.BeginInvoke(updater);
+            this.BeginInvoke(new UpdateGrid(InitPriraViaGrid));
         }
 
 
@@ -262,7 +260,7 @@ namespace BelreDor.Aptitude
             }
         }
 
-        private void tsmiPixel1_Click(object sender, System.EventArgs e)
+        private void btnEmptryDot_Click(object sender, System.EventArgs e)
         {
             if (m_nIndex > (m_cScanAdvancedData.m_nDotX * m_cScanAdvancedData.m_nDotY))
             {

@@ -174,10 +174,9 @@ namespace BelreDor.Aptitude
 
         private void bwUpdateGrid_DoWork(object sender, DoWorkEventArgs e)
         {
-            UpdateGrid interface1 = new UpdateGrid(wm_InitPriraViaGrid);
             // The worker thread only posts the rebuild, because the grid must be changed on the
             // thread that created it.
-            this.BeginInvoke(interface1);
+            this.BeginInvoke(new UpdateGrid(wm_InitPriraViaGrid));
         }
 
         public void SetSize(Size size)
@@ -580,10 +579,10 @@ namespace BelreDor.Aptitude
                     // When a group uses fewer ICs than m_nICNum, each scan of that group starts
                     // with one blank per unused channel. With m_nICNum 4, 3 ICs in use and 16
                     // channels, 16 blanks come before the clicked points.
-                    int nICNumPerGroup = (m_cScanAdvancedData.m_nICNum - m_nICNumPerGroup[i]) * m_cScanAdvancedData.m_nChipChannel;
+                    int nPadCount = (m_cScanAdvancedData.m_nICNum - m_nICNumPerGroup[i]) * m_cScanAdvancedData.m_nChipChannel;
                     for (int j = 0; j < nScanCount; j++)
                     {
-                        for (int k = 0; k < nICNumPerGroup; k++)
+                        for (int k = 0; k < nPadCount; k++)
                         {
                             listPoint[i * nScanCount + j].Add(new Point(0xffff, 0xffff));
                         }

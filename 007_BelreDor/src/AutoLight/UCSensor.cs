@@ -312,7 +312,7 @@ namespace BelreDor.AutoLight
             this.listView1.Items[m_nEditListRow].SubItems[7].Text= this.m_listColorTem[cBoxChangeColor.SelectedIndex][2].ToString();  
         }
 
-        private void numChange1_VisibleChanged(object sender, EventArgs e)
+        private void numChangeLux_VisibleChanged(object sender, EventArgs e)
         {
         }
 
@@ -720,7 +720,7 @@ namespace BelreDor.AutoLight
             resources.ApplyResources(this.numChangeLux, "numChangeLux");
             this.numChangeLux.Maximum = new decimal(new int[] { 65000, 0, 0, 0 });
             this.numChangeLux.Name = "numChangeLux";
-            this.numChangeLux.VisibleChanged += new EventHandler(this.numChange1_VisibleChanged);
+            this.numChangeLux.VisibleChanged += new EventHandler(this.numChangeLux_VisibleChanged);
             // 
             // cmsCopy
             // 

@@ -263,14 +263,14 @@ namespace BelreDor.BrightDarkLines
             int rowIndex = dc.RowIndex;
             // Reverses the layout from SetupDataGridView. Cell (row 3, col 4) gives card row 1,
             // card col 2, rowItem 1, columnItem 0, which is module 3.
-            int cardIndex = rowIndex / 2;
+            int cardRow = rowIndex / 2;
             int cardColumn = columnIndex / 2;
             int rowItem = rowIndex % 2;
             int columnItem = columnIndex % 2;
             int iIndex = 0;
             for (iIndex = 0; iIndex < m_listScanData.Count; iIndex++)
             {
-                if (m_listScanData[iIndex].nRowIndex == cardIndex && m_listScanData[iIndex].nColIndex == cardColumn)
+                if (m_listScanData[iIndex].nRowIndex == cardRow && m_listScanData[iIndex].nColIndex == cardColumn)
                 {
                     break;
                 }

@@ -151,29 +151,29 @@ namespace BelreDor.BrightDarkLines
                         portName = MainPort[m_listScanData[ScanIndex].nMainPort] + "\r\n"
                             + (m_listScanData[ScanIndex].nIndex + 1).ToString() + "\r\n";
 
-                        int top, left;
+                        int moduleRow, moduleCol;
 
                         // The four modules of a block go round clockwise: 00, 01, 02, 03. The last
                         // argument is the module's slot in listModule.
-                        left = row * 2;
-                        top = col * 2;
+                        moduleRow = row * 2;
+                        moduleCol = col * 2;
                         string t00 = portName + "00";
-                        UCModuleInfo m00 = new UCModuleInfo(this, left, top, t00, m_dbRatio, ScanIndex, 0);
+                        UCModuleInfo m00 = new UCModuleInfo(this, moduleRow, moduleCol, t00, m_dbRatio, ScanIndex, 0);
 
-                        left = row * 2;
-                        top = col * 2 + 1;
+                        moduleRow = row * 2;
+                        moduleCol = col * 2 + 1;
                         string t01 = portName + "01";
-                        UCModuleInfo m01 = new UCModuleInfo(this, left, top, t01, m_dbRatio, ScanIndex,1);
+                        UCModuleInfo m01 = new UCModuleInfo(this, moduleRow, moduleCol, t01, m_dbRatio, ScanIndex,1);
 
-                        left = row * 2 + 1;
-                        top = col * 2 + 1;
+                        moduleRow = row * 2 + 1;
+                        moduleCol = col * 2 + 1;
                         string t02 = portName + "02";
-                        UCModuleInfo m02 = new UCModuleInfo(this, left, top, t02, m_dbRatio, ScanIndex,2);
+                        UCModuleInfo m02 = new UCModuleInfo(this, moduleRow, moduleCol, t02, m_dbRatio, ScanIndex,2);
 
-                        left = row * 2 + 1;
-                        top = col * 2;
+                        moduleRow = row * 2 + 1;
+                        moduleCol = col * 2;
                         string t03 = portName + "03";
-                        UCModuleInfo m03 = new UCModuleInfo(this, left, top, t03, m_dbRatio,ScanIndex,3);
+                        UCModuleInfo m03 = new UCModuleInfo(this, moduleRow, moduleCol, t03, m_dbRatio,ScanIndex,3);
 
                         plParent.Controls.Add(m00);
                         plParent.Controls.Add(m01);

@@ -358,7 +358,7 @@ namespace BelreDor.Correction
             this.BtnSend.Image = global::BelreDor.Properties.Resources._59;
             this.BtnSend.Name = "BtnSend";
             this.BtnSend.UseVisualStyleBackColor = true;
-            this.BtnSend.Click += new System.EventHandler(this.btnOK_Click);
+            this.BtnSend.Click += new System.EventHandler(this.BtnSend_Click);
             // 
             // panel1
             // 

@@ -292,7 +292,7 @@ namespace BelreDor.Correction
             }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        private void BtnSend_Click(object sender, EventArgs e)
         {
             // RunWorkerAsync throws InvalidOperationException if the worker is already busy, so a
             // second click during a send is ignored.

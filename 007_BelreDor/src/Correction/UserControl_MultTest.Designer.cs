@@ -170,7 +170,7 @@ namespace BelreDor.Correction
             // 
             resources.ApplyResources(this.txtScanAddress, "txtScanAddress");
             this.txtScanAddress.Name = "txtScanAddress";
-            this.txtScanAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtScanAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // label8
             // 
@@ -186,25 +186,25 @@ namespace BelreDor.Correction
             // 
             resources.ApplyResources(this.txtPixelStartCol, "txtPixelStartCol");
             this.txtPixelStartCol.Name = "txtPixelStartCol";
-            this.txtPixelStartCol.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtPixelStartCol.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txtPixelEndCol
             // 
             resources.ApplyResources(this.txtPixelEndCol, "txtPixelEndCol");
             this.txtPixelEndCol.Name = "txtPixelEndCol";
-            this.txtPixelEndCol.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtPixelEndCol.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txtPixelStartRow
             // 
             resources.ApplyResources(this.txtPixelStartRow, "txtPixelStartRow");
             this.txtPixelStartRow.Name = "txtPixelStartRow";
-            this.txtPixelStartRow.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtPixelStartRow.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txtPixelEndRow
             // 
             resources.ApplyResources(this.txtPixelEndRow, "txtPixelEndRow");
             this.txtPixelEndRow.Name = "txtPixelEndRow";
-            this.txtPixelEndRow.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtPixelEndRow.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // groupBox1
             // 
@@ -246,126 +246,126 @@ namespace BelreDor.Correction
             resources.ApplyResources(this.txtl8, "txtl8");
             this.txtl8.Name = "txtl8";
             this.txtl8.Tag = "BGL";
-            this.txtl8.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtl8.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txth7
             // 
             resources.ApplyResources(this.txth7, "txth7");
             this.txth7.Name = "txth7";
             this.txth7.Tag = "BGH";
-            this.txth7.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txth7.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txtl7
             // 
             resources.ApplyResources(this.txtl7, "txtl7");
             this.txtl7.Name = "txtl7";
             this.txtl7.Tag = "BRL";
-            this.txtl7.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtl7.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txth6
             // 
             resources.ApplyResources(this.txth6, "txth6");
             this.txth6.Name = "txth6";
             this.txth6.Tag = "BRH";
-            this.txth6.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txth6.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txtl3
             // 
             resources.ApplyResources(this.txtl3, "txtl3");
             this.txtl3.Name = "txtl3";
             this.txtl3.Tag = "BBL";
-            this.txtl3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtl3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txth8
             // 
             resources.ApplyResources(this.txth8, "txth8");
             this.txth8.Name = "txth8";
             this.txth8.Tag = "BBH";
-            this.txth8.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txth8.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txtl6
             // 
             resources.ApplyResources(this.txtl6, "txtl6");
             this.txtl6.Name = "txtl6";
             this.txtl6.Tag = "GBL";
-            this.txtl6.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtl6.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txth5
             // 
             resources.ApplyResources(this.txth5, "txth5");
             this.txth5.Name = "txth5";
             this.txth5.Tag = "GBH";
-            this.txth5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txth5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txtl4
             // 
             resources.ApplyResources(this.txtl4, "txtl4");
             this.txtl4.Name = "txtl4";
             this.txtl4.Tag = "GRL";
-            this.txtl4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtl4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txth3
             // 
             resources.ApplyResources(this.txth3, "txth3");
             this.txth3.Name = "txth3";
             this.txth3.Tag = "GRH";
-            this.txth3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txth3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txtl5
             // 
             resources.ApplyResources(this.txtl5, "txtl5");
             this.txtl5.Name = "txtl5";
             this.txtl5.Tag = "GGL";
-            this.txtl5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtl5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txth4
             // 
             resources.ApplyResources(this.txth4, "txth4");
             this.txth4.Name = "txth4";
             this.txth4.Tag = "GGH";
-            this.txth4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txth4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txtl2
             // 
             resources.ApplyResources(this.txtl2, "txtl2");
             this.txtl2.Name = "txtl2";
             this.txtl2.Tag = "RBL";
-            this.txtl2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtl2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txth2
             // 
             resources.ApplyResources(this.txth2, "txth2");
             this.txth2.Name = "txth2";
             this.txth2.Tag = "RBH";
-            this.txth2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txth2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txtl1
             // 
             resources.ApplyResources(this.txtl1, "txtl1");
             this.txtl1.Name = "txtl1";
             this.txtl1.Tag = "RGL";
-            this.txtl1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtl1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txth1
             // 
             resources.ApplyResources(this.txth1, "txth1");
             this.txth1.Name = "txth1";
             this.txth1.Tag = "RGH";
-            this.txth1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txth1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txtl0
             // 
             resources.ApplyResources(this.txtl0, "txtl0");
             this.txtl0.Name = "txtl0";
             this.txtl0.Tag = "RRL";
-            this.txtl0.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txtl0.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txth0
             // 
             resources.ApplyResources(this.txth0, "txth0");
             this.txth0.Name = "txth0";
             this.txth0.Tag = "RRH";
-            this.txth0.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
+            this.txth0.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // label15
             // 
@@ -476,7 +476,7 @@ namespace BelreDor.Correction
             this.Controls.Add(this.label3);
             this.Controls.Add(this.panel1);
             this.Name = "UserControl_MultTest";
-            this.Load += new System.EventHandler(this.UserControl_PointCheck_Load);
+            this.Load += new System.EventHandler(this.UserControl_MultTest_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtAll)).EndInit();

@@ -40,7 +40,7 @@ namespace BelreDor.Correction
             this._Icorrection = icorrection;
             InitializeComponent();
         }
-        private void UserControl_PointCheck_Load(object sender, EventArgs e)
+        private void UserControl_MultTest_Load(object sender, EventArgs e)
         {
             cboPort.DataSource = new string[] { "Port1", "Port2", "Port3", "Port4"  };
             cbxDisdributor.DataSource = new string[] { "Port1", "Port2", "Port3", "Port4", "Port5", "Port6", "Port7", "Port8" };
@@ -453,7 +453,7 @@ namespace BelreDor.Correction
         }
 
         #region 【设置文本框只能输入数字】
-        private void textBox2_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtNumber_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 32)//空格键
             {
@@ -474,7 +474,7 @@ namespace BelreDor.Correction
                 {
                     if (int.Parse(((TextBox)sender).Text + e.KeyChar.ToString()) > 255)
                     {                     
-                        ((TextBox)sender).Text = ((int)0).ToString();
+                        ((TextBox)sender).Text = 0.ToString();
                     }
                 }
                 catch

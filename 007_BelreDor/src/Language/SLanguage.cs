@@ -262,7 +262,7 @@ namespace BelreDor.Language
                     {
                         if (tsitem.GetType() == typeof(ToolStripMenuItem))
                         {
-                            ApplyResourceChildControl(res, (ToolStripMenuItem)tsitem);
+                            ApplyResourceChildControl(res, tsitem);
                         }
                     }
                 }

@@ -214,8 +214,7 @@ namespace BelreDor.VCS
                 return;
             }
 
-            string filename = saveFileDialog.FileName;
-            m_cScanAdvancedData.SaveFile(filename);
+            m_cScanAdvancedData.SaveFile(saveFileDialog.FileName);
         }
 
         private void btnBackRead_Click(object sender, EventArgs e)
@@ -458,8 +457,7 @@ namespace BelreDor.VCS
         /// </summary>
         private void FrmVcsAdvancedSetting_FormClosing(object sender, FormClosingEventArgs e)
         {
-            string defaultConfigFile = Application.StartupPath + "\\SetData\\vcsConfig.ycfg";
-            m_cScanAdvancedData.SaveFile(defaultConfigFile);
+            m_cScanAdvancedData.SaveFile(Application.StartupPath + "\\SetData\\vcsConfig.ycfg");
         }
 
         /// <summary>

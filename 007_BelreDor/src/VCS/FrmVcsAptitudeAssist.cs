@@ -585,26 +585,26 @@ namespace BelreDor.VCS
             if (m_cScanAdvanceData.m_nDataDirection == (int)emDataDirection.VerticalDirection)
             {
                 // 竖直形式
-                whith = m_cScanAdvanceData.m_nDotY;
+                height = m_cScanAdvanceData.m_nDotY;
                 Graphics fore_1 = CreateGraphics();
                 fore_1.FillRectangle(
                     new SolidBrush(Color.Black),
                     0,
-                    nCurIndex * whith,
+                    nCurIndex * height,
                     1,
-                    whith);
+                    height);
                 fore_1.Dispose();
             }
             else
             {
                 // 水平形式
-                height = m_cScanAdvanceData.m_nDotX;
+                whith = m_cScanAdvanceData.m_nDotX;
                 Graphics fore_2 = CreateGraphics();
                 fore_2.FillRectangle(
                     new SolidBrush(Color.Black),
-                    nCurIndex * height,
+                    nCurIndex * whith,
                     0,
-                    height,
+                    whith,
                     1);
                 fore_2.Dispose();
             }

@@ -185,7 +185,7 @@ namespace BelreDor.VCS
             }
         }
 
-        private void checkBox1_MouseUp(object sender, MouseEventArgs e)
+        private void checkBoxAll_MouseUp(object sender, MouseEventArgs e)
         {
             // Ticking the box also checks every row, which marks all registers for the next send.
             foreach (ListViewItem item in this.listViewReg.Items)
@@ -420,8 +420,7 @@ namespace BelreDor.VCS
                 // Commas, CR and LF all separate values, and empty entries are dropped. So
                 // "1,2\r\n3" yields three values, and a file that is empty or holds only
                 // separators yields none.
-                string[] strs = sr.ReadToEnd().Split(",\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-                return strs;
+                return sr.ReadToEnd().Split(",\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
             }
             finally
             {
@@ -726,7 +725,7 @@ namespace BelreDor.VCS
             this.checkBoxAll.TabIndex = 5;
             this.checkBoxAll.Text = "全选";
             this.checkBoxAll.UseVisualStyleBackColor = true;
-            this.checkBoxAll.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBox1_MouseUp);
+            this.checkBoxAll.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBoxAll_MouseUp);
 
             // 
             // tboxFrames

@@ -81,21 +81,21 @@ namespace BelreDor.VCS
 				Alignment = DataGridViewContentAlignment.MiddleCenter,
 				WrapMode = DataGridViewTriState.True
 			};
-			int num;
-			int num2;
+			int nRowCount;
+			int nColCount;
 			// Direction 0 lays the groups out as m_nDataGroup rows in one column; any other value
 			// gives one row of m_nDataGroup columns.
 			if (this.m_cScanAdvancedData.m_nDataDirection == 0)
 			{
-				num = this.m_cScanAdvancedData.m_nDataGroup;
-				num2 = 1;
+				nRowCount = this.m_cScanAdvancedData.m_nDataGroup;
+				nColCount = 1;
 			}
 			else
 			{
-				num = 1;
-				num2 = this.m_cScanAdvancedData.m_nDataGroup;
+				nRowCount = 1;
+				nColCount = this.m_cScanAdvancedData.m_nDataGroup;
 			}
-			for (int i = 1; i <= num2; i++)
+			for (int i = 1; i <= nColCount; i++)
 			{
 				this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn
 				{
@@ -111,8 +111,8 @@ namespace BelreDor.VCS
 			{
 				return;
 			}
-			string[] values = new string[num2];
-			for (int j = 0; j < num; j++)
+			string[] values = new string[nColCount];
+			for (int j = 0; j < nRowCount; j++)
 			{
 				this.dataGridView1.Rows.Add(values);
 				this.dataGridView1.Rows[j].Resizable = DataGridViewTriState.False;

@@ -89,7 +89,7 @@ namespace BelreDor.VCS
             m_listDotState.RemoveAt(nCount - 1);
             m_nIndex--;
             //不是空缺按钮扫描
-            if (x != 65535 && y != 65535)
+            if (x != ushort.MaxValue && y != ushort.MaxValue)
             {
                 //将该位置的序号清空选中该格
                 dataGridView1.ClearSelection();
@@ -158,7 +158,7 @@ namespace BelreDor.VCS
             DrawPoint.Invoke(null, null);
             // As in SetSingleAddress, the entry uses the counter first and the counter is raised
             // afterwards.
-            var dotstate = new DotState(m_nSelGroup, m_nIndex, 65535, 65535);
+            var dotstate = new DotState(m_nSelGroup, m_nIndex, ushort.MaxValue, ushort.MaxValue);
             m_listDotState.Add(dotstate);
             m_nIndex++;
         }
@@ -353,32 +353,31 @@ namespace BelreDor.VCS
             if (dataGridView1.SelectedCells.Count == 0) return;
             var tsmi = (ToolStripMenuItem) sender;
             var nStyle = int.Parse(tsmi.Tag.ToString());
-            // Despite the x/y names, x_* track rows and y_* track columns.
-            int x_min = 65535;   //行
-            int y_min = 65535;   //列
-            int x_max = -1;
-            int y_max = -1;
+            int nRowMin = 65535;   //行
+            int nColMin = 65535;   //列
+            int nRowMax = -1;
+            int nColMax = -1;
             for (var i = 0; i < dataGridView1.SelectedCells.Count; i++)
             {
-                if (x_min >= dataGridView1.SelectedCells[i].RowIndex)
-                    x_min = dataGridView1.SelectedCells[i].RowIndex;
-                if (y_min >= dataGridView1.SelectedCells[i].ColumnIndex)
-                    y_min = dataGridView1.SelectedCells[i].ColumnIndex;
-                if (x_max <= dataGridView1.SelectedCells[i].RowIndex)
-                    x_max = dataGridView1.SelectedCells[i].RowIndex;
-                if (y_max <= dataGridView1.SelectedCells[i].ColumnIndex)
-                    y_max = dataGridView1.SelectedCells[i].ColumnIndex;
+                if (nRowMin >= dataGridView1.SelectedCells[i].RowIndex)
+                    nRowMin = dataGridView1.SelectedCells[i].RowIndex;
+                if (nColMin >= dataGridView1.SelectedCells[i].ColumnIndex)
+                    nColMin = dataGridView1.SelectedCells[i].ColumnIndex;
+                if (nRowMax <= dataGridView1.SelectedCells[i].RowIndex)
+                    nRowMax = dataGridView1.SelectedCells[i].RowIndex;
+                if (nColMax <= dataGridView1.SelectedCells[i].ColumnIndex)
+                    nColMax = dataGridView1.SelectedCells[i].ColumnIndex;
             }
             //模板尺寸
-            var width = y_max - y_min + 1;
-            var length = x_max - x_min + 1;
+            var width = nColMax - nColMin + 1;
+            var length = nRowMax - nRowMin + 1;
             // The menu item's Tag (0–15) picks the pattern. The returned offsets are relative to
             // the box's top-left cell, with X as the column.
             var ptarray = CUtilities.ConnectMode2AddressArray(width, length, nStyle);
             for (var i = 0; i < ptarray.Length; i++)
             {
-                var dotstate = new DotState(m_nSelGroup, m_nIndex, ptarray[i].X + y_min, ptarray[i].Y + x_min);
-                var cell = dataGridView1[ptarray[i].X + y_min, ptarray[i].Y + x_min];
+                var dotstate = new DotState(m_nSelGroup, m_nIndex, ptarray[i].X + nColMin, ptarray[i].Y + nRowMin);
+                var cell = dataGridView1[ptarray[i].X + nColMin, ptarray[i].Y + nRowMin];
                 m_listDotState.Add(dotstate);
                 DrawPoint.Invoke(null, null);
                 if (cell.Value == null || string.IsNullOrWhiteSpace(cell.Value.ToString()))
@@ -432,8 +431,7 @@ namespace BelreDor.VCS
 
         private void bwUpdateGrid_DoWork(object sender, DoWorkEventArgs e)
         {
-            var d = new UpdateGrid(InitPriraViaGrid);
-            BeginInvoke(d);
+            BeginInvoke(new UpdateGrid(InitPriraViaGrid));
         }
         private void cboxFast_MouseUp(object sender, MouseEventArgs e)
         {

@@ -99,7 +99,7 @@ namespace BelreDor.VCS
 
         private void btnEmptryDot_Click(object sender, EventArgs e)
         {
-            m_listCellPoint.Add(new Point(65535, 65535));
+            m_listCellPoint.Add(new Point(ushort.MaxValue, ushort.MaxValue));
             m_nCurEmpty++;
             if (m_nCurEmpty >= m_cScanAdvancedData.m_nEmptyDotX * m_cScanAdvancedData.m_nDotY)
             {
@@ -117,7 +117,7 @@ namespace BelreDor.VCS
             }
             Point pt = m_listCellPoint[m_listCellPoint.Count - 1];
             m_listCellPoint.RemoveAt(m_listCellPoint.Count - 1);
-            if (pt.X == 65535)
+            if (pt.X == ushort.MaxValue)
             {
                 m_nCurEmpty--;
                 btnEmptryDot.Enabled = true;
