@@ -1,7 +1,7 @@
 /*
  * Stand-in for the vendor transport library GaldefenControl.dll (sending card, distributors
  * and scan cards behind it), built as libGaldefenControl.so beside each exe so that Mono
- * resolves [DllImport("GaldefenControl.dll")] to it (006 SP.GaldefenControl, 005 Calculation).
+ * resolves [DllImport("GaldefenControl.dll")] to it (SP.GaldefenControl, Calculation).
  *
  * - Card memory is kept in this process: scan cards, distributors and the sending card
  *   ("main") each have one address space. A write reads back; unwritten memory reads as zeros.

@@ -5,7 +5,7 @@ on the network, answering the frames the programs' own senders write.
 Serial: opens a pseudo-terminal pair and links its slave end under the COMn name the program
 is configured with (Mono's SerialPort opens the name as a path, relative to the working
 directory; run the program with LD_PRELOAD=libptyshim.so, see ptyshim.c).
-  --mode sp    answers like 006 SP expects: 55 DD 80 to every frame; 55 DD C5 to the type
+  --mode sp    answers like SP expects: 55 DD 80 to every frame; 55 DD C5 to the type
                query 55 D1 D2 / 55 D1 D3; 55 E0 memory reads with 55 DD 80 and the read frame
                (data at offset 10, byte-sum checksum from offset 2); 55 C0 writes memory;
                the time query 55 88 99 FF gets 15 bytes (the times set by AC BC CC 05 / 04).
@@ -13,10 +13,10 @@ directory; run the program with LD_PRELOAD=libptyshim.so, see ptyshim.c).
                take writes as (offset, value) pairs, read 0xFF where never set, and hold the
                current lux (--lux) at 0xFE/0xFF; 55 D1 33 gets the current level, lux and colour.
   --dmx COMn   the DMX auto-brightness main unit on its own pty: answers as --mode sp (same
-               memory), but its search 55 D1 D2 gets 55 DD 80, as 001's CAutoLightMethod expects.
+               memory), but its search 55 D1 D2 gets 55 DD 80, as BelreDor.BLL.GUI's CAutoLightMethod expects.
   --sensor COMn  a light sensor on its own pty: it answers the Modbus-style register reads of
-               001's light-sensor module (register 0: --lux; register 1, the self-test: 06).
-  --mode calc  answers like 005 Calculation expects: the single byte DC to every frame.
+               BelreDor.BLL.GUI's light-sensor module (register 0: --lux; register 1, the self-test: 06).
+  --mode calc  answers like Calculation expects: the single byte DC to every frame.
 Network (--net): TCP 127.0.0.1:5761, frames behind the prefix 41 4E 44 01 51 06, answered as
 in sp mode; TCP 5762 takes JSON (recorded, no answer); every second it announces itself to
 UDP 127.0.0.1:5760 (41 4E 44 02 50 01, 4 bytes, 2-byte big-endian name length, name) for the
@@ -56,7 +56,7 @@ def read_memory(addr):
 
 
 def answer_sp(frame):
-    """Reply of the controller to one frame, as 006's senders expect it."""
+    """Reply of the controller to one frame, as SP's senders expect it."""
     if frame[:3] in (b"\x55\xD1\xD2", b"\x55\xD1\xD3"):
         return bytes([0x55, 0xDD, 0xC5])
     if frame[:3] == b"\x55\xD1\x33":
@@ -201,7 +201,7 @@ def announce(name, port):
 
 def main():
     ap = argparse.ArgumentParser(description="controller stand-in (serial pty and loopback network)")
-    ap.add_argument("--mode", choices=("sp", "calc"), default="sp", help="which program's answers (006 SP or 005 Calculation)")
+    ap.add_argument("--mode", choices=("sp", "calc"), default="sp", help="which program's answers (SP or Calculation)")
     ap.add_argument("--link", action="append", default=[], help="path of the COMn link to the pty (repeatable)")
     ap.add_argument("--dmx", action="append", default=[], help="path of the DMX main unit's COMn link (repeatable)")
     ap.add_argument("--sensor", action="append", default=[], help="path of a light sensor's COMn link (repeatable)")

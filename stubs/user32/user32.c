@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Windows user32.dll calls that BelreDor reaches (P/Invoke); Mono on Linux has
- * no user32. Mapped by the dllmap entries in 007_BelreDor/App.config (BelreDor.exe.config) and
+ * no user32. Mapped by the dllmap entries in BelreDor/App.config (BelreDor.exe.config) and
  * built into the exe's output as libuser32stub.so by stubs/GaldefenControl/GaldefenControl.targets.
  * Each call does nothing: window placement, the system cursor and the mouse belong to the
  * Windows desktop, which is not here. Calls that report success return true (1).

@@ -7,7 +7,7 @@ using Xunit;
 namespace BelreDor.Tests
 {
     /// <summary>
-    /// The new 007 dialogs: the wizard's progress box (job 11), the .SBIN package (job 24) and the
+    /// The new BelreDor dialogs: the wizard's progress box (job 11), the .SBIN package (job 24) and the
     /// EDID block (job 26). Forms need a display (xvfb-run).
     /// </summary>
     public class DialogsTests

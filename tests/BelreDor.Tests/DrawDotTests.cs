@@ -40,9 +40,9 @@ namespace BelreDor.Tests
         public void DrawDotStartsTheMapEditorBesideTheProgram()
         {
             string root = Path.GetDirectoryName(typeof(DrawDotTests).Assembly.Location);
-            while (!Directory.Exists(Path.Combine(root, "007_BelreDor")))
+            while (!Directory.Exists(Path.Combine(root, "BelreDor")))
                 root = Path.GetDirectoryName(root);
-            string output = Path.Combine(root, "007_BelreDor", "bin", "Debug", "net48");
+            string output = Path.Combine(root, "BelreDor", "bin", "Debug", "net48");
             string exe = Path.Combine(output, "PriraVia", "PriraVia.exe");
             Assert.True(File.Exists(Path.Combine(output, "PriraVia", "Config", "sp.xml")));
 

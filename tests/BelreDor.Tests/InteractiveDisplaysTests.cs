@@ -38,10 +38,10 @@ namespace BelreDor.Tests
             foreach (string e in new[] { "SetVisibleForm", "player" })
                 typeof(FrmMutiMainInteractive).GetField(e, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             string root = Path.GetDirectoryName(typeof(InteractiveDisplaysTests).Assembly.Location);
-            while (!Directory.Exists(Path.Combine(root, "007_BelreDor", "flash")))
+            while (!Directory.Exists(Path.Combine(root, "BelreDor", "flash")))
                 root = Path.GetDirectoryName(root);
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "flash"));
-            foreach (string swf in Directory.GetFiles(Path.Combine(root, "007_BelreDor", "flash")))
+            foreach (string swf in Directory.GetFiles(Path.Combine(root, "BelreDor", "flash")))
                 File.Copy(swf, Path.Combine(Application.StartupPath, "flash", Path.GetFileName(swf)), true);
             Directory.CreateDirectory(SetData);
             foreach (string f in new[] { "Interactive.ymids", "config.ymids", "player.config" })

@@ -145,10 +145,10 @@ namespace BelreDor.Tests
         public static void Settings()
         {
             string root = Path.GetDirectoryName(typeof(Ui).Assembly.Location);
-            while (!File.Exists(Path.Combine(root, "007_BelreDor", "Config", "Language.ini")))
+            while (!File.Exists(Path.Combine(root, "BelreDor", "Config", "Language.ini")))
                 root = Path.GetDirectoryName(root);
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Config"));
-            File.Copy(Path.Combine(root, "007_BelreDor", "Config", "Language.ini"), Path.Combine(Application.StartupPath, "Config", "Language.ini"), true);
+            File.Copy(Path.Combine(root, "BelreDor", "Config", "Language.ini"), Path.Combine(Application.StartupPath, "Config", "Language.ini"), true);
         }
 
         /// <summary>

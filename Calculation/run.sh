@@ -1,16 +1,16 @@
 #!/usr/bin/env bash
-# Starts Calculation (005) under Mono from its build output (bin/Debug/net48), with the controller
+# Starts Calculation under Mono from its build output (bin/Debug/net48), with the controller
 # stand-in stubs/device/devicestub.py in Calculation mode (it answers DC) on a pseudo-terminal
 # linked as COM5 there, and Config/sp.xml pointed at that port. Build first:
-#   flock /tmp/belredor-build.lock dotnet build 005_Calculation/Calculation.csproj
-# then, with an X display (or under Xvfb: xvfb-run -a 005_Calculation/run.sh):
-#   005_Calculation/run.sh
+#   flock /tmp/belredor-build.lock dotnet build Calculation/Calculation.csproj
+# then, with an X display (or under Xvfb: xvfb-run -a Calculation/run.sh):
+#   Calculation/run.sh
 # CALC_PORT=COMn picks another name. Every frame the stand-in receives goes to device.log in the
 # output folder. Mono's SerialPort.GetPortNames lists /dev/ttyS*, so for the auto-find the pty is
 # also linked as /dev/ttySn while the program runs (when that name is free and may be made).
 set -u
 here=$(cd "$(dirname "$0")" && pwd -P)
-cd "$here/bin/Debug/net48" || { echo "build 005_Calculation first" >&2; exit 1; }
+cd "$here/bin/Debug/net48" || { echo "build Calculation first" >&2; exit 1; }
 port=${CALC_PORT:-COM5}
 rm -f stub.out
 python3 "$here/../stubs/device/devicestub.py" --mode calc --link "$port" --log device.log > stub.out 2>&1 &

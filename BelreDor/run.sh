@@ -1,11 +1,11 @@
 #!/usr/bin/env bash
-# Starts BelreDor (007) under Mono from its build output (bin/Debug/net48), with the controller
+# Starts BelreDor under Mono from its build output (bin/Debug/net48), with the controller
 # stand-in stubs/device/devicestub.py (--mode sp: serial on a pseudo-terminal linked as COM5 there,
 # and --net: loopback TCP 5761/5762, UDP 5760) and Config/sp.xml pointed at that port
 # (Config/tcp.xml holds 127.0.0.1). Build first:
-#   flock /tmp/belredor-build.lock dotnet build 007_BelreDor/BelreDor.csproj
-# then, with an X display (or under Xvfb: xvfb-run -a -s "-screen 0 1280x1024x24" 007_BelreDor/run.sh):
-#   007_BelreDor/run.sh
+#   flock /tmp/belredor-build.lock dotnet build BelreDor/BelreDor.csproj
+# then, with an X display (or under Xvfb: xvfb-run -a -s "-screen 0 1280x1024x24" BelreDor/run.sh):
+#   BelreDor/run.sh
 # BELREDOR_PORT=COMn picks another name. Every frame the stand-in receives goes to device.log in
 # the output folder. The auto brightness's light sensor answers on COM6 (BELREDOR_SENSOR), its DMX
 # main unit on COM7 (BELREDOR_DMX). Mono's SerialPort.GetPortNames lists /dev/ttyS*, so for the
@@ -16,7 +16,7 @@
 # (BELREDOR_DRAWDOT), its frames also in device.log, and PriraVia/Config/sp.xml pointed at it.
 set -u
 here=$(cd "$(dirname "$0")" && pwd -P)
-cd "$here/bin/Debug/net48" || { echo "build 007_BelreDor first" >&2; exit 1; }
+cd "$here/bin/Debug/net48" || { echo "build BelreDor first" >&2; exit 1; }
 port=${BELREDOR_PORT:-COM5}
 sensor=${BELREDOR_SENSOR:-COM6}
 dmx=${BELREDOR_DMX:-COM7}
