@@ -134,6 +134,11 @@ namespace BelreDor.BLL.GUI
 
                 _serialPort.DiscardInBuffer();
                 _serialPort.DiscardOutBuffer();
+                // Bytes left over from an earlier exchange go with the port's own buffer.
+                lock (objDataLock)
+                {
+                    nReceiveLenth = 0;
+                }
 
                 Byte[] byReadBuffer = new byte[0x400];
                 _serialPort.Write(byData, 0, 3);
@@ -1008,6 +1013,11 @@ namespace BelreDor.BLL.GUI
 
                 _serialPort.DiscardInBuffer();
                 _serialPort.DiscardOutBuffer();
+                // Bytes left over from an earlier exchange go with the port's own buffer.
+                lock (objDataLock)
+                {
+                    nReceiveLenth = 0;
+                }
 
                 Byte[] byReadBuffer = new byte[0x400];
                 _serialPort.Write(byDataAll, 0, nCommLen);
@@ -1073,6 +1083,11 @@ namespace BelreDor.BLL.GUI
 
                 _serialPort.DiscardInBuffer();
                 _serialPort.DiscardOutBuffer();
+                // Bytes left over from an earlier exchange go with the port's own buffer.
+                lock (objDataLock)
+                {
+                    nReceiveLenth = 0;
+                }
 
                 Byte[] byReadBuffer = new byte[10];
                 _serialPort.Write(byTemp, 0, 3);

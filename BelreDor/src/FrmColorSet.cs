@@ -200,6 +200,7 @@ namespace BelreDor
             {
                 this.SPdata.SetLock(false);
             }
+            this.SPdata.SetLight((byte)this.light[this.modeIndex]);
             this.SPdata.SetPhyAddress((byte)this.red[this.modeIndex]);
             byte[] b = new byte[] { (byte)this.green[this.modeIndex], (byte)this.blue[this.modeIndex] };
             this.SPdata.SetSingleLineP(b);

@@ -1029,13 +1029,12 @@ namespace BelreDor
                         }
                         #endregion
 
-                        // NumericUpDown rejects a Value outside its current range, so the counts
-                        // must fit the limits left by the previous selection. Lowering Maximum
-                        // afterwards pulls Value down to it.
-                        numWidth_number.Value = win.parameter.Num_X;
-                        numHeight_number.Value = win.parameter.Num_Y;
+                        // NumericUpDown rejects a Value outside its current range, so the maxima
+                        // are set before the counts.
                         numWidth_number.Maximum = CConstant.WholeWidth / x;
                         numHeight_number.Maximum = CConstant.WholeHight / y;
+                        numWidth_number.Value = win.parameter.Num_X;
+                        numHeight_number.Value = win.parameter.Num_Y;
                     }
                     else
                     {

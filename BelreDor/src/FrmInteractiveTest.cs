@@ -27,7 +27,7 @@ namespace BelreDor
         {
             this.Location = new System.Drawing.Point(0,0);
                 // Load runs on the first Show, so it moves the form back to (0, 0) with the stored
-                // size. This overrides what ShowWindow set before its first Show.
+                // size. ShowWindow therefore places the form after Show.
                 this.Width = m_nWidth;
                 this.Height = m_nHeight;
         }
@@ -176,9 +176,9 @@ namespace BelreDor
        }
         public void ShowWindow(Point point,Size size)
         {
+            this.Show();
             this.Location = point;
             this.Size = size;
-            this.Show();
         }
 
        private EnumMousePointPosition m_MousePointPosition;

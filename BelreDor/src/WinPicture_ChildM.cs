@@ -834,7 +834,7 @@ namespace BelreDor
 
                 int indextemp = 0;
                 int datatemp = 0;
-                int phytemp = 0;
+                int phytemp = -1;
                 // Cells numbered after the edited one get consecutive slots following the new one,
                 // wrapping to the next distributor at m_nDisMaxPort. They are assigned in the
                 // order the loops visit windows and cells. With a new slot of distributor 0, port

@@ -808,13 +808,13 @@ namespace Calculation
                 strAddr.Add(_listScanData[m_nSelectPort][i].Micro_PHY.ToString());
             }
             cboxList.DataSource = strAddr;
+            m_nSelect = 0;
             if (m_nSelect >= _listScanData[m_nSelectPort].Count)
             {
                 ClearData();
             }
             else
             {
-                m_nSelect = 0;
                 cboxList.SelectedIndex = m_nSelect;
                 SetupDataGridView();
                 SetData();
@@ -891,6 +891,8 @@ namespace Calculation
             if (m_CopyScanData.Col != _listScanData[m_nSelectPort][m_nSelect].Col || m_CopyScanData.Row != _listScanData[m_nSelectPort][m_nSelect].Row) return;
 
             _listScanData[m_nSelectPort][m_nSelect].PasteDisplayAddr(m_CopyScanData);
+            // The grid is emptied first, so no order number shown before the paste stays.
+            SetupDataGridView();
 
             //设置显示格式
             _cellPoint = new List<System.Drawing.Point>();

@@ -211,6 +211,37 @@ namespace BelreDor.Tests
         }
 
         [Fact]
+        public void Job4PasteShowsOnlyTheCopiedStepsAndAPortSwitchShowsItsFirstUnit()
+        {
+            Form host;
+            UC_PriraVia page = MapPage(out host);
+            DataGridView grid = Ui.Field<DataGridView>(page, "dataGridView1");
+            AddUnit(page, "3", 0, 1, 5);
+            Ui.Invoke(page, "btnCopy_Click");
+            AddUnit(page, "4", 2, 3, 6);
+            Ui.Invoke(page, "btnPaste_Click");
+            object[] shown = { grid[0, 0].Value, grid[2, 0].Value, grid[3, 0].Value };
+
+            // port 2 holds one unit; back on port 1 the third unit is chosen, then port 2 again
+            ComboBox port = Ui.Field<ComboBox>(page, "cbxPort");
+            port.SelectedIndex = 1;
+            Ui.Invoke(page, "cbxPort_SelectionChangeCommitted");
+            AddUnit(page, "9", 0);
+            port.SelectedIndex = 0;
+            Ui.Invoke(page, "cbxPort_SelectionChangeCommitted");
+            AddUnit(page, "5", 0);
+            port.SelectedIndex = 1;
+            Ui.Invoke(page, "cbxPort_SelectionChangeCommitted");
+            int columns = grid.ColumnCount;
+            string unit = Ui.Field<TextBox>(page, "txbScanAddr").Text;
+            host.Close();
+
+            Assert.Equal(new object[] { 1, null, null }, shown);
+            Assert.Equal(4, columns);
+            Assert.Equal("9", unit);
+        }
+
+        [Fact]
         public void Job5SavedMapLoadsBackAndAFileThatIsNoMapKeepsTheMap()
         {
             string file = Path.Combine(Path.GetTempPath(), "calc-map-" + Guid.NewGuid().ToString("N") + ".xml");

@@ -92,6 +92,17 @@ namespace BelreDor.Tests
         }
 
         [Fact]
+        public void AVu3FileWithAnUnreadableLineIsNotTaken()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "correction-" + Guid.NewGuid().ToString("N") + ".vu3");
+            File.WriteAllLines(file, new[] { "0,0,1,0,0,0,1,0,0,0,1", "1,x,1,0,0,0,1,0,0,0,1" });
+            List<D_C_ExternalData> data = new ExternalDataFileFactory().ImportFile(file);
+            File.Delete(file);
+
+            Assert.Null(data);
+        }
+
+        [Fact]
         public void EachPanelSendsThroughTheEditorAndShowsSuccess()
         {
             // The correction file: rows, columns counted from 1; row 2 column 6 lies on the second

@@ -121,6 +121,26 @@ namespace BelreDor.Tests
         }
 
         [Fact]
+        public void TheOnlyNumberedCabinetMovesAlsoOutsideTheFirstWindow()
+        {
+            CMainPortData port = Ui.Field<CMainPortData[]>(m_editor, "mainPortData")[0];
+            // connections cleared, then by hand the cabinet of window 2 alone takes number 0
+            Ui.Invoke(m_editor, "tsmClearConnect_Click");
+            Ui.Invoke(m_editor, "pbManu_Click");
+            WinPicture_ChildM child = Ui.Field<Panel>(m_editor, "plWindow").Controls.OfType<WinPicture_ChildM>().Single(w => w.GetIndex() == 1);
+            Ui.Invoke(child, "MyMouseDown", Left);
+            Ui.Invoke(child, "MyMouseMove", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
+            Ui.Invoke(child, "MyMouseDown", Left);
+            Assert.Equal(new[] { 0 }, port.GetParameter()[1].PhyAddress);
+
+            Ui.Answer(60, Answered.Keep(Revise("1", "3")));
+            DoubleClick(1);
+            Assert.Equal(new[] { 2 }, port.GetParameter()[1].m_nDisPort);
+            Assert.Equal(new[] { 2 }, port.m_pDisInfo[0].DisPortList);
+            Assert.Equal(2, port.m_disPortOrder);
+        }
+
+        [Fact]
         public void Job21ExpandNumbersANewWindowsCabinetsInClickOrder()
         {
             // manual connection, then a window of 3 x 1 cabinets added below the others

@@ -180,6 +180,26 @@ namespace BelreDor.Tests
             }
         }
 
+        /// <summary>Selecting a window shows its cabinet counts within the limits its own cabinets leave.</summary>
+        [Fact]
+        public void SelectingAWindowAfterOneOfWiderCabinetsShowsItsCounts()
+        {
+            using (Form editor = Editors.Open(Editors.Colour))
+            {
+                int windows = Editors.Windows(editor, 0).Length;
+                Ui.Field<NumericUpDown>(editor, "numWidth_number").Value = 10;
+                Add(editor, 600, 300);
+                Ui.Field<NumericUpDown>(editor, "numWidth_number").Value = 3;
+                // a product of 960-wide cabinets: four fit across the screen
+                Add(editor, 600, 500).Size_X = 960;
+                ((I_WindowInterface)editor).SetSelect(windows + 1, 0);
+                ((I_WindowInterface)editor).SetSelect(windows, 0);
+
+                Assert.Equal(10m, Ui.Field<NumericUpDown>(editor, "numWidth_number").Value);
+                Assert.Equal(120m, Ui.Field<NumericUpDown>(editor, "numWidth_number").Maximum);
+            }
+        }
+
         /// <summary>While the screen is locked nothing can be added, selected or dragged; the lock is saved.</summary>
         [Theory]
         [InlineData(Editors.Colour)]

@@ -452,6 +452,19 @@ namespace BelreDor.Tests
         }
 
         [Fact]
+        public void TheTestWindowOpensWhereAndAsLargeAsItIsAsked()
+        {
+            using (FrmInteractiveTest test = new FrmInteractiveTest())
+            {
+                test.SetInteractiveData(2, 2, 80, 60);
+                test.ShowWindow(new Point(30, 40), new Size(120, 90));
+                Application.DoEvents();
+
+                Assert.Equal(new Rectangle(30, 40, 120, 90), test.Bounds);
+            }
+        }
+
+        [Fact]
         public void TouchesOfTheSixtyFourSensorBoardMapByAreaAndSlot()
         {
             WriteSetup();

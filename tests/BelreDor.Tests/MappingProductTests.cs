@@ -339,6 +339,8 @@ namespace BelreDor.Tests
                 Assert.Equal(2, m_device.Frames().Skip(sent).Count(f => f.StartsWith("serial 55 CA A1")));
                 Assert.Equal(160, Ui.Field<int>(editor, "Size_X"));
                 Assert.Contains(m_device.Frames().Skip(sent), f => f.StartsWith("serial 55 CA A1 01 C8"));
+                // the brightness sent on its own release, in the frame's last data byte
+                Assert.Contains(m_device.Frames().Skip(sent), f => f.StartsWith("serial 55 CA A1") && f.Split(' ')[35] == "96");
             }
         }
 

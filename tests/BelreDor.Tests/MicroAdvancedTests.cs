@@ -489,6 +489,7 @@ namespace BelreDor.Tests
             File.WriteAllText(dots, "5,6\r\n7,");
             int rgb = -1;
             int[] clocks = null;
+            byte[] kept = null;
             Advanced(adv =>
             {
                 ComboBox clock = Ui.Field<ComboBox>(adv, "cBoxClock");
@@ -496,6 +497,7 @@ namespace BelreDor.Tests
                 Type(adv, Keys.D, Keys.E, Keys.B, Keys.U, Keys.G);
                 rgb = Ui.Field<ComboBox>(adv, "cBoxRGB").SelectedIndex;
                 clocks = new[] { before, clock.Items.Count };
+                kept = Ui.Field<CMicroAdvancedData>(adv, "m_cScanAdvancedData").m_byPriraViaData;
             }, f => Run(f, () =>
             {
                 // The same keys show the gamma, gray, PWM, dot and pin tables beside the registers.
@@ -522,6 +524,7 @@ namespace BelreDor.Tests
                 Ui.Invoke(f, "btnPinDefault_Click");
                 Edit(f, "listViewPin", "tBoxPinChange", 0, 1, "10");
                 Ui.Invoke(f, "btnSendPin_Click");
+                Ui.Invoke(f, "btnPriraViaOK_Click");
                 Ui.Invoke(f, "btnOK_Click");
             }, Ui.Pick(gamma), Ui.Pick(gray), Ui.Pick(dots), Ui.Ok, Ui.Ok, Ui.Ok, Ui.Ok, Ui.Ok));
 
@@ -534,6 +537,8 @@ namespace BelreDor.Tests
             Assert.Equal(777, table[2] + table[3] * 256);
             table = Card(0x2000, 8);
             Assert.Equal(new[] { 5, 6, 7, 100 }, Enumerable.Range(0, 4).Select(i => table[i * 2] + table[i * 2 + 1] * 256));
+            // OK on the dot table keeps the imported table, edited, in the settings
+            Assert.Equal(new[] { 5, 6, 7, 100 }, Enumerable.Range(0, 4).Select(i => kept[i * 2] + kept[i * 2 + 1] * 256));
             // pin row 0 set to binary 10, the next three at their default 01
             Assert.Equal(0x95, Card(0x11800, 1)[0]);
             // OK takes the registers into the settings on screen, and lists the clocks once.

@@ -148,5 +148,136 @@ namespace BelreDor.Tests
                 listener.Stop();
             }
         }
+
+        /// <summary>
+        /// A device on the listener: each frame it receives (the 6-byte wrapper taken off) gets the
+        /// answer made from it, or a reset connection when that is null.
+        /// </summary>
+        static List<byte[]> Device(TcpListener listener, Func<byte[], byte[]> answer)
+        {
+            List<byte[]> got = new List<byte[]>();
+            listener.Start();
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        Socket c = listener.AcceptSocket();
+                        new System.Threading.Thread(() =>
+                        {
+                            try
+                            {
+                                byte[] buf = new byte[2048];
+                                int n;
+                                while ((n = c.Receive(buf)) > 0)
+                                {
+                                    byte[] frame = buf.Skip(6).Take(n - 6).ToArray();
+                                    lock (got) got.Add(frame);
+                                    byte[] reply = answer(frame);
+                                    if (reply == null)
+                                    {
+                                        c.LingerState = new LingerOption(true, 0);
+                                        c.Close();
+                                        return;
+                                    }
+                                    c.Send(reply);
+                                }
+                            }
+                            catch (Exception) { }
+                        }) { IsBackground = true }.Start();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+            return got;
+        }
+
+        /// <summary>
+        /// The network send goes to every saved device: it succeeds only when each one took every
+        /// frame, a device that cannot be reached or resets the connection does not stop the rest.
+        /// </summary>
+        [Fact]
+        public void NetworkSendSucceedsOnlyWhenEveryDeviceTookTheData()
+        {
+            List<string> oldIPs = NetDataLocal.ReadIPs();
+            int oldPort = NetDataLocal.ReadPort();
+            TcpListener first = new TcpListener(IPAddress.Loopback, 0);
+            List<byte[]> refused = Device(first, f => new byte[] { 0xEF });
+            int port = ((IPEndPoint)first.LocalEndpoint).Port;
+            TcpListener second = new TcpListener(IPAddress.Parse("127.0.0.2"), port);
+            List<byte[]> taken = Device(second, f => new byte[] { 0x55, 0xDD });
+            TcpListener third = new TcpListener(IPAddress.Parse("127.0.0.4"), port);
+            Device(third, f => null);
+            List<byte[]> frames = new List<byte[]> { new byte[] { 0x55, 0xCA, 0xA1 } };
+            try
+            {
+                Func<string[], bool> send = ips =>
+                {
+                    NetDataLocal.WriteData(ips.ToList(), port);
+                    TCPReciver net = new TCPReciver();
+                    net.setReceiveTimeout(3000);
+                    return net.SendData(frames);
+                };
+                // the first device refuses, the last takes it
+                Assert.False(send(new[] { "127.0.0.1", "127.0.0.2" }));
+                // the first takes it, nothing answers at the last
+                Assert.False(send(new[] { "127.0.0.2", "127.0.0.3" }));
+                // the first resets the connection, the next still gets the frame
+                Assert.False(send(new[] { "127.0.0.4", "127.0.0.2" }));
+                Assert.Equal(3, taken.Count);
+                Assert.True(send(new[] { "127.0.0.2" }));
+            }
+            finally
+            {
+                first.Stop();
+                second.Stop();
+                third.Stop();
+                NetDataLocal.WriteData(oldIPs, oldPort);
+            }
+        }
+
+        /// <summary>
+        /// A receiving card is read through the controller: the request goes to 0x2000, the card's
+        /// answer, which carries the card index where the request had it, is read from the port's
+        /// configuration area. A read on a closed link gives false.
+        /// </summary>
+        [Fact]
+        public void ReceivingCardMemoryIsReadBackForItsIndex()
+        {
+            byte[] request = null;
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            Device(listener, f =>
+            {
+                byte[] ack = { 0x55, 0xDD, 0x80 };
+                if (f[1] == 0xC0)
+                {
+                    request = f.Skip(10).Take(269).ToArray();
+                    return ack;
+                }
+                byte[] answer = (byte[])request.Clone();
+                for (int i = 0; i < 256; i++)
+                    answer[12 + i] = (byte)i;
+                answer[268] = Sum(answer.Skip(3).Take(265));
+                List<byte> read = f.Take(10).Concat(answer).ToList();
+                read.Add(Sum(read.Skip(2)));
+                return ack.Concat(read).ToArray();
+            });
+            try
+            {
+                CTCPOperate tcp = new CTCPOperate();
+                Assert.True(tcp.OpenDevice("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+                byte[] data = new byte[256];
+                Assert.True(tcp.ReadReceiveMem(0, 300, 0x01020300, data));
+                Assert.Equal(Enumerable.Range(0, 256).Select(i => (byte)i), data);
+
+                tcp.Close();
+                Assert.False(tcp.ReadMainMem(0x100, new byte[16], 16));
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
     }
 }

@@ -391,6 +391,41 @@ namespace BelreDor.Tests
         }
     
         /// <summary>
+        /// OK on the debug window's table keeps the table shown there, a default one edited
+        /// included; OK on the registers gives a reversed group count back as it was.
+        /// </summary>
+        [Fact]
+        public void DebugOkKeepsTheTableShownAndAReversedGroupCount()
+        {
+            using (FrmVcsAdvancedSettingNew frm = Open())
+            {
+                // as the wizard leaves it with its reverse box ticked
+                Data(frm).m_nIsReverse = true;
+                Data(frm).m_nDataGroup = 4;
+                MethodInfo key = typeof(FrmVcsAdvancedSettingNew).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                Action debug = () =>
+                {
+                    foreach (Keys k in new[] { Keys.D, Keys.E, Keys.B, Keys.U, Keys.G })
+                        key.Invoke(frm, new object[] { k });
+                };
+                Ui.Answer(f =>
+                {
+                    Ui.Invoke(f, "btnCalPriraVia_Click");
+                    ListViewEx.ListViewEx dots = Ui.Field<ListViewEx.ListViewEx>(f, "listViewPriraVia");
+                    Ui.Invoke(f, "listViewPriraVia_SubItemClicked", new ListViewEx.SubItemEventArgs(dots.Items[3], 1));
+                    Ui.Field<TextBox>(f, "tBoxDotNew").Text = "777";
+                    Ui.Invoke(f, "btnPriraViaOK_Click");
+                });
+                debug();
+                Assert.Equal(777, Words(Data(frm).m_byPriraViaData)[3]);
+
+                Ui.Answer(f => Ui.Invoke(f, "btnOK_Click"));
+                debug();
+                Assert.Equal(4, Data(frm).m_nDataGroup);
+            }
+        }
+
+        /// <summary>
         /// The whole-screen step: the dots of each group in the order picked (a gap kept in its
         /// place, a shorter group padded), the groups' dots interleaved, addressed row by row.
         /// </summary>

@@ -29,8 +29,7 @@ namespace BelreDor.DAL.UI.CorrectionData
                         // format and are skipped rather than failing.
                         if (str.Length == 11)//6为旧数据格式不要
                         {
-                            // ToInt16 limits positions to the Int16 range; larger values throw and
-                            // stop the read.
+                            // ToInt16 limits positions to the Int16 range; larger values throw.
                             data.PixelCol = System.Convert.ToInt16(str[0].Trim());
                             data.PixelRow = System.Convert.ToInt16(str[1].Trim());
                             data.RR = System.Convert.ToSingle(str[2].Trim());
@@ -50,9 +49,9 @@ namespace BelreDor.DAL.UI.CorrectionData
             catch
             {
                 //捕捉异常
+                // A file that cannot be read whole gives null, which callers take as no file.
+                dataList = null;
             }
-            // An exception stops the read but keeps the pixels already collected, so a partial
-            // list can come back without any error.
             return dataList;
         }
     }

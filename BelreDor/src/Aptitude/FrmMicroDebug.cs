@@ -1079,6 +1079,7 @@ namespace BelreDor.Aptitude
 
         private void btnPriraViaOK_Click(object sender, EventArgs e)
         {
+            m_cScanAdvancedData.m_byPriraViaData = m_byPriraViaData;
             this.DialogResult = DialogResult.OK;
         }
 

@@ -240,8 +240,16 @@ namespace BelreDor.VCS
 
             int listViewIndex = 0;
             this.m_cScanAdvancedData.m_nRgbOrder = this.m_listRegValue[listViewIndex++];
-            // Register 0x2d is always read back into m_nSendGrayNum, whatever the chip type.
-            this.m_cScanAdvancedData.m_nSendGrayNum = this.m_listRegValue[listViewIndex++];
+            // Register 0x2d goes back to the field it was shown from: m_nGrayBit for chip types
+            // above 0x1d, else m_nSendGrayNum.
+            if (this.m_cScanAdvancedData.m_nChipType > 0x1d)
+            {
+                this.m_cScanAdvancedData.m_nGrayBit = this.m_listRegValue[listViewIndex++];
+            }
+            else
+            {
+                this.m_cScanAdvancedData.m_nSendGrayNum = this.m_listRegValue[listViewIndex++];
+            }
             this.m_cScanAdvancedData.m_nOeDivNum1 = this.m_listRegValue[listViewIndex++];
             this.m_cScanAdvancedData.m_nOeDivNum0 = this.m_listRegValue[listViewIndex++];
             // Only bytes 0 and 1 are set. The upper two stay 0, so the result is H*256+L.
@@ -268,6 +276,11 @@ namespace BelreDor.VCS
             this.m_cScanAdvancedData.m_nLoadY = this.m_listRegValue[listViewIndex + 1] + (((this.m_listRegValue[listViewIndex + 2] >> 1) & 0x01) * 256);
             listViewIndex = listViewIndex + 3;
             this.m_cScanAdvancedData.m_nDataGroup = this.m_listRegValue[listViewIndex++]+1;
+            // A reversed count was doubled before it was shown.
+            if (this.m_cScanAdvancedData.m_nIsReverse)
+            {
+                this.m_cScanAdvancedData.m_nDataGroup /= 2;
+            }
             this.m_cScanAdvancedData.m_byRegARed = this.m_listRegValue[listViewIndex++];
             this.m_cScanAdvancedData.m_byRegAGreen = this.m_listRegValue[listViewIndex++];
             this.m_cScanAdvancedData.m_byRegABlue = this.m_listRegValue[listViewIndex++];
@@ -352,7 +365,8 @@ namespace BelreDor.VCS
         /// </summary>
         private void btnPriraViaOK_Click(object sender, EventArgs e)
         {
-            // This only closes with OK. Table edits are not copied into m_cScanAdvancedData here.
+            // The working table, which Default or Import may have replaced, becomes the data's.
+            m_cScanAdvancedData.m_byPriraViaData = m_byPriraViaData;
             this.DialogResult = DialogResult.OK;
         }
 

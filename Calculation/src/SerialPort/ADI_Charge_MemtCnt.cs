@@ -79,16 +79,15 @@ namespace Calculation.SerialPort
                     return returnValue;
                 }
 
+                // Timeouts can only be set while the port is closed, so they come before OpenPort.
+                _sp.SetReadTimeout(3000);
+                _sp.SetWriteTimeout(1000);
                 //1.open Port
                 if (!_sp.OpenPort())
                 {
                     return returnValue; ;
                 }
 
-                // These calls run after OpenPort, so they return false and the port keeps whatever
-                // timeouts it had before.
-                _sp.SetReadTimeout(3000);
-                _sp.SetWriteTimeout(1000);
                 _sp.ResultTrueFlag = 0xDC;//220
                 foreach (byte[] item in data)
                 {

@@ -171,8 +171,7 @@ namespace SP.InternetPort
                 // Any exception closes the socket, so later calls fail until OpenDevice
                 // reconnects.
                 bSuccessful = false;
-                TCPsocket.Disconnect(true);
-                TCPsocket.Close();
+                Close();
             }
 
             return bSuccessful;
@@ -241,8 +240,7 @@ namespace SP.InternetPort
             catch
             {
                 bSuccessful = false;
-                TCPsocket.Disconnect(true);
-                TCPsocket.Close();
+                Close();
             }
 
             return bSuccessful;
@@ -311,8 +309,7 @@ namespace SP.InternetPort
             catch
             {
                 bSuccessful = false;
-                TCPsocket.Disconnect(true);
-                TCPsocket.Close();
+                Close();
             }
 
             return bSuccessful;
@@ -372,7 +369,7 @@ namespace SP.InternetPort
                 if (byCheckSum != byReadData[268]) continue;
                 // The answer must carry the requested index, otherwise it belongs to another card
                 // and is retried.
-                int nReadIndex = byReadData[9] | ((byReadData[8] & 0x01) << 8);
+                int nReadIndex = byReadData[6] | ((byReadData[5] & 0x01) << 8);
                 if (nIndex != nReadIndex) continue;
 
                 // Payload is 256 bytes at offset 12; byData must hold 256.
@@ -446,8 +443,7 @@ namespace SP.InternetPort
             catch
             {
                 bret = false;
-                TCPsocket.Disconnect(true);
-                TCPsocket.Close();
+                Close();
             }
             return bret;
 

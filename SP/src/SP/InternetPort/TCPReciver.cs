@@ -74,12 +74,15 @@ namespace SP.InternetPort
         public bool SendData(IList<byte[]> data)
         {
             bool isSuccessful = false;
+            // Stays true only while every device so far took all its packets.
+            bool isAllSent = true;
 
             for (int i = 0; i < m_ip.Count; i++)
             {
                 if (!SetProperty(m_ip[i], m_port))
                 {
-                    break;
+                    isAllSent = false;
+                    continue;
                 }
                 try
                 {
@@ -117,14 +120,13 @@ namespace SP.InternetPort
                 catch
                 {
                     isSuccessful = false;
-                    TCPsocket.Disconnect(true);
-                    TCPsocket.Close();
+                    Close();
                 }
-
+                isAllSent &= isSuccessful;
             }
 
             
-            return isSuccessful;
+            return isSuccessful && isAllSent;
         }
         /// <summary>
         /// 主处理器握手，并返回接收卡类型
@@ -163,8 +165,7 @@ namespace SP.InternetPort
             catch
             {
                 cardType = -1;
-                TCPsocket.Disconnect(true);
-                TCPsocket.Close();
+                Close();
             }
 
             return cardType;
@@ -220,8 +221,7 @@ namespace SP.InternetPort
             catch
             {
                 bret = false;
-                TCPsocket.Disconnect(true);
-                TCPsocket.Close();
+                Close();
             }
 
             return bret;
@@ -300,8 +300,7 @@ namespace SP.InternetPort
             catch
             {
                 bSuccessful = false;
-                TCPsocket.Disconnect(true);
-                TCPsocket.Close();
+                Close();
             }
 
             return bSuccessful;

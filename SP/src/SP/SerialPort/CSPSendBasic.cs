@@ -139,7 +139,8 @@ namespace SP.SerialPort
         }
 
         /// <summary>
-        /// Needs exactly 3 acknowledgement bytes; the input buffer is not cleared after success.
+        /// Needs exactly 3 acknowledgement bytes; a failed write gives false. The input buffer is
+        /// not cleared after success.
         /// </summary>
         public bool SendPortNew(byte[] datas)
         {
@@ -159,6 +160,10 @@ namespace SP.SerialPort
                 {
                     return result;
                 }
+            }
+            else
+            {
+                return result;
             }
 
             Thread.Sleep(m_SleepTime);
