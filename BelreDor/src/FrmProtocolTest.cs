@@ -520,6 +520,11 @@ namespace BelreDor
                 // size. A value edited by hand is passed on as is.
                 m_nLenth = Convert.ToInt32(tbxWriteLenth.Text);
                 m_nEraseMode = combxEraseMode.SelectedIndex;
+                // The scan tab's own choice, as the distributor tab sets the same mode.
+                if (rbtnAllScan.Checked)
+                    m_nWriteMode = 0;
+                else
+                    m_nWriteMode = 1;
                 if (checkBoxWriteFlash.Checked)
                     m_isFlash = 1;
                 else
@@ -855,6 +860,10 @@ namespace BelreDor
                 m_nDisAddr = Convert.ToUInt32(tbxDisWriteAddr.Text, 16);
                 m_nLenth = Convert.ToInt32(tbxDisWriteLength.Text);
                 m_nEraseMode = cbxDisEraseMode.SelectedIndex;
+                if (rbtnAllDis.Checked)
+                    m_nWriteMode = 0;
+                else
+                    m_nWriteMode = 1;
                 if (checkDisWriteFlash.Checked)
                     m_isFlash = 1;
                 else

@@ -540,7 +540,9 @@ namespace BelreDor
         /// </summary>
         private void DrawCoord(Graphics e)
         {
-            string s1 = "X=" + (this.Location.X * this.m_nPertcentage / 100).ToString() + "\n\r" + "Y=" + (this.Location.Y * this.m_nPertcentage / 100).ToString();
+            // Location is zoomed, so the unzoomed coordinates are shown: Location.X 150 at 50
+            // percent shows X=300.
+            string s1 = "X=" + (this.Location.X * 100 / this.m_nPertcentage).ToString() + "\n\r" + "Y=" + (this.Location.Y * 100 / this.m_nPertcentage).ToString();
             e.DrawString(s1, new Font("宋体", 10), new SolidBrush(Color.White), new Point(2, 2));
         }
 

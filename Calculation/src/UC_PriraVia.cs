@@ -746,9 +746,15 @@ namespace Calculation
             scanData.Col = 64;
             scanData.Row = 64;
             _index = 1;
-            // Convert.ToByte limits a new unit's address to 0 to 255 and throws on text that is
-            // not a number, while GetData accepts any int.
-            scanData.Micro_PHY = Convert.ToByte(txbScanAddr.Text);
+            // A new unit's address is limited to 0 to 255, while GetData accepts any int. Other
+            // text adds no unit.
+            byte nAddr;
+            if (!byte.TryParse(txbScanAddr.Text, out nAddr))
+            {
+                MessageBox.Show(_resources.GetString("String65"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            scanData.Micro_PHY = nAddr;
             // A new array holds all (0,0) points, so InitializeArray below must set them to -1.
             // Otherwise SetAddress would read 4096 steps at cell (0,0).
             scanData.DisplayAddr = new Point[arrLengh];
@@ -871,6 +877,7 @@ namespace Calculation
 
         private void btnCopy_Click(object sender, EventArgs e)
         {
+            if (m_nSelect >= _listScanData[m_nSelectPort].Count) return;
             // The copy is taken through the Testdata constructor, so later edits to the unit do
             // not change what Paste applies.
             m_CopyScanData = new Testdata(_listScanData[m_nSelectPort][m_nSelect]);
@@ -885,7 +892,7 @@ namespace Calculation
 
         private void btnPaste_Click(object sender, EventArgs e)
         {
-            if (m_CopyScanData == null) return;
+            if (m_CopyScanData == null || m_nSelect >= _listScanData[m_nSelectPort].Count) return;
             // Paste only goes to a unit with the same Col and Row. Cell coordinates would not fit
             // another size.
             if (m_CopyScanData.Col != _listScanData[m_nSelectPort][m_nSelect].Col || m_CopyScanData.Row != _listScanData[m_nSelectPort][m_nSelect].Row) return;

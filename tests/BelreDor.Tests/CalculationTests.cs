@@ -242,6 +242,28 @@ namespace BelreDor.Tests
         }
 
         [Fact]
+        public void Job4AnAddressOver255AddsNoUnitAndAPortWithoutUnitsHasNoneToCopy()
+        {
+            Form host;
+            UC_PriraVia page = MapPage(out host);
+            AddUnit(page, "3", 0);
+            Ui.Invoke(page, "btnCopy_Click");
+            ComboBox port = Ui.Field<ComboBox>(page, "cbxPort");
+            port.SelectedIndex = 2;
+            Ui.Invoke(page, "cbxPort_SelectionChangeCommitted");
+            Ui.Invoke(page, "btnCopy_Click");
+            Ui.Invoke(page, "btnPaste_Click");
+            Ui.Field<TextBox>(page, "txbScanAddr").Text = "256";
+            Queue<Action<Form>> answer = Ui.Answer(Ui.Ok);
+            Ui.Invoke(page, "btnAdd_Click");
+            int units = Ui.Field<List<List<Testdata>>>(page, "_listScanData")[2].Count;
+            host.Close();
+
+            Assert.Empty(answer);
+            Assert.Equal(0, units);
+        }
+
+        [Fact]
         public void Job5SavedMapLoadsBackAndAFileThatIsNoMapKeepsTheMap()
         {
             string file = Path.Combine(Path.GetTempPath(), "calc-map-" + Guid.NewGuid().ToString("N") + ".xml");

@@ -484,20 +484,27 @@ namespace BelreDor.Tests
             CMicroAdvancedData made = new CMicroAdvancedData();
             made.m_byGamaTable[20] = 0xE1; made.m_byGamaTable[21] = 0x10;
             string gamma = Path.Combine(m_dir, "gamma.ycfg"), gray = Path.Combine(m_dir, "gray.coe"), dots = Path.Combine(m_dir, "dots.txt");
+            string longer = Path.Combine(m_dir, "longer.txt");
             made.SaveFile(gamma);
             File.WriteAllText(gray, "memory_initialization_radix=10;\nmemory_initialization_vector=3,2,1;\n");
             File.WriteAllText(dots, "5,6\r\n7,");
             int rgb = -1;
             int[] clocks = null;
             byte[] kept = null;
+            int rows = 0;
+            int[] systemClock = null;
             Advanced(adv =>
             {
+                CMicroAdvancedData data = Ui.Field<CMicroAdvancedData>(adv, "m_cScanAdvancedData");
+                File.WriteAllText(longer, string.Join(",", Enumerable.Range(0, data.m_TotalDot + 1)));
+                systemClock = new[] { data.m_nSystemClock, 0 };
                 ComboBox clock = Ui.Field<ComboBox>(adv, "cBoxClock");
                 int before = clock.Items.Count;
                 Type(adv, Keys.D, Keys.E, Keys.B, Keys.U, Keys.G);
                 rgb = Ui.Field<ComboBox>(adv, "cBoxRGB").SelectedIndex;
                 clocks = new[] { before, clock.Items.Count };
                 kept = Ui.Field<CMicroAdvancedData>(adv, "m_cScanAdvancedData").m_byPriraViaData;
+                systemClock[1] = data.m_nSystemClock;
             }, f => Run(f, () =>
             {
                 // The same keys show the gamma, gray, PWM, dot and pin tables beside the registers.
@@ -506,27 +513,36 @@ namespace BelreDor.Tests
                 Ui.Invoke(f, "btnLoadGamma_Click");
                 Assert.Equal("4321", Ui.Field<ListView>(f, "listViewGamma").Items[10].SubItems[1].Text);
                 Ui.Invoke(f, "btnLoadGray_Click");
+                // a file with a value more than the table holds
+                Ui.Invoke(f, "btnImport_Click");
+                rows = Ui.Field<ListView>(f, "listViewPriraVia").Items.Count;
                 Ui.Invoke(f, "btnImport_Click");
                 Assert.Equal(new[] { "5", "6", "7", "65535" }, Enumerable.Range(0, 4).Select(i => Ui.Field<ListView>(f, "listViewPriraVia").Items[i].SubItems[1].Text));
                 // RGBSEL (register 07) to 03, sent with the rows ticked
                 Edit(f, "listViewReg", "tBoxNewValue", 0, 2, "03");
                 Ui.Field<ListView>(f, "listViewReg").Items[0].Checked = true;
                 Ui.Invoke(f, "btnSend_Click");
+                // each value typed over, the box emptied on the way
+                Edit(f, "listViewGamma", "tBoxNewGamma", 255, 1, "");
                 Edit(f, "listViewGamma", "tBoxNewGamma", 255, 1, "1234");
                 Ui.Invoke(f, "btnSendGamma_Click");
+                Edit(f, "listViewGrayBit", "tBoxGray", 3, 1, "");
                 Edit(f, "listViewGrayBit", "tBoxGray", 3, 1, "9");
                 Ui.Invoke(f, "btnSendGray_Click");
                 Ui.Invoke(f, "btnCalPWM_Click");
+                Edit(f, "listViewPWM", "tBoxNewPwm", 1, 1, "");
                 Edit(f, "listViewPWM", "tBoxNewPwm", 1, 1, "777");
                 Ui.Invoke(f, "btnSendPwm_Click");
+                Edit(f, "listViewPriraVia", "tBoxDotNew", 3, 1, "");
                 Edit(f, "listViewPriraVia", "tBoxDotNew", 3, 1, "100");
                 Ui.Invoke(f, "btnPriraVia_Click");
                 Ui.Invoke(f, "btnPinDefault_Click");
                 Edit(f, "listViewPin", "tBoxPinChange", 0, 1, "10");
                 Ui.Invoke(f, "btnSendPin_Click");
                 Ui.Invoke(f, "btnPriraViaOK_Click");
+                Ui.Field<TextBox>(f, "tBoxSystemClock").Text = "";
                 Ui.Invoke(f, "btnOK_Click");
-            }, Ui.Pick(gamma), Ui.Pick(gray), Ui.Pick(dots), Ui.Ok, Ui.Ok, Ui.Ok, Ui.Ok, Ui.Ok));
+            }, Ui.Pick(gamma), Ui.Pick(gray), Ui.Pick(longer), Ui.Pick(dots), Ui.Ok, Ui.Ok, Ui.Ok, Ui.Ok, Ui.Ok));
 
             Assert.Equal(new byte[] { 0x07, 0x03 }, Card(0, 2));
             byte[] table = Card(0x1000, 0x200);
@@ -541,9 +557,12 @@ namespace BelreDor.Tests
             Assert.Equal(new[] { 5, 6, 7, 100 }, Enumerable.Range(0, 4).Select(i => kept[i * 2] + kept[i * 2 + 1] * 256));
             // pin row 0 set to binary 10, the next three at their default 01
             Assert.Equal(0x95, Card(0x11800, 1)[0]);
-            // OK takes the registers into the settings on screen, and lists the clocks once.
+            Assert.Equal(kept.Length / 2, rows);
+            // OK takes the registers into the settings on screen, and lists the clocks once; an
+            // emptied clock box keeps the clock.
             Assert.Equal(3, rgb);
             Assert.Equal(clocks[0], clocks[1]);
+            Assert.Equal(systemClock[0], systemClock[1]);
         }
 
         [Fact]
@@ -592,6 +611,8 @@ namespace BelreDor.Tests
             CMicroAdvancedData data = new CMicroAdvancedData();
             List<int> regroup = null;
             int[] order = null;
+            object[] shown = null;
+            string blank = null;
             Assert.Equal(DialogResult.OK, Wizard(data, w =>
             {
                 Control par = Page(w);
@@ -605,10 +626,15 @@ namespace BelreDor.Tests
                 Until(() => grid.RowCount == 32);
                 Click(grid, 0, 0);
                 Click(grid, 1, 0);
+                Ui.Invoke(special, "btnBlank_Click");
                 Choose(special, "cBoxGroupIndex", 1, "cBoxGroupIndex_SelectionChangeCommitted");
                 Click(grid, 0, 1);
                 Assert.Equal("2-1-1", grid[0, 1].Value);
                 Ui.Invoke(special, "btnGroupIndex_Click");
+                // group 2 shown still, now with the first group's dots and blank
+                Click(grid, 2, 0);
+                shown = new[] { grid[0, 0].Value, grid[1, 0].Value, grid[0, 1].Value, grid[2, 0].Value };
+                blank = Ui.Field<Button>(special, "btnBlank").Text;
                 Ui.Invoke(w, "btnNext_Click");
                 Ui.Invoke(w, "btnNext_Click");
                 order = w.GetPriraVia();
@@ -623,8 +649,10 @@ namespace BelreDor.Tests
                 regroup = ((Aptitude.FrmGroupIndex)f).m_listNewGroup;
             }));
             Assert.Equal(new[] { 2, 1 }, regroup);
-            // dots of the two groups interleaved, the first group's first
-            Assert.Equal(new[] { 0, 64, 1 }, order.Take(3));
+            Assert.Equal(new object[] { "2-1-1", "2-1-2", "1-1-1", "2-1-4" }, shown);
+            Assert.EndsWith("(1)", blank);
+            // dots of the two groups interleaved, the first group's first, each in its new group
+            Assert.Equal(new[] { 64, 0, 0, 1, 0, 0xFFFF, 0, 2 }, order.Take(8));
         }
 
         [Fact]

@@ -294,7 +294,10 @@ namespace BelreDor.Tests
                     Ui.Invoke(frm, "btnLoadFile_Click");
                     Assert.Equal("300", Ui.Field<TextBox>(frm, "tbxWriteLenth").Text);
                     Ui.Field<TextBox>(frm, "tbxWriteAddress").Text = "000100";
+                    // All on the distributor tab; the scan tab still shows Assign.
+                    Ui.Field<RadioButton>(frm, "rbtnAllDis").Checked = true;
                     Ui.Invoke(frm, "btnWrite_Click");
+                    Assert.Equal(1, Ui.Field<int>(frm, "m_nWriteMode"));
                     Assert.True(Pump(idle, 5000));
                     Ui.Field<TextBox>(frm, "tbxReadAddress").Text = "000100";
                     Ui.Field<TextBox>(frm, "tbxLenth").Text = "300";

@@ -349,13 +349,16 @@ namespace BelreDor.Tests
         public void DebugTablesAreEditedSentAndLoaded()
         {
             string file = Path.Combine(Path.GetTempPath(), "vcs-" + Guid.NewGuid().ToString("N") + ".txt");
+            string longer = Path.Combine(Path.GetTempPath(), "vcs-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(file, "5,4,3\r\n2,1\r\n");
             using (FrmVcsAdvancedSettingNew frm = Open())
             {
                 byte[] regs = null, edited = null;
+                int clock = Data(frm).m_nSystemClock, rows = 0;
+                File.WriteAllText(longer, string.Join(",", Enumerable.Range(0, Data(frm).m_TotalDot + 1)));
                 Ui.Answer(f =>
                 {
-                    Ui.Answer(Ui.Ok, Ui.Ok, Ui.Pick(file), Ui.Ok);
+                    Ui.Answer(Ui.Ok, Ui.Ok, Ui.Pick(longer), Ui.Pick(file), Ui.Ok);
                     ListViewEx.ListViewEx reg = Ui.Field<ListViewEx.ListViewEx>(f, "listViewReg");
                     Ui.Invoke(f, "listViewReg_SubItemClicked", new ListViewEx.SubItemEventArgs(reg.Items[0], 2));
                     Ui.Field<TextBox>(f, "tBoxNewValue").Text = "2";
@@ -369,11 +372,17 @@ namespace BelreDor.Tests
                     Ui.Field<TabControl>(f, "tabControl1").SelectedTab = Ui.Field<TabPage>(f, "tabPage5");
                     ListViewEx.ListViewEx dots = Ui.Field<ListViewEx.ListViewEx>(f, "listViewPriraVia");
                     Ui.Invoke(f, "listViewPriraVia_SubItemClicked", new ListViewEx.SubItemEventArgs(dots.Items[3], 1));
+                    // the value typed over, the box emptied on the way
+                    Ui.Field<TextBox>(f, "tBoxDotNew").Text = "";
                     Ui.Field<TextBox>(f, "tBoxDotNew").Text = "777";
                     Ui.Invoke(f, "btnPriraVia_Click");
                     edited = Card(0x2000, 8);
+                    // a file with a value more than the table holds
+                    Ui.Invoke(f, "btnImport_Click");
+                    rows = dots.Items.Count;
                     Ui.Invoke(f, "btnImport_Click");
                     Ui.Invoke(f, "btnPriraVia_Click");
+                    Ui.Field<TextBox>(f, "tBoxSystemClock").Text = "";
                     Ui.Invoke(f, "btnOK_Click");
                 });
                 MethodInfo key = typeof(FrmVcsAdvancedSettingNew).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -383,11 +392,14 @@ namespace BelreDor.Tests
                 Assert.Equal(new byte[] { 0x07, 2, 0x31, 0x3c, 0, 0 }, regs);
                 Assert.Equal(new ushort[] { 0, 1, 2, 777 }, Words(edited));
                 Assert.Equal(new ushort[] { 5, 4, 3, 2, 1, 65535 }, Words(Card(0x2000, 12)));
+                Assert.Equal(Data(frm).m_TotalDot, rows);
                 Assert.Equal(2, Data(frm).m_nRgbOrder);
+                Assert.Equal(clock, Data(frm).m_nSystemClock);
                 Assert.Equal(0x3c, Data(frm).m_nDclkDivNum);
                 Assert.Equal(2, Ui.Field<ComboBox>(frm, "cboxRgbOrder").SelectedIndex);
             }
             File.Delete(file);
+            File.Delete(longer);
         }
     
         /// <summary>

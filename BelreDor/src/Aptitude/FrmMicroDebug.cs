@@ -688,13 +688,20 @@ namespace BelreDor.Aptitude
             byte nTemp10 = m_listRegValue[nIndex++];
             m_cScanAdvancedData.m_byRegABlue = (nTemp9 * 256 + nTemp10) >> 7;
 
-            m_cScanAdvancedData.m_nSystemClock = Convert.ToInt32(tBoxSystemClock.Text) * 1000000;
-            m_cScanAdvancedData.m_nFrameNum = Convert.ToInt32(tboxFrames.Text);
+            // Text in the clock or frame box that is not a number keeps the value held.
+            int nValue;
+            if (int.TryParse(tBoxSystemClock.Text, out nValue))
+            {
+                m_cScanAdvancedData.m_nSystemClock = nValue * 1000000;
+            }
+            if (int.TryParse(tboxFrames.Text, out nValue))
+            {
+                m_cScanAdvancedData.m_nFrameNum = nValue;
+            }
         }
         /// <summary>
         /// Registers are written back before the pin table. Both write into m_cScanAdvancedData
-        /// before the dialog closes with OK. Text in the clock or frame box that is not a number
-        /// throws here.
+        /// before the dialog closes with OK.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -781,8 +788,12 @@ namespace BelreDor.Aptitude
         private void tBoxNewGamma_TextChanged(object sender, EventArgs e)
         {
             // Keeps only the low two bytes of the typed value, stored little-endian at row*2. For
-            // example, 70000 is stored as 4464. Non-numeric text makes Convert.ToInt32 throw.
-            int x = Convert.ToInt32(this.tBoxNewGamma.Text);
+            // example, 70000 is stored as 4464. Text that is empty or not a number is ignored.
+            int x;
+            if (!int.TryParse(this.tBoxNewGamma.Text, out x))
+            {
+                return;
+            }
 
             byte[] tempByte = BitConverter.GetBytes(x);
             m_cScanAdvancedData.m_byGamaTable[m_nGammaSelectRow * 2] = tempByte[0];
@@ -923,7 +934,11 @@ namespace BelreDor.Aptitude
         {
             // Gray-bit entries are single bytes, so only the low byte of the typed value is kept.
             // For example, 300 becomes 44.
-            int x = Convert.ToInt32(tBoxGray.Text);
+            int x;
+            if (!int.TryParse(tBoxGray.Text, out x))
+            {
+                return;
+            }
 
             byte[] tempByte = BitConverter.GetBytes(x);
             m_cScanAdvancedData.m_byGrayTable[m_nSelectGray] = tempByte[0];
@@ -1007,7 +1022,11 @@ namespace BelreDor.Aptitude
         {
             // PWM entries are 16-bit little-endian pairs, two bytes per row. Values above 65535
             // are stored modulo 65536.
-            int x = Convert.ToInt32(tBoxNewPwm.Text);
+            int x;
+            if (!int.TryParse(tBoxNewPwm.Text, out x))
+            {
+                return;
+            }
 
             byte[] tempByte = BitConverter.GetBytes(x);
             m_cScanAdvancedData.m_byPWMTable[m_nSelectPWM * 2] = tempByte[0];
@@ -1041,7 +1060,11 @@ namespace BelreDor.Aptitude
             // The row writes into whichever array m_byPriraViaData currently refers to. After Load
             // this is the data object's own array. After Default or Import it is the new array
             // built there.
-            int x = Convert.ToInt32(tBoxDotNew.Text);
+            int x;
+            if (!int.TryParse(tBoxDotNew.Text, out x))
+            {
+                return;
+            }
 
             byte[] tempByte = BitConverter.GetBytes(x);
             m_byPriraViaData[m_nSelectDot * 2] = tempByte[0];
@@ -1117,15 +1140,15 @@ namespace BelreDor.Aptitude
 
         private byte[] ChangeToInt(string[] str)
         {
-            // The buffer is pre-filled with 0xFF, so dots the file does not list read as 65535. A
-            // file with more than m_TotalDot numbers indexes past the end and throws. Each number
-            // must fit in a ushort, otherwise Convert.ToUInt16 throws.
+            // The buffer is pre-filled with 0xFF, so dots the file does not list read as 65535.
+            // Numbers past m_TotalDot are left out. Each number must fit in a ushort, otherwise
+            // Convert.ToUInt16 throws.
             byte[] byteTemp = new byte[m_cScanAdvancedData.m_TotalDot * 2];
             for (int i = 0; i < byteTemp.Length; i++)
             {
                 byteTemp[i] = 0xFF;
             }
-            for (int i = 0; i < str.Length; i++)
+            for (int i = 0; i < str.Length && i < m_cScanAdvancedData.m_TotalDot; i++)
             {
                 ushort a = Convert.ToUInt16(str[i]);
                 byte[] temp = BitConverter.GetBytes(a);

@@ -419,28 +419,59 @@ namespace BelreDor.Aptitude
                         dataGridView1[j, i].Value = null;
                     }
                 }
-                // After the whole grid is cleared, only the points of the selected group and scan
-                // are remapped and redrawn. m_listNewGroup holds 1-based group numbers.
-                for (int i = 0; i < m_listDotState[m_nCurDataAddr].Count; i++)
+                // Each group's points, counts and IC number move to the group's new number, as
+                // sending takes the group from the list's slot, and every point is redrawn.
+                // m_listNewGroup holds 1-based group numbers.
+                int nScanCount = m_cScanAdvancedData.m_nScanNumMultiplier + 1;
+                List<DotState>[] listDotState = new List<DotState>[m_listDotState.Length];
+                int[][] nIndex = new int[m_nIndex.Length][];
+                int[][] nBlankCount = new int[m_nBlankCount.Length][];
+                int[] nICNumPerGroup = new int[m_nICNumPerGroup.Length];
+                for (int nGroup = 0; nGroup < m_nIndex.Length; nGroup++)
                 {
-                    int nTempIndex = m_listDotState[m_nCurDataAddr][i].m_nGroupIndex;
-                    m_listDotState[m_nCurDataAddr][i].m_nGroupIndex = frmGroupIndex.m_listNewGroup[nTempIndex] - 1;
-                    if(dataGridView1[m_listDotState[m_nCurDataAddr][i].m_ptLocation.X, m_listDotState[m_nCurDataAddr][i].m_ptLocation.Y].Value == null)
+                    int nNewGroup = frmGroupIndex.m_listNewGroup[nGroup] - 1;
+                    nIndex[nNewGroup] = m_nIndex[nGroup];
+                    nBlankCount[nNewGroup] = m_nBlankCount[nGroup];
+                    nICNumPerGroup[nNewGroup] = m_nICNumPerGroup[nGroup];
+                    for (int nScan = 0; nScan < nScanCount; nScan++)
                     {
-                        dataGridView1[m_listDotState[m_nCurDataAddr][i].m_ptLocation.X, m_listDotState[m_nCurDataAddr][i].m_ptLocation.Y].Value
-                            = string.Format("{0}-{1}-{2}", m_listDotState[m_nCurDataAddr][i].m_nGroupIndex + 1,
-                            m_listDotState[m_nCurDataAddr][i].m_nScanIndex + 1, m_listDotState[m_nCurDataAddr][i].m_nDotIndex);
+                        listDotState[nNewGroup * nScanCount + nScan] = m_listDotState[nGroup * nScanCount + nScan];
                     }
-                    else
+                }
+                m_listDotState = listDotState;
+                m_nIndex = nIndex;
+                m_nBlankCount = nBlankCount;
+                m_nICNumPerGroup = nICNumPerGroup;
+                for (int nAddr = 0; nAddr < m_listDotState.Length; nAddr++)
+                {
+                    for (int i = 0; i < m_listDotState[nAddr].Count; i++)
                     {
-                        if (dataGridView1[m_listDotState[m_nCurDataAddr][i].m_ptLocation.X, m_listDotState[m_nCurDataAddr][i].m_ptLocation.Y].Value != null)
+                        int nTempIndex = m_listDotState[nAddr][i].m_nGroupIndex;
+                        m_listDotState[nAddr][i].m_nGroupIndex = frmGroupIndex.m_listNewGroup[nTempIndex] - 1;
+                        // A blank has no cell to show.
+                        if (m_listDotState[nAddr][i].m_ptLocation.X == 65535)
                         {
-                            dataGridView1[m_listDotState[m_nCurDataAddr][i].m_ptLocation.X, m_listDotState[m_nCurDataAddr][i].m_ptLocation.Y].Value +=
-                                "," + string.Format("{0}-{1}-{2}", m_listDotState[m_nCurDataAddr][i].m_nGroupIndex + 1,
-                                m_listDotState[m_nCurDataAddr][i].m_nScanIndex + 1, m_listDotState[m_nCurDataAddr][i].m_nDotIndex);
+                            continue;
+                        }
+                        if(dataGridView1[m_listDotState[nAddr][i].m_ptLocation.X, m_listDotState[nAddr][i].m_ptLocation.Y].Value == null)
+                        {
+                            dataGridView1[m_listDotState[nAddr][i].m_ptLocation.X, m_listDotState[nAddr][i].m_ptLocation.Y].Value
+                                = string.Format("{0}-{1}-{2}", m_listDotState[nAddr][i].m_nGroupIndex + 1,
+                                m_listDotState[nAddr][i].m_nScanIndex + 1, m_listDotState[nAddr][i].m_nDotIndex);
+                        }
+                        else
+                        {
+                            if (dataGridView1[m_listDotState[nAddr][i].m_ptLocation.X, m_listDotState[nAddr][i].m_ptLocation.Y].Value != null)
+                            {
+                                dataGridView1[m_listDotState[nAddr][i].m_ptLocation.X, m_listDotState[nAddr][i].m_ptLocation.Y].Value +=
+                                    "," + string.Format("{0}-{1}-{2}", m_listDotState[nAddr][i].m_nGroupIndex + 1,
+                                    m_listDotState[nAddr][i].m_nScanIndex + 1, m_listDotState[nAddr][i].m_nDotIndex);
+                            }
                         }
                     }
                 }
+                // The selected group now holds other points: its blank count and IC number follow.
+                cBoxGroupIndex_SelectionChangeCommitted(null, null);
             }
         }
         #endregion

@@ -286,10 +286,17 @@ namespace BelreDor.VCS
             this.m_cScanAdvancedData.m_byRegABlue = this.m_listRegValue[listViewIndex++];
 
 
-            // The text is in MHz and 0xf4240 is 1000000, so "100" stores 100000000. Non-numeric
-            // text throws FormatException.
-            this.m_cScanAdvancedData.m_nSystemClock = Convert.ToInt32(this.tBoxSystemClock.Text) * 0xf4240;
-            this.m_cScanAdvancedData.m_nFrameNum = Convert.ToInt32(this.tboxFrames.Text);
+            // The text is in MHz and 0xf4240 is 1000000, so "100" stores 100000000. Text that is
+            // not a number keeps the value held.
+            int value;
+            if (int.TryParse(this.tBoxSystemClock.Text, out value))
+            {
+                this.m_cScanAdvancedData.m_nSystemClock = value * 0xf4240;
+            }
+            if (int.TryParse(this.tboxFrames.Text, out value))
+            {
+                this.m_cScanAdvancedData.m_nFrameNum = value;
+            }
         }
 
         /// <summary>
@@ -318,7 +325,12 @@ namespace BelreDor.VCS
         private void tBoxDotNew_TextChanged(object sender, EventArgs e)
         {
             // The text is parsed as decimal and only the low 16 bits are kept: 70000 stores 4464.
-            int value = Convert.ToInt32(this.tBoxDotNew.Text);
+            // Text that is empty or not a number is ignored.
+            int value;
+            if (!int.TryParse(this.tBoxDotNew.Text, out value))
+            {
+                return;
+            }
             byte[] buffer = BitConverter.GetBytes(value);
             m_byPriraViaData[m_nSelectDot * 2] = buffer[0];
             m_byPriraViaData[m_nSelectDot * 2 + 1] = buffer[1];
@@ -405,15 +417,14 @@ namespace BelreDor.VCS
         private byte[] ChangeToInt(string[] str)
         {
             // The table is sized from m_TotalDot with two bytes per point. Points missing from the
-            // file stay 0xFFFF (65535). The file must not hold more than m_TotalDot values, or the
-            // writes run past the array.
+            // file stay 0xFFFF (65535), and values past m_TotalDot are left out.
             byte[] buffer = new byte[(m_cScanAdvancedData.m_TotalDot*2)];
             for (int i = 0; i < buffer.Length; i++)
             {
                 buffer[i] = 255;
             }
     
-            for (int i = 0; i < str.Length; i++)
+            for (int i = 0; i < str.Length && i < m_cScanAdvancedData.m_TotalDot; i++)
             {
                 // Each entry must parse as a decimal value from 0 to 65535, or Convert throws. The
                 // value is stored low byte first, matching the display decode.
